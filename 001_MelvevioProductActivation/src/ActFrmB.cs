@@ -140,7 +140,7 @@ namespace Melvevio.ProductActivation
 			// 
 			// pictureBox3
 			// 
-			this.pictureBox3.Image = global::Melvevio.ProductActivation.Properties.Resources.bratetro_logo_1;
+			this.pictureBox3.Image = global::Melvevio.ProductActivation.Properties.Resources.p80_logo_1;
 			this.pictureBox3.Location = new System.Drawing.Point(0, 313);
 			this.pictureBox3.Name = "pictureBox3";
 			this.pictureBox3.Size = new System.Drawing.Size(229, 46);
@@ -628,7 +628,7 @@ namespace Melvevio.ProductActivation
 		{
 			IDataObject id = Clipboard.GetDataObject();
 
-			if (id.GetDataPresent(DataFormats.Text))
+			if (id != null && id.GetDataPresent(DataFormats.Text))
 			{
 				string sClipboard = (string) id.GetData(DataFormats.Text);
 

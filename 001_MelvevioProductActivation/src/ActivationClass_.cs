@@ -88,6 +88,15 @@ namespace Melvevio.ProductActivation
         private int m_rdays, m_rtime;
         private int m_errorcode, m_ihashvalue;
 
+        /// <summary>Wizard pages, numbered as GGlobals' form indexes.</summary>
+        public enum USERDIALOGS { CTRLwelcome_base = GGlobals.DEF_iNoFrm, CTRLwelcome_err = GGlobals.DEF_iDecisionFrm, CTRLconnecting = GGlobals.DEF_iFinalFrm, CTRLacthelp = GGlobals.DEF_iHelpFrm, CTRLeMail = GGlobals.DEF_iMailFrm }
+        /// <summary>Which activation code GetActCodes asks the library for.</summary>
+        public enum USERDIALOGTYPES { CGPaInterim = 0, CGPeMail = 1 }
+        /// <summary>Product codes passed as sCode (httpZip is "4").</summary>
+        public enum SCODES { SCODEap = 0, SCODEErr, SCODEcc, SCODElr, SCODEhc, SCODEhcc, SCODEcm, SCODEdync }
+        /// <summary>Activation result codes; CODE000 is success.</summary>
+        public enum NETCODES { CODE000 = 0, CODE020wininetnotconnected = 20, CODE021wininetnotconnected = 21, CODE030wininetreaderr = 30, CODE031wininetreaderr = 31, CODE040wininetopenerr = 40, CODE041wininetopenerr = 41, CODE050wininetwriteerr = 50 }
+
         /// <summary>
         /// Reads the version and program-files location from HKLM\spath. A missing key or value
         /// throws here, before any dialog is built.
@@ -381,6 +390,8 @@ namespace Melvevio.ProductActivation
        /// </summary>
        private void ShowWizardDlg()
        {
+           // Mono keeps a form's last DialogResult when it is shown again, so clear it first.
+           foreach (Form f in new Form[] { m_ProdAct, m_ProdActB, m_ProdFinal, m_ProdHelp, m_ProdEMail }) f.DialogResult = DialogResult.None;
            switch (m_iDlgNextIdx)
            {
                case GGlobals.DEF_iDecisionFrm:
