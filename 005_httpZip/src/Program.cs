@@ -44,7 +44,7 @@ namespace httpZip
                         global.act.RunActivation();
                         // The form opens after activation unless the user chose Exit. The true
                         // argument marks that activation ran at this startup.
-                        if (global.act.m_RetAction != Melvevio.ProductActivation.Accessories.ActionType.Exit)
+                        if (global.act.m_RetAction != Melvevio.ProductActivation.GGlobals.DEF_EXP_CANCEL)
                         {
                             Application.Run(new httpZipForm(true));
                         }

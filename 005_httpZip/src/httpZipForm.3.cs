@@ -145,9 +145,8 @@ namespace httpZip
                 Excl_FileAdd,
                 Excl_FileDelete);
 
-            // No widths are passed here, unlike the other helpers.
             ExclIpList = new RepIPList(
-                null,
+                new int[] { 275 },
                 "IP List",
                 null,
                 Excl_ByIP_IPList,
@@ -506,8 +505,8 @@ namespace httpZip
             Report_clearLog.Enabled = curSite != null;
             logrep_log_browse.Enabled = curSite != null;
             Report_ShowWebReport.Enabled = curSite != null;
-            repL1.Enabled = curSite != null;
-            repL2.Enabled = curSite != null;
+            ReportPathLabel.Enabled = curSite != null;
+            ReportEnableLabel.Enabled = curSite != null;
 
             Update_Sch_Sopt_State(bCustom);
             Update_cookieState(bCustom);
@@ -711,9 +710,9 @@ namespace httpZip
             // Clearing the cache depends on a selected site, not on the profile being
             // customizable.
             clearcache.Enabled = curSite != null;
-            repL5.Enabled = bCustom;
+            ReportLogIntervalLabel.Enabled = bCustom;
             Report_logrefint.Enabled = bCustom;
-            repL4.Enabled = bCustom;
+            ReportLogLabel.Enabled = bCustom;
             label14.Enabled = bCustom;
             AddRepIP.Enabled = bCustom;
             DelRepIP.Enabled = bCustom;
@@ -932,7 +931,7 @@ namespace httpZip
 		{
 			// Only the radio button is checked here. Any effect comes from that control's own
 			// handlers.
-			on.Checked = true;
+			OnRadio.Checked = true;
 		}
 
 		// set operation mode off

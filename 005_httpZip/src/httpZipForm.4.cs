@@ -7,11 +7,9 @@ using System.Security.Cryptography;
 using System.IO;
 
 
-using LidorSystems.IntegralUI.Animation;
 using LidorSystems.IntegralUI.Lists;
 using LidorSystems.IntegralUI;
 
-using MACTrackBarLib;
 using IPAddressControlLib;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -109,10 +107,10 @@ namespace httpZip
 			if (!loading)
 			{
 				System.Diagnostics.Trace.Assert(sites.SelectedNode != null);
-				onOff.BackColor = on.Checked ? Global.GetInstance().green : Global.GetInstance().red;
+				onOff.BackColor = OnRadio.Checked ? Global.GetInstance().green : Global.GetInstance().red;
 				// Image index 6 marks an enabled node and 5 a disabled one in the sites tree
 				// images.
-				int index = on.Checked ? 6 : 5;
+				int index = OnRadio.Checked ? 6 : 5;
 
 				sites.SuspendUpdate();
 
@@ -124,26 +122,26 @@ namespace httpZip
 				{
 					foreach (TreeListViewNode node in sites.SelectedNode.Nodes) {
 						node.ImageIndex = node.SelectedImageIndex = index;
-						(node.Tag as Profile.Site).Enabled = on.Checked;
+						(node.Tag as Profile.Site).Enabled = OnRadio.Checked;
 					}
 				} else {
 					sites.SelectedNode.ImageIndex = sites.SelectedNode.SelectedImageIndex = index;
 				}
 
-				menu_start.Enabled = !on.Checked;
-				menu_stop.Enabled = on.Checked;
+				menu_start.Enabled = !OnRadio.Checked;
+				menu_stop.Enabled = OnRadio.Checked;
 
 				sites.ResumeUpdate();
 				// The status text is assumed to end in the old state word, so the old word's
 				// length is cut before the new one is appended: checking "on" cuts 3 chars for
 				// "OFF", unchecking cuts 2 for "ON".
-				status.Text = status.Text.Substring(0, status.Text.Length - (on.Checked ? "OFF".Length : "ON".Length));
-				status.Text += (on.Checked ? "ON" : "OFF");
+				status.Text = status.Text.Substring(0, status.Text.Length - (OnRadio.Checked ? "OFF".Length : "ON".Length));
+				status.Text += (OnRadio.Checked ? "ON" : "OFF");
 
 				if (curSite != null) {
-					curSite.Enabled = on.Checked;
+					curSite.Enabled = OnRadio.Checked;
 				} else {
-					curProfile.Enabled = on.Checked;
+					curProfile.Enabled = OnRadio.Checked;
 				}
 
 				// State is written to curSite or curProfile before ToggleAll so the controls are

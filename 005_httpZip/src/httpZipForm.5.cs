@@ -28,7 +28,7 @@ namespace httpZip
       MouseEventArgs  me = (MouseEventArgs)e;    //Get mouse arguments
       // The content-type state column can be toggled only when the profile is switched on and is
       // not one of the built-in Optimal, High or Low profiles.
-      bool settingClick = on.Checked && CustomizableProfile(); //Gen mime settings only are on if its a customzed profile
+      bool settingClick = OnRadio.Checked && CustomizableProfile(); //Gen mime settings only are on if its a customzed profile
       if(settingClick == false)
         return;                                  //Not a customizable profile
 

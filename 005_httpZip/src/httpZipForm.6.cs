@@ -6,12 +6,9 @@ using System.Drawing.Text;
 using System.IO;
 using System.Resources;
 using System.Windows.Forms;
-using gma.UserActivityMonitor;
 using IPAddressControlLib;
 using LidorSystems.IntegralUI;
 using LidorSystems.IntegralUI.Lists;
-using LidorSystems.IntegralUI.Lists.TreeListView;
-using MACTrackBarLib;
 using Microsoft.Web.Administration;
 using Melvevio.Controls;
 using Melvevio.MetabaseUtl;
@@ -256,8 +253,9 @@ namespace httpZip
 				//ok the below isnt relating with each profile its related with entire folder
 				Microsoft.Win32.RegistryKey values = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\httpZip\Value", true);
 				b_dbgreport = values.GetValue("cdbgrpt", "0").ToString() == "1";
-				b_dbgcachehdr = values.GetValue("MaxDbgFS", "0").ToString() == "1";
+				b_dbgcachehdr = profile.GetValue("CacheFlag", "0").ToString() == "1";
 				b_dbgmem = values.GetValue("cdbgmem", "0").ToString() == "1";
+				b_snglthrdprocess = values.GetValue("cdbgrptlck", "0").ToString() == "1";
 				b_disablenotify = values.GetValue("disnotify", "0").ToString() == "1";
 				b_metaexcp = values.GetValue("Metaexp", "0").ToString() == "1";
 				s_metaexcplist = values.GetValue("Metaexplist", "").ToString();
@@ -438,6 +436,7 @@ namespace httpZip
 				this.b_dbgreport = profile.b_dbgreport;
 				this.b_dbgcachehdr = profile.b_dbgcachehdr;
 				this.b_dbgmem = profile.b_dbgmem;
+				this.b_snglthrdprocess = profile.b_snglthrdprocess;
 				this.b_disablenotify = profile.b_disablenotify;
 				this.b_metaexcp = profile.b_metaexcp;
 				this.s_metaexcplist = profile.s_metaexcplist;
@@ -500,7 +499,7 @@ namespace httpZip
 
 				if (en)
 				{
-					form.on.Checked = true;
+					form.OnRadio.Checked = true;
 					form.onOff.BackColor = Global.GetInstance().green;
 				}
 				else

@@ -72,9 +72,9 @@ namespace httpZip
 			/// </summary>
 			public void SaveUI(httpZipForm form, Site site, bool minimal) {
 				if(site != null)
-					site.Enabled = form.on.Checked;
+					site.Enabled = form.OnRadio.Checked;
 				else
-					enabled = form.on.Checked;
+					enabled = form.OnRadio.Checked;
 				if(minimal)
 					return;
 
@@ -322,6 +322,7 @@ namespace httpZip
 				hkvalue.SetValue("Metaexp", b_metaexcp ? "1" : "0");
 				hkvalue.SetValue("Metaexplist", s_metaexcplist);
 				hkvalue.SetValue("cdbgrptlck",b_snglthrdprocess ? "1" : "0");
+				hkvalue.SetValue("cdbgmem", b_dbgmem ? "1" : "0");
 				hkvalue.SetValue("CrashDump", httpZipForm.b_crashdumpgen ? "1" : "0");
 
 				hkprofilekey.SetValue("Cache", b_Cache ? "1" : "0");

@@ -10,7 +10,6 @@ using Melvevio.MetabaseUtl;
 using Melvevio.Util;
 using LidorSystems.IntegralUI.Lists;
 using IPAddressControlLib;
-using MACTrackBarLib;
 
 namespace httpZip
 {	
