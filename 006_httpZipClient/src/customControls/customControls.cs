@@ -122,7 +122,7 @@ namespace customControls
 				txtBox.LostFocus+= new EventHandler(this.FocusOver);
                 return txtBox;
 			}
-            else if(controltype.ipAdd_type == ctype)
+            else if(controltype.ipAddress_type == ctype)
             {
 				  ipAddressTextBox=new IPAddressCtrl();
 				  ipAddressTextBox.Location= new Point(0, 0);
@@ -424,7 +424,7 @@ namespace customControls
         g_editBox.Focus();
 
     }
-    else if(controltype.ipAdd_type == crData.ctype)
+    else if(controltype.ipAddress_type == crData.ctype)
     {
        g_ip=(IPAddressCtrl)crData._control;
     new Rectangle(Xindent, li.Bounds.Y, subItemWidth, li.Bounds.Bottom);

@@ -94,6 +94,14 @@ namespace httpZipData
             return null;
         }
 
+        /// <summary>
+        /// A copy of the sites list, for showing them.
+        /// </summary>
+        public Site[] Sites
+        {
+            get { return sites.ToArray(); }
+        }
+
         // Copies the settings of frmprofile into this profile
 
         public Profile(Profile frmprofile)
