@@ -65,7 +65,7 @@ namespace LidorSystems.IntegralUI.Lists
         internal virtual Image RowImage(ListRow row, bool isSelected) { return null; }
 
         // ---- geometry ----
-        internal int RowHeight { get { return Font.Height + 4; } }
+        internal int RowHeight { get { return Font.Height + 8; } }
         internal int HeaderHeight { get { return Header ? Font.Height + 6 : 0; } }
 
         private int ColumnX(int index)
