@@ -47,7 +47,7 @@ namespace httpZipData
                 {
                    Profile profilelistitem = new Profile(@"SOFTWARE\Melvevio\httpZip\Value\Profiles\", keyname, m_srvman.webInfo); 
                    plustitems.Add(profilelistitem);
-                   if (profilelistitem.s_nameofprofile == "Optimal")
+                   if (String.Equals(profilelistitem.s_nameofprofile, "Optimal", StringComparison.OrdinalIgnoreCase))
                    {
                        profile_optimal = profilelistitem;
                    }

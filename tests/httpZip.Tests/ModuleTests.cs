@@ -1,0 +1,136 @@
+using System;
+using System.IO;
+using System.Linq;
+using httpZipClient;
+using httpZipData;
+using IISManager;
+using Microsoft.Web.Management.Client;
+using Microsoft.Web.Management.Server;
+using Microsoft.Win32;
+using Xunit;
+
+namespace httpZip.Tests
+{
+    using Global = httpZipData.Global;
+
+    /// <summary>The IIS Manager module as the IISManager stand-in loads it.</summary>
+    public class ModuleTests
+    {
+        /// <summary>Three profiles in the registry holding site 1 (in High); sites 1 and 2 in IIS config.</summary>
+        public ModuleTests()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "httpzip-moduletests");
+            string cfg = Path.Combine(root, "System32", "inetsrv", "config");
+            Directory.CreateDirectory(cfg);
+            File.WriteAllText(Path.Combine(cfg, "applicationHost.config"), "<configuration><system.applicationHost><sites>" +
+                "<site name=\"Default Web Site\" id=\"1\"><application path=\"/\" /><bindings><binding protocol=\"http\" bindingInformation=\"*:80:\" /></bindings></site>" +
+                "<site name=\"Shop\" id=\"2\"><application path=\"/\" /><bindings><binding protocol=\"http\" bindingInformation=\"127.0.0.1:8080:shop\" /></bindings></site>" +
+                "</sites></system.applicationHost></configuration>");
+            Environment.SetEnvironmentVariable("windir", root);
+
+            Registry.LocalMachine.DeleteSubKeyTree(Global.rootKey, false);
+            Registry.LocalMachine.DeleteSubKeyTree(Global.WOW_rootKey, false);
+            RegistryKey value = Registry.LocalMachine.CreateSubKey(Global.valueKey);
+            value.SetValue(Global.progFilesKey, root);
+            value.CreateSubKey("EKey").SetValue(Global.evalueKey, 0);
+            foreach (string name in new[] { Global.profile_a, Global.profile_b, Global.profile_c })
+            {
+                Profile p = new Profile((Profile)null);
+                p.s_nameofprofile = name;
+                p.l_fileextensions.Add(new[] { "htm", "9" });
+                p.s_cachecookiename = p.s_refreshLog = p.s_reportmask = "";
+                p.SaveProfile(Global.profilesKey + @"\");
+            }
+            Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\" + Global.profile_a, true).SetValue("Sites", new[] { "1,1," }, RegistryValueKind.MultiString);
+        }
+
+        private static httpZipClientPage OpenPage(Host host)
+        {
+            return (httpZipClientPage)host.OpenPage(host.ControlPanel.Pages[0].Value);
+        }
+
+        private static object EKey(string name)
+        {
+            return Registry.LocalMachine.OpenSubKey(Global.valueKey + @"\EKey").GetValue(name);
+        }
+
+        [Fact]
+        public void RegistersOnePageUnderBothCategoriesEnabledAtServerAndSiteOnly()
+        {
+            Host host = Host.Load(ConfigurationPathType.Server);
+            Assert.Equal(2, host.ControlPanel.Pages.Count);
+            Assert.Same(host.ControlPanel.Pages[0].Value, host.ControlPanel.Pages[1].Value);
+            Assert.Equal(new[] { ControlPanelCategorization.AreaCategorization, ControlPanelCategorization.CategoryCategorization },
+                host.ControlPanel.Pages.Select(p => host.ControlPanel.Categories[p.Key].Categorization.Key).OrderBy(k => k));
+            Assert.True(host.IsPageEnabled(host.ControlPanel.Pages[0].Value));
+            Host site = Host.Load(ConfigurationPathType.Site);
+            Assert.True(site.IsPageEnabled(site.ControlPanel.Pages[0].Value));
+            Host app = Host.Load(ConfigurationPathType.Application);
+            Assert.False(app.IsPageEnabled(app.ControlPanel.Pages[0].Value));
+        }
+
+        [Fact]
+        public void ViewListsProfilesAndSitesWithUnassignedSitesInOptimal()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Site));
+            // Mono's registry gives subkey names in lower case.
+            Assert.Equal(new[] { "high", "low", "optimal" }, page.m_profiles.Select(p => p.s_nameofprofile.ToLower()).OrderBy(n => n));
+            Profile high = page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high");
+            Profile optimal = page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "optimal");
+            Assert.Equal(new[] { "Default Web Site" }, high.Sites.Select(s => s.Name));
+            Assert.Equal(new[] { "Shop" }, optimal.Sites.Select(s => s.Name));
+            Assert.Equal("Shop", page.sites.Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text.ToLower() == "optimal").Nodes[0].Text);
+        }
+
+        [Fact]
+        public void SaveWritesChangedSettingAndMovedSiteMirrorsAndSignals()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            Profile high = page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high");
+            Profile optimal = page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "optimal");
+            page.SelectProfile(high);
+            page.comp_minsize.SelectedObject = "1234";
+            page.MoveSite(optimal.FindSite("2"), high);
+            page.SaveSettings();
+
+            foreach (string root in new[] { Global.valueKey, Global.WOW_valueKey })
+            {
+                RegistryKey key = Registry.LocalMachine.OpenSubKey(root + @"\Profiles\High");
+                Assert.Equal("1234", key.GetValue("MinSize"));
+                Assert.Equal(new[] { "1", "2" }, ((string[])key.GetValue("Sites")).Select(s => s.Split(',')[0]));
+                Assert.Empty((string[])Registry.LocalMachine.OpenSubKey(root + @"\Profiles\Optimal").GetValue("Sites"));
+            }
+            Assert.Equal(Global.EVENT_RELOAD, EKey(Global.eStateKey));
+            Assert.Equal(Global.EVENT_SWITCHDEBG, EKey(Global.evalueKey));
+        }
+
+        [Fact]
+        public void ReloadClearCacheClearLogSignalTheFilterForTheChosenSite()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Site));
+            page.CreateControl();
+            page.sites.SelectedNode = page.sites.Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text.ToLower() == "optimal").Nodes[0];
+            foreach (int ievent in new[] { Global.EVENT_RELOAD, Global.EVENT_CLEARCHE, Global.EVENT_CLEARLOG })
+            {
+                page.SendEvent(ievent);
+                Assert.Equal(ievent, EKey(Global.eStateKey));
+                Assert.Equal(2, EKey(Global.eSiteKey));
+            }
+        }
+
+        [Fact]
+        public void ServiceAnswersBagsOfTheWrongSize()
+        {
+            httpZipClientProxy proxy = OpenPage(Host.Load(ConfigurationPathType.Server)).proxy;
+            PropertyBag one = new PropertyBag();
+            one.Add(0, Global.EVENT_CLEARLOG);
+            proxy.UpdateEvent(one);
+            Assert.Null(EKey(Global.eStateKey));
+            Assert.Null(proxy.GetActivationCodes(new PropertyBag()));
+            PropertyBag two = one.Clone();
+            two.Add(1, 0);
+            Assert.Null(proxy.GetActivationCodes(two));
+            Assert.Null(proxy.IsValidkey(two));
+        }
+    }
+}
