@@ -25,6 +25,7 @@ namespace customControls
       {
         case controltype.ipAddress_type:
           this.cmb_value.Enabled = false;
+          this.cmb_value.Visible = false;
           this.eb_value.Enabled = false;
           this.eb_value.Visible = false;
           break;
@@ -48,6 +49,7 @@ namespace customControls
       {
         case controltype.editbox__type:
           this.cmb_value.Enabled = false;
+          this.cmb_value.Visible = false;
           this.ip_value.Visible = false;
           this.ip_value.Enabled = false;
           eb_value.Text = opt;
