@@ -304,7 +304,7 @@ namespace httpZip
                     // Registry profile names already in the list are skipped, so a built-in name
                     // present in the registry is not duplicated. Extra names keep registry
                     // enumeration order after the built-ins.
-                    if (children.IndexOf(subKeyName) == -1)
+                    if (children.FindIndex(c => String.Compare(c, subKeyName, true) == 0) == -1)
                         children.Add(subKeyName);
                 }
                 profiles.Clear();

@@ -86,7 +86,7 @@ namespace httpZip
 
 		private void showSechemes_Click(object sender, System.EventArgs e)
 		{
-			
+			ShowGroup(TabGroup.Schemes);
 		}
 
 		private void showSechemes_MouseEnter(object sender, System.EventArgs e)

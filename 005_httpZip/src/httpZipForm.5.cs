@@ -856,6 +856,7 @@ namespace httpZip
       ExclusionOptGrp.Visible = (tabGroup == TabGroup.Exclusion);
       showExclusions.Image = tabGroup == TabGroup.Exclusion ? Properties.Resources.btn_compression_on : Properties.Resources.btn_compression;
       GeneralOptGrp.Visible = (tabGroup == TabGroup.General);
+      SchemeOptGrp.Visible = (tabGroup == TabGroup.Schemes);
       showGeneral.Image = tabGroup == TabGroup.General ? Properties.Resources.btn_settings_on : Properties.Resources.btn_settings;
     }
 
