@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using httpZipClient;
 using httpZipData;
 using IISManager;
@@ -32,6 +34,7 @@ namespace httpZip.Tests
             Registry.LocalMachine.DeleteSubKeyTree(Global.WOW_rootKey, false);
             RegistryKey value = Registry.LocalMachine.CreateSubKey(Global.valueKey);
             value.SetValue(Global.progFilesKey, root);
+            value.SetValue(Global.versionKey, "3.0");
             value.CreateSubKey("EKey").SetValue(Global.evalueKey, 0);
             foreach (string name in new[] { Global.profile_a, Global.profile_b, Global.profile_c })
             {
@@ -131,6 +134,43 @@ namespace httpZip.Tests
             two.Add(1, 0);
             Assert.Null(proxy.GetActivationCodes(two));
             Assert.Null(proxy.IsValidkey(two));
+        }
+    
+        [Fact]
+        public void PageShowsNotActivatedWithTheTrialDaysTheLibraryGives()
+        {
+            Assert.Equal("httpZip is not activated: 0 trial days remaining.", OpenPage(Host.Load(ConfigurationPathType.Server)).licstate.Text);
+        }
+
+        [Fact]
+        public void OnlineActivationIsRefusedAndTheSavedDetailsShowAgain()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            page.CreateControl();
+            Assert.False(page.checkvalidlic("ABCDE-FGHIJ-KLMNO-PQ", "user@example.com"));
+            int? code = null;
+            page.setcallback((rcode, text) => code = rcode);
+            page.activate_start("user@example.com", "ABCDE-FGHIJ-KLMNO-PQ");
+            for (int i = 0; i < 100 && code == null; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.NotNull(code);
+            Assert.NotEqual(0, code);
+            Activation activation = new Activation(page);
+            Assert.Equal("user@example.com", activation.Controls["email_box"].Text);
+            Assert.Equal("ABCDE-FGHIJ-KLMNO-PQ", activation.Controls["License_box"].Text);
+        }
+
+        [Fact]
+        public void EmailActivationShowsTheCodesAndRefusesTheKey()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            string codes = page.getemailcodes();
+            Assert.Equal(512, codes.Length);
+            Emailcodes dialog = new Emailcodes(codes, page.getemail, page, new Activation(page));
+            Assert.False(dialog.SubmitKey("1A2B3C4D"));
         }
     }
 }

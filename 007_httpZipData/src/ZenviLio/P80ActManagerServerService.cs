@@ -255,6 +255,7 @@ namespace ZenviLio
         /// </summary>
         public void actcallback(String sreason, int ierrorcode, int respcode, int ihash)
         {
+            m_resbag = new PropertyBag();
             m_resbag.Add(0, sreason);
             m_resbag.Add(1, ierrorcode);
             m_resbag.Add(2, respcode);
