@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -18,33 +17,13 @@ namespace httpZip.Tests
     /// <summary>The IIS Manager module as the IISManager stand-in loads it.</summary>
     public class ModuleTests
     {
-        /// <summary>Three profiles in the registry holding site 1 (in High); sites 1 and 2 in IIS config.</summary>
+        /// <summary>The installer's settings (Setup), with site 1 in High and site 2 in no profile.</summary>
         public ModuleTests()
         {
-            string root = Path.Combine(Path.GetTempPath(), "httpzip-moduletests");
-            string cfg = Path.Combine(root, "System32", "inetsrv", "config");
-            Directory.CreateDirectory(cfg);
-            File.WriteAllText(Path.Combine(cfg, "applicationHost.config"), "<configuration><system.applicationHost><sites>" +
-                "<site name=\"Default Web Site\" id=\"1\"><application path=\"/\" /><bindings><binding protocol=\"http\" bindingInformation=\"*:80:\" /></bindings></site>" +
-                "<site name=\"Shop\" id=\"2\"><application path=\"/\" /><bindings><binding protocol=\"http\" bindingInformation=\"127.0.0.1:8080:shop\" /></bindings></site>" +
-                "</sites></system.applicationHost></configuration>");
-            Environment.SetEnvironmentVariable("windir", root);
-
-            Registry.LocalMachine.DeleteSubKeyTree(Global.rootKey, false);
+            Setup.Run();
             Registry.LocalMachine.DeleteSubKeyTree(Global.WOW_rootKey, false);
-            RegistryKey value = Registry.LocalMachine.CreateSubKey(Global.valueKey);
-            value.SetValue(Global.progFilesKey, root);
-            value.SetValue(Global.versionKey, "3.0");
-            value.CreateSubKey("EKey").SetValue(Global.evalueKey, 0);
-            foreach (string name in new[] { Global.profile_a, Global.profile_b, Global.profile_c })
-            {
-                Profile p = new Profile((Profile)null);
-                p.s_nameofprofile = name;
-                p.l_fileextensions.Add(new[] { "htm", "9" });
-                p.s_cachecookiename = p.s_refreshLog = p.s_reportmask = "";
-                p.SaveProfile(Global.profilesKey + @"\");
-            }
-            Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\" + Global.profile_a, true).SetValue("Sites", new[] { "1,1," }, RegistryValueKind.MultiString);
+            Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High", true).SetValue("Sites", new[] { "1,1," }, RegistryValueKind.MultiString);
+            Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\Optimal", true).SetValue("Sites", new string[0], RegistryValueKind.MultiString);
         }
 
         private static httpZipClientPage OpenPage(Host host)
@@ -128,7 +107,7 @@ namespace httpZip.Tests
             PropertyBag one = new PropertyBag();
             one.Add(0, Global.EVENT_CLEARLOG);
             proxy.UpdateEvent(one);
-            Assert.Null(EKey(Global.eStateKey));
+            Assert.Equal(0, EKey(Global.evalueKey));
             Assert.Null(proxy.GetActivationCodes(new PropertyBag()));
             PropertyBag two = one.Clone();
             two.Add(1, 0);
