@@ -181,6 +181,8 @@ namespace Melvevio.ProductActivation
                     m_AClassPtr.ValidateInfo();
                 }
             }
+            // Under mono the result labels end up behind the white panel (button2) when shown.
+            label1.BringToFront(); actmsg.BringToFront();
         }
     }
 }
