@@ -5,4 +5,4 @@ cd "$(dirname "$0")"
 rm -rf run/test && mkdir -p run/test/registry
 dotnet build httpZip.slnx -nologo -v q
 export MONO_REGISTRY_PATH="$PWD/run/test/registry" MONO_IOMAP=all
-xvfb-run -a dotnet test tests/httpZip.Tests/httpZip.Tests.csproj --no-build -nologo
+xvfb-run -a dotnet test tests/httpZip.Tests/httpZip.Tests.csproj -nologo
