@@ -15,6 +15,7 @@ namespace LidorSystems.IntegralUI.Lists
         private readonly List<ListRow> selected = new List<ListRow>();
         private ListRow current;
         private int updateLock;
+        private bool doubled;
         internal int scrollY;
 
         public event ObjectCancelEventHandler BeforeSelect;
@@ -268,22 +269,25 @@ namespace LidorSystems.IntegralUI.Lists
             base.OnMouseDown(e);
             Focus();
             ListRow row = RowAt(e.Y);
-            if (row == null || ClickGlyph(row, e.Location) || !Selectable(row))
-                return;
-            bool multi = SelectionMode == SelectionMode.MultiExtended || SelectionMode == SelectionMode.MultiSimple;
-            if (multi && (ModifierKeys & Keys.Control) != 0 && selected.Contains(row))
-                DeselectRow(row);
-            else
-                SelectRow(row, multi && (ModifierKeys & (Keys.Control | Keys.Shift)) != 0);
-            // Standard clicks are off, so the double click is raised here.
-            if (e.Clicks == 2)
+            bool glyph = row != null && ClickGlyph(row, e.Location);
+            if (row != null && !glyph && Selectable(row))
+            {
+                bool multi = SelectionMode == SelectionMode.MultiExtended || SelectionMode == SelectionMode.MultiSimple;
+                if (multi && (ModifierKeys & Keys.Control) != 0 && selected.Contains(row))
+                    DeselectRow(row);
+                else
+                    SelectRow(row, multi && (ModifierKeys & (Keys.Control | Keys.Shift)) != 0);
+            }
+            // Standard clicks are off, so the double click is raised here, in place of the second Click.
+            doubled = e.Clicks == 2 && !glyph;
+            if (doubled)
                 OnDoubleClick(EventArgs.Empty);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (ClientRectangle.Contains(e.Location))
+            if (ClientRectangle.Contains(e.Location) && !doubled)
                 OnClick(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta));
         }
 

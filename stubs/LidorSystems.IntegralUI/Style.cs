@@ -1,7 +1,6 @@
 // Stand-in for LidorSystems.IntegralUI's style objects (LidorSystems.IntegralUI.Style,
 // LidorSystems.IntegralUI.Drawing, LidorSystems.IntegralUI.Lists.Style) that the forms' Designer
-// code sets on the lists. They hold the values given; the plain drawing of the stand-in lists
-// uses the item padding only.
+// code sets on the lists. They hold the values given; the stand-in lists draw plainly without them.
 using System.Drawing;
 using System.Drawing.Text;
 
