@@ -152,6 +152,8 @@ namespace Microsoft.Web.Administration
 
         public int Count { get { return Children(true).Count; } }
 
+        public ConfigurationElement this[int index] { get { return Children(true)[index]; } }
+
         public ConfigurationElement CreateElement(string elementTagName)
         {
             return new ConfigurationElement(xml.OwnerDocument.CreateElement(elementTagName));

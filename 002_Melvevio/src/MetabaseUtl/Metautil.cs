@@ -123,10 +123,9 @@ namespace Melvevio.MetabaseUtl
         private const string FilterEnableCache = "FilterEnableCache";
 
         /// <summary>
-        /// This is created only by GetWebFolderInfo. AddFilter and RemoveFilter write to it on
-        /// failure, so GetWebFolderInfo must run first.
+        /// AddFilter and RemoveFilter write to it on failure; GetWebFolderInfo makes it anew.
         /// </summary>
-        public EventLog eLog;
+        public EventLog eLog = new EventLog { Source = "P80InstallUtil" };
         
         /// <summary>
         /// Holds the WebEntry items that GetWebFolderInfo appends, one per website it accepts.

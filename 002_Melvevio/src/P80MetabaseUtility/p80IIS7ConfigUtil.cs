@@ -314,8 +314,8 @@ namespace Melvevio.P80MetabaseUtility
             if (bUseXml == true)
             {
 
-                string path = Environment.GetEnvironmentVariable("windir", EnvironmentVariableTarget.Machine);
-                path = path + "\\System32\\inetsrv\\config\\applicationHost.Config";
+                string path = Environment.GetEnvironmentVariable("windir");
+                path = path + "\\System32\\inetsrv\\config\\applicationHost.config";
 
                 myP80IISXmlConfig.OpenConfiguration(path);
 
@@ -359,7 +359,7 @@ namespace Melvevio.P80MetabaseUtility
 
                                 if (String.Compare(element3.ElementTagName, "binding",true)==0)
                                 {
-                                    string  cmpVal = element3.Attributes["bindinginformation"].Value.ToString();
+                                    string  cmpVal = element3.Attributes["bindingInformation"].Value.ToString();
 
                                     char[] findStrings = new char[] { ':' };
 
@@ -707,9 +707,9 @@ namespace Melvevio.P80MetabaseUtility
 
                 // An existing entry with the same path means success, and nothing is added. This
                 // comparison is case-sensitive, unlike the other name checks in this class.
-                for (int i = 0; i < cgiSection.ChildElements.Count; i++)
+                for (int i = 0; i < cgiSection.GetCollection().Count; i++)
                 {
-                    sval = (string)cgiSection.ChildElements[i].GetAttribute("path").Value;
+                    sval = (string)cgiSection.GetCollection()[i].GetAttribute("path").Value;
 
                     if (sval == sFilterPath)  // uniki name
                         return true;
@@ -888,7 +888,7 @@ namespace Melvevio.P80MetabaseUtility
                 {
 
                     if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase))
-                        urlCompression.Attributes[i].Value = (ArySstate[0] == "true") ? true : false ;
+                        urlCompression.Attributes[i].Value = (ArySstate[1] == "true") ? true : false ;
 
                     if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase))
                         urlCompression.Attributes[i].Value = (ArySstate[0] == "true") ? true : false;

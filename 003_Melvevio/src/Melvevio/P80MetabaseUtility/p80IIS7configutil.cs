@@ -222,9 +222,9 @@ namespace Melvevio.P80MetabaseUtility
       ConfigurationSection moduleSection = config.GetSection("moduleProviders");
       // Compares the name with ==, so unlike removal this check is case sensitive; a name
       // differing in case gets a second entry.
-      for (int i = 0; i < moduleSection.ChildElements.Count;	i++)
+      for (int i = 0; i < moduleSection.GetCollection().Count;	i++)
       {
-        v1 = (string)moduleSection.ChildElements[i].GetAttribute("name").Value;
+        v1 = (string)moduleSection.GetCollection()[i].GetAttribute("name").Value;
         if (v1 == sname)
         {
 					// Already present counts as success and nothing is committed.
@@ -285,9 +285,9 @@ namespace Melvevio.P80MetabaseUtility
 
       string v1;
       ConfigurationSection serverRuntime = config.GetSection("system.webServer/security/isapiCgiRestriction");
-      for (int i = 0; i < serverRuntime.ChildElements.Count;	i++)
+      for (int i = 0; i < serverRuntime.GetCollection().Count;	i++)
       {
-        v1 = (string)serverRuntime.ChildElements[i].GetAttribute("path").Value;
+        v1 = (string)serverRuntime.GetCollection()[i].GetAttribute("path").Value;
         // Same case-sensitive match as for modules, while RemoveCGIRestriction matches without
         // case.
         if (v1 == sFilterPath)
@@ -324,9 +324,9 @@ namespace Melvevio.P80MetabaseUtility
 
       string v1;
       ConfigurationSection isapiFiltersSection = config.GetSection("system.webServer/isapiFilters");
-      for (int i = 0; i <isapiFiltersSection.ChildElements.Count;	i++)
+      for (int i = 0; i <isapiFiltersSection.GetCollection().Count;	i++)
       {
-        v1 = (string)isapiFiltersSection.ChildElements[i].GetAttribute("name").Value;
+        v1 = (string)isapiFiltersSection.GetCollection()[i].GetAttribute("name").Value;
           if (v1== sFiltername)
           {
   					return true;
@@ -413,8 +413,8 @@ namespace Melvevio.P80MetabaseUtility
 
   public void SetNativeCompression(String[] ArySstate)
   {
-    // Needs at least two entries, but both flags are set from ArySstate[0]; only the exact
-    // lowercase "true" enables them.
+    // Needs at least two entries: ArySstate[0] sets static and ArySstate[1] dynamic compression;
+    // only the exact lowercase "true" enables them.
     if (ArySstate.Length < 2)
     {
       return;
@@ -429,7 +429,7 @@ namespace Melvevio.P80MetabaseUtility
       {
         if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true)
         {
-          serverRuntime.Attributes[i].Value = (ArySstate[0] == "true") ? true : false;
+          serverRuntime.Attributes[i].Value = (ArySstate[1] == "true") ? true : false;
         }
         if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true)
         {

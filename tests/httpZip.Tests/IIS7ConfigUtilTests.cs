@@ -1,0 +1,115 @@
+// IIS7ConfigUtil.exe's commands, each through its own Main, on a run folder from Setup.Run().
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Xml.Linq;
+using Microsoft.Win32;
+using Xunit;
+
+public class IIS7ConfigUtilTests
+{
+    static readonly MethodInfo main = Type.GetType("IIS7ConfigUtil.Program, IIS7ConfigUtil").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+    readonly string dir = Setup.Run();
+
+    static int Run(params string[] args) { return (int)main.Invoke(null, new object[] { args }); }
+
+    XElement Config(string file = "applicationHost.config")
+    {
+        return XElement.Load(Path.Combine(dir, "Windows/System32/inetsrv/config", file));
+    }
+
+    int Count(string tag, string attr, string value, string file = "applicationHost.config")
+    {
+        return Config(file).Descendants(tag).Count(e => (string)e.Attribute(attr) == value);
+    }
+
+    [Fact]
+    public void AddTwiceWritesOneFilterAndRestrictionAndRemoveTakesThemOut()
+    {
+        Assert.Equal(1, Run("-Add", "httpZip", @"C:\httpZip\httpZip.dll", "httpZip filter"));
+        Assert.Equal(1, Run("-Add", "httpZip", @"C:\httpZip\httpZip.dll", "httpZip filter"));
+        Assert.Equal(1, Count("filter", "name", "httpZip"));
+        Assert.Equal("bitness64", (string)Config().Descendants("filter").Last().Attribute("preCondition"));
+        Assert.Equal(1, Count("add", "path", @"C:\httpZip\httpZip.dll"));
+
+        Assert.Equal(1, Run("-Remove", "httpZip", @"C:\httpZip\httpZip.dll"));
+        Assert.Equal(0, Count("filter", "name", "httpZip") + Count("add", "path", @"C:\httpZip\httpZip.dll"));
+        Assert.Equal("Running", File.ReadAllText(Path.Combine(dir, "services/W3SVC")));
+    }
+
+    [Fact]
+    public void ManagerModuleIsAddedOnceAndRemoved()
+    {
+        Assert.Equal(1, Run("-AddManagerModule", "httpZip", "httpZipServer.httpZipServerProvider, httpZipServer"));
+        Assert.Equal(1, Run("-AddManagerModule", "httpZip", "httpZipServer.httpZipServerProvider, httpZipServer"));
+        Assert.Equal(1, Count("add", "name", "httpZip", "administration.config"));
+        Assert.Equal(1, Run("-RemoveManagerModule", "httpZip"));
+        Assert.Equal(0, Count("add", "name", "httpZip", "administration.config"));
+    }
+
+    [Fact]
+    public void CheckPreReqAnswersForServiceAndFilterModule()
+    {
+        Assert.Equal(1, Run("-CheckPreReq"));
+        string host = Path.Combine(dir, "Windows/System32/inetsrv/config/applicationHost.config");
+        File.WriteAllText(host, File.ReadAllText(host).Replace("\"IsapiFilterModule\"", "\"Other\""));
+        Assert.Equal(-2, Run("-CheckPreReq"));
+        File.Delete(Path.Combine(dir, "services/IISADMIN"));
+        Assert.Equal(-1, Run("-CheckPreReq"));
+    }
+
+    [Fact]
+    public void NativeCompressionFlagsAreSetApartAndChecked()
+    {
+        Assert.Equal(1, Run("-SetNativeCompression", "false", "true"));
+        XElement url = Config().Descendants("urlCompression").Single();
+        Assert.Equal("false", (string)url.Attribute("doStaticCompression"));
+        Assert.Equal("true", (string)url.Attribute("doDynamicCompression"));
+        Assert.Equal(0, Run("-CheckForNativeCompression"));
+        Run("-SetNativeCompression", "true", "false");
+        Assert.Equal(1, Run("-CheckForNativeCompression"));
+    }
+
+    [Fact]
+    public void RegistryFoldersAreCopiedPerSiteAndDeleted()
+    {
+        Registry.LocalMachine.CreateSubKey(@"SOFTWARE\h1test\from\sub").SetValue("v", "x");
+        Assert.Equal(1, Run("-CopyRegFolder", @"SOFTWARE\h1test\from", @"SOFTWARE\h1test\sites"));
+        Assert.Equal("x", Registry.LocalMachine.OpenSubKey(@"SOFTWARE\h1test\sites\2\sub").GetValue("v"));
+        Assert.Equal(1, Run("-CreateRegFolderFromSrc", @"SOFTWARE\h1test\from", @"SOFTWARE\h1test\to"));
+        Assert.Equal("x", Registry.LocalMachine.OpenSubKey(@"SOFTWARE\h1test\to\sub").GetValue("v"));
+        Assert.Equal(1, Run("-Deletereg", "SOFTWARE", "h1test", "true"));
+        Assert.Null(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\h1test"));
+        Assert.Equal(-8, Run("-Deletereg", @"SOFTWARE\h1test", "from", "true"));
+    }
+
+    [Fact]
+    public void FilesAreCopiedRenamedDeletedAndDistributedToEachSite()
+    {
+        string a = Path.Combine(dir, "a.txt"), b = Path.Combine(dir, "b.txt"), c = Path.Combine(dir, "c.txt");
+        File.WriteAllText(a, "rules");
+        Assert.Equal(1, Run("-CopyFile", a, b));
+        Assert.Equal(1, Run("-RenameFile", b, c));
+        Assert.Equal(1, Run("-DeleteFile", a));
+        Assert.Equal(new[] { false, false, true }, new[] { a, b, c }.Select(File.Exists));
+        Assert.Equal(1, Run("-DistributeFileToWeb", c));
+        Assert.Equal("rules", File.ReadAllText(Path.Combine(dir, "inetpub/wwwroot/rules.cr")));
+        Assert.Equal("rules", File.ReadAllText(Path.Combine(dir, "inetpub/shop/rules.cr")));
+    }
+
+    [Fact]
+    public void InitializeDicaReachesTheLicenceLibrary()
+    {
+        Assert.Equal(1, Run("-InitializeDica", @"SOFTWARE\Melvevio\httpZip\Value", "3.0", "4"));
+    }
+
+    [Fact]
+    public void UsageAnswersNoWrongCountAndUnknownArguments()
+    {
+        Assert.Equal(0, Run());
+        Assert.Equal(-200, Run("-Add", "httpZip"));
+        Assert.Equal(-300, Run("-DeleteFile", "a", "b"));
+        Assert.Equal(-200, Run("-Nothing"));
+    }
+}
