@@ -628,10 +628,9 @@ namespace httpZip
 				form.ExclURLList.AddItems(l_ExclURLList);
 				form.ExclFileList.AddItems(l_ExclFileList);
 				form.ExclIpList.AddItems(l_ExclIPList);
-				// This is the same bit layout as the HTTP exclusion value read from the registry.
-				// A value of 3 checks both protocol exclusions.
-				form.Excl_ByProt_no11.Checked = (i_HTTPExcl & 1) == 1;
-				form.Excl_ByProt_no10.Checked = (i_HTTPExcl & 2) == 2;
+				// The same bits SaveUI writes: HTTP/1.0 is 1 and HTTP/1.1 is 2.
+				form.Excl_ByProt_no10.Checked = (i_HTTPExcl & 1) == 1;
+				form.Excl_ByProt_no11.Checked = (i_HTTPExcl & 2) == 2;
 				form.Excl_ByURL_EnableURL.Checked = b_EnableURL;
 				form.Excl_enable_brwexcl.Checked = b_BrwsrExcl;
 

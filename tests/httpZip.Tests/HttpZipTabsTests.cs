@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LidorSystems.IntegralUI.Lists;
+using Microsoft.Win32;
+using Xunit;
+
+namespace httpZip.Tests
+{
+    // httpZip's main form behind the licence check (issue 6): the site tree and its menu, on/off,
+    // and each tab's change written on Apply and read back when the form opens again. Setup.Run
+    // gives sites 1 "Default Web Site" and 2 "Shop", both in Optimal.
+    public class HttpZipTabsTests
+    {
+        const string Profiles = @"SOFTWARE\Melvevio\httpZip\Value\Profiles";
+
+        static T F<T>(object o, string name) =>
+            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+
+        static void Call(object o, string method) =>
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
+
+        // Runs body while a timer hands each modal dialog to onDialog (default: close it).
+        static void Modal(Action body, Action<Form> onDialog = null)
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                    (onDialog ?? (d => d.Close()))(f);
+            };
+            t.Start();
+            try { body(); } finally { t.Stop(); t.Dispose(); }
+        }
+
+        // Setup.Run, with the built-in profiles' MimeTypes in the form LoadUI and SaveUI use: a
+        // group's main type bare, then its sub-types bare ("text,1,,html,1,"); the sample's
+        // "text/*,1,,text/html,1," makes SaveUI throw on the first node.
+        static void Run()
+        {
+            Setup.Run();
+            foreach (string p in new[] { "Optimal", "High", "Low" })
+                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(Profiles + @"\" + p, true))
+                    k.SetValue("MimeTypes", new[] { "text,1,,html,1,,css,1,", "application,1,,x-javascript,1," }, RegistryValueKind.MultiString);
+        }
+
+        static httpZipForm Open()
+        {
+            Global.GetInstance().p80util.webInfo.Clear();
+            httpZipForm form = null;
+            Modal(() => { form = new httpZipForm(false); form.Show(); Application.DoEvents(); });
+            return form;
+        }
+
+        static httpZipForm Reopen(httpZipForm form)
+        {
+            form.Dispose();
+            return Open();
+        }
+
+        static TreeListViewNode Node(httpZipForm form, params string[] path)
+        {
+            TreeListViewNode n = F<TreeListView>(form, "sites").Nodes[0];
+            foreach (string p in path)
+                n = n.Nodes.Cast<TreeListViewNode>().Single(c => string.Compare(c.Text, p, true) == 0);
+            return n;
+        }
+
+        static string Value(string profile, string name)
+        {
+            using (RegistryKey k = Registry.LocalMachine.OpenSubKey(Profiles + @"\" + profile))
+                return k == null ? null : string.Join("|", k.GetValue(name) is string[] a ? a : new[] { k.GetValue(name)?.ToString() });
+        }
+
+        // The profile's sites as "id,on" pairs (the log folder that follows is left out).
+        static string Sites(string profile) =>
+            string.Join("|", (Value(profile, "Sites") ?? "").Split('|').Where(x => x.Length > 0).Select(x => x.Substring(0, 3)));
+
+        // A saved custom profile "Mine" (Optimal's values, no sites), selected in a fresh form.
+        static httpZipForm OpenMine()
+        {
+            Run();
+            using (RegistryKey o = Registry.LocalMachine.OpenSubKey(Profiles + @"\Optimal"))
+            using (RegistryKey k = Registry.LocalMachine.CreateSubKey(Profiles + @"\Mine"))
+            {
+                foreach (string v in o.GetValueNames()) k.SetValue(v, o.GetValue(v), o.GetValueKind(v));
+                k.SetValue("Sites", new string[0], RegistryValueKind.MultiString);
+            }
+            return SelectMine(Open());
+        }
+
+        static httpZipForm SelectMine(httpZipForm form)
+        {
+            Node(form, "Mine").Selected = true;
+            Assert.Equal("Compression Profile: mine", F<Label>(form, "profileStatus").Text.Replace("Mine", "mine"));
+            return form;
+        }
+
+        // Change, see Apply enabled, Apply, reopen with Mine selected.
+        static httpZipForm ChangeApplyReopen(httpZipForm form, Action<httpZipForm> change)
+        {
+            Assert.False(F<Button>(form, "apply").Enabled);
+            // a confirmation box is answered Yes
+            Modal(() => change(form), d => d.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick());
+            Assert.True(F<Button>(form, "apply").Enabled);
+            Modal(() => Call(form, "apply_Click"));
+            Assert.False(F<Button>(form, "apply").Enabled);
+            return SelectMine(Reopen(form));
+        }
+
+        [Fact]
+        public void SiteTree_SelectSite_MenuMovesItToHigh_StopTurnsItOff_ReadBack()
+        {
+            Run();
+            httpZipForm form = Open();
+            try
+            {
+                Node(form, "Optimal", "Shop").Selected = true;
+                Assert.Equal("Compression for Shop is: ON", F<Label>(form, "status").Text);
+                Assert.Equal("Compression Profile: Inheriting from Optimal", F<Label>(form, "profileStatus").Text);
+                Assert.False(F<ToolStripMenuItem>(form, "menu_start").Enabled);
+                F<ToolStripMenuItem>(form, "menu_high").PerformClick();
+                Assert.Equal("Shop", Node(form, "High", "Shop").Text);
+                F<ToolStripMenuItem>(form, "menu_stop").PerformClick();
+                Assert.Equal(5, Node(form, "High", "Shop").ImageIndex);
+                Modal(() => Call(form, "apply_Click"));
+                Assert.Equal("2,0", Sites("High"));
+                Assert.Equal("1,1", Sites("Optimal"));
+
+                form = Reopen(form);
+                TreeListViewNode shop = Node(form, "High", "Shop");
+                Assert.Equal(5, shop.ImageIndex);
+                shop.Selected = true;
+                Assert.True(F<RadioButton>(form, "off").Checked);
+                Assert.True(F<ToolStripMenuItem>(form, "menu_start").Enabled);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void SiteTree_Custom_NewProfileRefusesEmptyAndTakenNames_ThenRemoveDeletesIt()
+        {
+            Run();
+            httpZipForm form = Open();
+            try
+            {
+                var okStates = new List<bool>();
+                Node(form, "Optimal", "Shop").Selected = true;
+                Modal(() => F<ToolStripMenuItem>(form, "menu_custom").PerformClick(), d =>
+                {
+                    TextBox name = d.Controls.OfType<TextBox>().Single();
+                    Button ok = d.Controls.OfType<Button>().Single(b => b.DialogResult == DialogResult.OK);
+                    foreach (string n in new[] { "", "  ", "high", "Optimal", "Mine" })
+                    {
+                        name.Text = n;
+                        okStates.Add(ok.Enabled);
+                    }
+                    ok.PerformClick();
+                });
+                Assert.Equal(new[] { false, false, false, false, true }, okStates);
+                Assert.Equal("Shop", Node(form, "Mine", "Shop").Text);
+                Assert.Contains(F<ContextMenuStrip>(form, "sitesmenu").Items.Cast<ToolStripItem>(), i => i.Text == "Mine");
+                Modal(() => Call(form, "apply_Click"));
+                Assert.Equal("2,1", Sites("Mine"));
+
+                // back to Optimal through the menu, then the emptied profile can be removed
+                F<ToolStripMenuItem>(form, "menu_optimal").PerformClick();
+                Node(form, "Mine").Selected = true;
+                Button remove = F<Button>(form, "remove");
+                Assert.True(remove.Visible && remove.Enabled);
+                remove.PerformClick();
+                Assert.DoesNotContain(F<ContextMenuStrip>(form, "sitesmenu").Items.Cast<ToolStripItem>(), i => i.Text == "Mine");
+                Modal(() => Call(form, "apply_Click"));
+                Assert.Null(Value("Mine", "Sites"));
+
+                form = Reopen(form);
+                Assert.Equal(new[] { "Optimal", "High", "Low" }, Node(form).Nodes.Cast<TreeListViewNode>().Select(n => n.Text));
+                Assert.Equal(2, Node(form, "Optimal").Nodes.Count);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void OnOff_ProfileOff_TurnsItsSitesOff_PanelRed_ReadBack()
+        {
+            Run();
+            httpZipForm form = Open();
+            try
+            {
+                Assert.Equal(Global.GetInstance().green, F<Panel>(form, "onOff").BackColor);
+                F<RadioButton>(form, "off").Checked = true;
+                Assert.Equal(Global.GetInstance().red, F<Panel>(form, "onOff").BackColor);
+                Assert.Equal("Compression for Optimal Profile is: OFF", F<Label>(form, "status").Text);
+                Assert.All(Node(form, "Optimal").Nodes.Cast<TreeListViewNode>(), n => Assert.Equal(5, n.ImageIndex));
+                Assert.True(F<Button>(form, "apply").Enabled);
+                Modal(() => Call(form, "apply_Click"));
+                Assert.Equal("1,0|2,0", Sites("Optimal"));
+
+                form = Reopen(form);
+                Node(form, "Optimal", "Default Web Site").Selected = true;
+                Assert.True(F<RadioButton>(form, "off").Checked);
+                F<RadioButton>(form, "OnRadio").Checked = true;
+                Assert.Equal(6, Node(form, "Optimal", "Default Web Site").ImageIndex);
+                Assert.Equal(5, Node(form, "Optimal", "Shop").ImageIndex);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void GeneralTab_SourceOptimisation_ReadBack()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                form = ChangeApplyReopen(form, f =>
+                {
+                    F<CheckBox>(f, "Sch_SOpt_Enable").Checked = true;
+                    F<CheckBox>(f, "Sch_SOpt_Remwhite").Checked = true;
+                });
+                Assert.Equal("1", Value("Mine", "WsWhite"));
+                Assert.True(F<CheckBox>(form, "Sch_SOpt_Enable").Checked);
+                Assert.True(F<CheckBox>(form, "Sch_SOpt_Remwhite").Checked);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void SchemesTab_ShownByItsButton_StreamAndGzipSize_ReadBack()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                Call(form, "showSechemes_Click");
+                Assert.True(F<TabControl>(form, "SchemeOptGrp").Visible);
+                Assert.False(F<TabControl>(form, "GeneralOptGrp").Visible);
+                form = ChangeApplyReopen(form, f =>
+                {
+                    F<RadioButton>(f, "Gen_SD_CompressStrm").Checked = true;
+                    F<TextBox>(f, "Sch_gzip_minresp").Text = "512";
+                });
+                Assert.Equal("1", Value("Mine", "Stream"));
+                Assert.Equal("512", Value("Mine", "MinSize"));
+                Assert.True(F<RadioButton>(form, "Gen_SD_CompressStrm").Checked);
+                Assert.Equal("512", F<TextBox>(form, "Sch_gzip_minresp").Text);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void CachingTab_Limits_ReadBack()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                form = ChangeApplyReopen(form, f =>
+                {
+                    F<CheckBox>(f, "Cache_enablecache").Checked = false;
+                    F<TextBox>(f, "Cache_MCSize").Text = "250";
+                });
+                Assert.Equal("0", Value("Mine", "Cache"));
+                Assert.Equal("250", Value("Mine", "Limit"));
+                Assert.False(F<CheckBox>(form, "Cache_enablecache").Checked);
+                Assert.Equal("250", F<TextBox>(form, "Cache_MCSize").Text);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void ExclusionsTab_Http10_ReadBackOnItsOwnBox()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                form = ChangeApplyReopen(form, f => F<CheckBox>(f, "Excl_ByProt_no10").Checked = true);
+                Assert.Equal("1", Value("Mine", "HTTPExcl"));
+                Assert.True(F<CheckBox>(form, "Excl_ByProt_no10").Checked);
+                Assert.False(F<CheckBox>(form, "Excl_ByProt_no11").Checked);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void AdminTab_ReportAndAdvancedFlags_ReadBack()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                form = ChangeApplyReopen(form, f =>
+                {
+                    F<CheckBox>(f, "Report_enablerept").Checked = true;
+                    F<CheckBox>(f, "Admin_Adv_CacheHFlg").Checked = true;
+                    F<CheckBox>(f, "Admin_Adv_SingleThread").Checked = true;
+                });
+                Assert.Equal("1", Value("Mine", "Report"));
+                Assert.Equal("1", Value("Mine", "CacheFlag"));
+                Assert.True(F<CheckBox>(form, "Report_enablerept").Checked);
+                Assert.True(F<CheckBox>(form, "Admin_Adv_CacheHFlg").Checked);
+                Assert.True(F<CheckBox>(form, "Admin_Adv_SingleThread").Checked);
+            }
+            finally { form.Dispose(); }
+        }
+    }
+}
