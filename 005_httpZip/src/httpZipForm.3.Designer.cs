@@ -1159,6 +1159,17 @@ namespace httpZip
             this.compexcl.Text = "Co&mpression Exclusions";
             this.compexcl.UseVisualStyleBackColor = true;
             // 
+            // cacheexcl
+            // 
+            this.cacheexcl.AutoSize = true;
+            this.cacheexcl.Location = new System.Drawing.Point(239, 16);
+            this.cacheexcl.Name = "cacheexcl";
+            this.cacheexcl.Size = new System.Drawing.Size(117, 17);
+            this.cacheexcl.TabIndex = 1;
+            this.cacheexcl.TabStop = true;
+            this.cacheexcl.Text = "Cac&hing Exclusions";
+            this.cacheexcl.UseVisualStyleBackColor = true;
+            // 
             // brwsefile
             // 
             this.brwsefile.Location = new System.Drawing.Point(15, 231);
