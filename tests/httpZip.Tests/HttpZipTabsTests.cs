@@ -35,16 +35,7 @@ namespace httpZip.Tests
             try { body(); } finally { t.Stop(); t.Dispose(); }
         }
 
-        // Setup.Run, with the built-in profiles' MimeTypes in the form LoadUI and SaveUI use: a
-        // group's main type bare, then its sub-types bare ("text,1,,html,1,"); the sample's
-        // "text/*,1,,text/html,1," makes SaveUI throw on the first node.
-        static void Run()
-        {
-            Setup.Run();
-            foreach (string p in new[] { "Optimal", "High", "Low" })
-                using (RegistryKey k = Registry.LocalMachine.OpenSubKey(Profiles + @"\" + p, true))
-                    k.SetValue("MimeTypes", new[] { "text,1,,html,1,,css,1,", "application,1,,x-javascript,1," }, RegistryValueKind.MultiString);
-        }
+        static void Run() => Setup.Run();
 
         static httpZipForm Open()
         {
