@@ -308,6 +308,10 @@ namespace httpZip
                         children.Add(subKeyName);
                 }
                 profiles.Clear();
+                // A reload (File > Import) fills the combo and the custom profile menu entries anew.
+                profile.Items.Clear();
+                while (sitesmenu.Items.Count > (int)Constants.FirstCustomProfileMenuIdx + 1)
+                    sitesmenu.Items.RemoveAt((int)Constants.FirstCustomProfileMenuIdx);
                 foreach (string subKeyName in children)
                 {
                     // The combo items and the profiles list are filled in the same order, so a
