@@ -476,6 +476,7 @@ namespace httpZip
                     Melvevio.P80MetabaseUtility.p80IIS7configutil p80iis = new Melvevio.P80MetabaseUtility.p80IIS7configutil();
                     p80iis.StopIIS();
                     p80iis.StartIIS();
+                    bRecycle = false;
                 }
 
                 bcacheref = false;

@@ -176,6 +176,10 @@ namespace httpZip.Tests
                 Assert.Equal("1", Get(Value + @"\Profiles\mine", "Stream"));
                 Assert.Equal("Running", File.ReadAllText(w3svc).Trim());
                 Assert.True(File.GetLastWriteTime(w3svc) > DateTime.Now.AddHours(-1));   // stopped, then started
+                File.SetLastWriteTime(w3svc, DateTime.Now.AddDays(-1));
+                F<Button>(form, "apply").Enabled = true;
+                Click(form, "apply");                                                    // no scheme change: no recycle
+                Assert.True(File.GetLastWriteTime(w3svc) < DateTime.Now.AddHours(-1));
             }
             finally { form.Dispose(); }
         }
