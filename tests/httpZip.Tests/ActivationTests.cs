@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Melvevio.ProductActivation;
 using Microsoft.Win32;
 using Xunit;
+using static Setup;
 
 namespace httpZip.Tests
 {
@@ -24,9 +25,6 @@ namespace httpZip.Tests
             }
             return new ActivationClass(Key, "4", "httpZip", GGlobals.DEF_ICON_HTTPZIP, GGlobals.DEF_IMG_HTTPZIP, "Version");
         }
-
-        static T F<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
 
         static void Click(object o, string handler) =>
             o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, null });

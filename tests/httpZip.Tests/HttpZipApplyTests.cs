@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
 using Xunit;
+using static Setup;
 
 namespace httpZip.Tests
 {
@@ -16,10 +17,6 @@ namespace httpZip.Tests
     public class HttpZipApplyTests
     {
         const string Value = @"SOFTWARE\Melvevio\httpZip\Value", Wow = @"SOFTWARE\Wow6432Node\Melvevio\httpZip\Value";
-
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         static object Get(string key, string name)
         {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
 using Xunit;
+using static Setup;
 
 namespace httpZip.Tests
 {
@@ -14,9 +15,6 @@ namespace httpZip.Tests
     public class HttpZipFormTests
     {
         const string Profiles = @"SOFTWARE\Melvevio\httpZip\Value\Profiles";
-
-        static T F<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
 
         // Runs body while a timer notes every open form and closes the modal ones (the wizard's
         // pages, or an error box that would otherwise hang the run).

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using LidorSystems.IntegralUI.Lists;
 using Microsoft.Win32;
 using Xunit;
+using static Setup;
 
 namespace httpZip.Tests
 {
@@ -15,9 +16,6 @@ namespace httpZip.Tests
     public class HttpZipTabsTests
     {
         const string Profiles = @"SOFTWARE\Melvevio\httpZip\Value\Profiles";
-
-        static T F<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
 
         static void Call(object o, string method) =>
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });

@@ -2,6 +2,7 @@
 // W3SVC and IISADMIN running, the installer's registry values, and the environment pointing there.
 using System;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
 
@@ -11,6 +12,10 @@ public static class Setup
     static extern int chmod(string path, int mode);
 
     public static readonly string Stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/setup"));
+
+    /// <summary>The value of o's field (any visibility) of that name.</summary>
+    public static T F<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
 
     /// <summary>Returns the new run folder; windir is its Windows, SystemDrive the folder itself.</summary>
     public static string Run()
