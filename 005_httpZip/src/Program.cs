@@ -33,6 +33,13 @@ namespace httpZip
                 {
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
+                    // .NET shows this dialog for an exception thrown in a click (Quit ends the process);
+                    // Mono on Linux prints it and exits instead, as UserInteractive is false there.
+                    Application.ThreadException += delegate(object sender, ThreadExceptionEventArgs e)
+                    {
+                        if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                            Environment.Exit(0);
+                    };
                     Global global = Global.GetInstance();
 
                     if (global.act.IsActivated())

@@ -110,6 +110,13 @@ namespace IISManager
             }
 
             Application.EnableVisualStyles();
+            // What IIS Manager does under .NET for an exception thrown in a click: this dialog, whose
+            // Quit ends the process; Mono on Linux would print it and exit (UserInteractive is false).
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                    Environment.Exit(0);
+            };
             Form window = new Form();
             window.Text = "Internet Information Services (IIS) Manager - " + pageInfo.Title;
             ModulePage page = host.OpenPage(pageInfo);

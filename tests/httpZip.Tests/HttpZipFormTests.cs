@@ -47,14 +47,39 @@ namespace httpZip.Tests
 
         static string[] Texts(System.Collections.IEnumerable nodes) => nodes.Cast<TreeListViewNode>().Select(n => n.Text).ToArray();
 
+        // A left click posted to the control's window, so that it runs through the message loop.
+        static void PostClick(Control c)
+        {
+            Assembly wf = typeof(Form).Assembly;
+            Type msgType = wf.GetType("System.Windows.Forms.Msg");
+            MethodInfo post = wf.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(IntPtr), msgType, typeof(IntPtr), typeof(IntPtr) }, null);
+            foreach (int msg in new[] { 0x201, 0x202 })     // WM_LBUTTONDOWN, WM_LBUTTONUP at 10,10
+                post.Invoke(null, new object[] { c.Handle, Enum.ToObject(msgType, msg), (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)(10 << 16 | 10) });
+        }
+
         [Fact]
-        public void Start_LicenceRefused_WizardOpens_ClosingItEndsWithoutMainForm()
+        public void Start_LicenceRefused_Wizard_BuyNowThrows_IgnoreKeepsTheWizard_ClosingItEndsWithoutMainForm()
         {
             Setup.Run();
             MethodInfo main = typeof(httpZipForm).Assembly.GetType("httpZip.Program")
                 .GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-            List<Form> seen = Watch(() => main.Invoke(null, null));
-            Assert.Contains(seen, f => f is Melvevio.ProductActivation.Activation);
+            var seen = new List<Form>();
+            bool clicked = false, wizardAfter = false;
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible);
+                if (f == null) return;
+                seen.Add(f);
+                if (f is ThreadExceptionDialog) f.DialogResult = DialogResult.Ignore;
+                else if (f is Melvevio.ProductActivation.Activation && !clicked) { clicked = true; PostClick(F<Button>(f, "buynow")); }
+                else { wizardAfter = f is Melvevio.ProductActivation.Activation; f.Close(); }
+            };
+            t.Start();
+            try { main.Invoke(null, null); } finally { t.Stop(); t.Dispose(); }
+            Assert.Contains(seen, f => f is ThreadExceptionDialog);
+            Assert.True(wizardAfter);
             Assert.DoesNotContain(seen, f => f is httpZipForm);
         }
 
