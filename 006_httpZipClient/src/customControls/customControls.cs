@@ -385,6 +385,9 @@ namespace customControls
             // The cell's Tag must hold ListViewitemData, which AddItem always sets.
             crData = (ListViewitemData)li.SubItems[subItemSelected].Tag;
             string sName = Columns[subItemSelected].Text;
+            // Made visible before it is added below: Mono's ListView paints its rows in a child
+            // control of its own, and an editor that is hidden when added stays under it.
+            crData._control.Visible = true;
 
             //Set the subitem editor's parameter and show up
             
@@ -395,7 +398,7 @@ namespace customControls
          g_cmbBox=(ComboBox)crData._control;
         new Rectangle(Xindent, li.Bounds.Y, subItemWidth, li.Bounds.Bottom);
          g_cmbBox.Location = new System.Drawing.Point(Xindent, li.Bounds.Y);
-         // The editor is added as a child of the list so it draws on top of the cell.
+         // The editor is added, already visible, as a child of the list so it draws on top of the cell.
          Controls.AddRange(new Control[] {  g_cmbBox });
           
          g_cmbBox.Visible = true;
