@@ -87,6 +87,32 @@ namespace httpZip.Tests
         }
 
         [Fact]
+        public void ReportIPsAreTheIPListValue_ShownAndSavedUnderLoggingAndReporting()
+        {
+            Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High", true).SetValue("IPList", "10.0.0.1");
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            page.SelectProfile(page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high"));
+            Assert.Equal(new[] { "Report IPs", Global.logrepsettings }, new[] { page.log_ips.Parent.Text, page.log_ips.Parent.Parent.Parent.Text });
+            Assert.Equal(new[] { "10.0.0.1" }, page.log_ips.Items.Cast<ListViewItem>().Select(i => i.Text));
+            page.log_ips.AddItem(new[] { "10.0.0.2" }, false, false, -1, new[] { customControls.controltype.ipAddress_type });
+            page.SaveSettings();
+            Assert.Equal("10.0.0.1,10.0.0.2", Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High").GetValue("IPList"));
+        }
+
+        [Fact]
+        public void SaveAfterACachingChangeSignalsReloadAndClearCache_ThenOnlyReload()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            page.SelectProfile(page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high"));
+            page.cache_limit.SelectedObject = "12345";
+            page.SaveSettings();
+            Assert.Equal(Global.EVENT_RELOAD | Global.EVENT_CLEARCHE, EKey(Global.eStateKey));
+            page.log_refresh.SelectedObject = "30";
+            page.SaveSettings();
+            Assert.Equal(Global.EVENT_RELOAD, EKey(Global.eStateKey));
+        }
+
+        [Fact]
         public void ReloadClearCacheClearLogSignalTheFilterForTheChosenSite()
         {
             httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Site));
@@ -140,6 +166,39 @@ namespace httpZip.Tests
             Activation activation = new Activation(page);
             Assert.Equal("user@example.com", activation.Controls["email_box"].Text);
             Assert.Equal("ABCDE-FGHIJ-KLMNO-PQ", activation.Controls["License_box"].Text);
+        }
+
+        // In IIS Manager's window (Application.Run), Activation... then an e-mail activation code
+        // reaching Activation.callback: closing the codes dialog ends the Activation dialog, and
+        // the window its ShowDialog disabled takes input again.
+        [Fact]
+        public void EmailActivationCode_ClosingTheCodesDialog_ClosesActivation_WindowTakesInputAgain()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            Form window = new Form();
+            window.Controls.Add(page);
+            Activation act = null;
+            bool codes = false, enabledAgain = false;
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Emailcodes dlg = Application.OpenForms.OfType<Emailcodes>().FirstOrDefault();
+                if (act == null && (act = Application.OpenForms.OfType<Activation>().FirstOrDefault()) != null)
+                    page.BeginInvoke(new MethodInvoker(() => act.callback(61441, "")));
+                else if (dlg != null) { codes = true; dlg.Close(); }
+                else if (codes)
+                {
+                    enabledAgain = window.Enabled;
+                    window.Enabled = true;      // a window left disabled ignores Close
+                    window.Close();
+                }
+            };
+            Button activation = page.Controls.OfType<FlowLayoutPanel>().SelectMany(p => p.Controls.OfType<Button>()).Single(b => b.Text == "Activation...");
+            window.Shown += (s, e) => { t.Start(); page.BeginInvoke(new MethodInvoker(activation.PerformClick)); };
+            Application.Run(window);
+            t.Dispose();
+            Assert.True(codes);
+            Assert.True(enabledAgain);
         }
 
         [Fact]

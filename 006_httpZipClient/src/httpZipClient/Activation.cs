@@ -101,11 +101,14 @@ namespace httpZipClient
 
             emailcontentdlg.StartPosition = FormStartPosition.Manual;
             emailcontentdlg.Location = new Point(this.Location.X + po.X, this.Location.Y + po.Y);
-            // Blocks until the code dialog closes; this dialog is then hidden, not closed.
+            // Blocks until the code dialog closes; this dialog is then hidden, which ends its ShowDialog.
             emailcontentdlg.ShowDialog(this);
 
             activate.Enabled = false;
             this.Hide();
+            // Mono re-enables the windows that ShowDialog disabled only when the dialog closes, not
+            // when it is hidden as on .NET: the result closes it.
+            this.DialogResult = DialogResult.Cancel;
         }
 
         public void callback(int rcode, string str)
