@@ -322,9 +322,9 @@ namespace Melvevio.Util
             // With bPartialEnable false a selection never opens an editor.
             if (!bPartialEnable)
                 return;
-            // ModifierKeys.ToString() is "Shift" or "Control" only for that key alone. With both
-            // held it is "Shift, Control", which matches neither, so the editor still opens.
-            if ((modifier != "Shift" && modifier != "Control") && Selected())
+            // A selection made while Shift or Control (or both, "Shift, Control") is held opens no
+            // editor.
+            if ((!modifier.Contains("Shift") && !modifier.Contains("Control")) && Selected())
                 ShowControl(false);
         }
 

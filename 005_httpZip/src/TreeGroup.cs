@@ -99,7 +99,7 @@ namespace httpZip
             string str = Control.ModifierKeys.ToString();
             // Selections made while Shift or Control is held are multi-selections and open no edit
             // control.
-            if (str != "Shift" && str != "Control")
+            if (!str.Contains("Shift") && !str.Contains("Control"))
             {
 
                 if (Selected())

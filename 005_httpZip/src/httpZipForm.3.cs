@@ -453,6 +453,7 @@ namespace httpZip
                 }
 
                 profilesRegKey.Close();
+                profilesKey.Close();
 
                 // inform filter that the settings have changed
                 send_change_event(bcacheref ? 3 : 1);

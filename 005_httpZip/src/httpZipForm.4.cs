@@ -246,6 +246,7 @@ namespace httpZip
 			{
 				About dlg = new About(version);
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 			else
 			{

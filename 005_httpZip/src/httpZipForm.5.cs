@@ -142,6 +142,8 @@ namespace httpZip
       path += Gen_ConType_ContList.SelectedNode.Text;
       Gen_ConType_ContList.SelectedNode.Remove();
       Gen_ConType_ContList.Update();
+      Gen_ConType_PMList.Items.Remove(path);
+      Excl_MimeList.Items.Remove(path);
       TreeListViewNode rmNode = Excl_BrowserList.FindNode(path);
       if(rmNode != null)
         rmNode.Remove();

@@ -220,6 +220,7 @@ namespace httpZip
         //
         {
           string l = (string)profile.GetValue("IPList");
+          if (l.Length > 0)
           {
             m = l.Split(new char[] { ',' });
             foreach (string n in m) l_IPList.Add(n);
@@ -300,7 +301,8 @@ namespace httpZip
 					}
 
 					aftersplitaside = (string)profile.GetValue("NewExclude");
-					foreach (string e in m = aftersplitaside.Split(new char[] { ',' })) l_ExclFileList.Add(e);
+					if (aftersplitaside.Length > 0)
+						foreach (string e in m = aftersplitaside.Split(new char[] { ',' })) l_ExclFileList.Add(e);
 					b_RequireHeader = profile.GetValue("RequireHeader").ToString() == "1";
 					en_EncodeType = (Acceptencode)int.Parse(profile.GetValue("EncodeType").ToString());
 
