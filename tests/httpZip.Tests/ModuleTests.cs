@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -97,6 +99,28 @@ namespace httpZip.Tests
             page.log_ips.AddItem(new[] { "10.0.0.2" }, false, false, -1, new[] { customControls.controltype.ipAddress_type });
             page.SaveSettings();
             Assert.Equal("10.0.0.1,10.0.0.2", Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High").GetValue("IPList"));
+        }
+
+        // A profile left with no file extensions, a new profile (no cookie name, log refresh or
+        // report mask) with an empty mime type list: each is saved and read back.
+        [Fact]
+        public void ProfilesWithEmptyListsOrUnsetTextsAreSavedAndReadBack()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            page.SelectProfile(page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high"));
+            page.comp_levels.Items.Clear();
+            page.SaveSettings();
+            Assert.Equal("", Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High").GetValue("FileExtensions"));
+            page.LoadSettings();
+            Assert.Empty(page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high").l_fileextensions);
+
+            Profile created = new Profile(null);
+            created.s_nameofprofile = "New";
+            created.l_mimetypes.Add(new List<string[]>());
+            created.SaveProfile(@"SOFTWARE\httpZip.Tests\");
+            Profile back = new Profile(@"SOFTWARE\httpZip.Tests\", "New", new ArrayList());
+            Assert.Empty(Assert.Single(back.l_mimetypes));
+            Assert.Equal(new[] { "", "", "" }, new[] { back.s_cachecookiename, back.s_refreshLog, back.s_reportmask });
         }
 
         [Fact]

@@ -223,7 +223,7 @@ namespace httpZipData
             _regkey.SetValue("Cache", global.ConvertBoolToString(b_cache));
             _regkey.SetValue("DisStaticCache", global.ConvertBoolToString(b_DisStaticCache));
             _regkey.SetValue("CacheCookie", global.ConvertBoolToString(b_cachecookie));
-            _regkey.SetValue("CacheCookieName", s_cachecookiename);
+            _regkey.SetValue("CacheCookieName", s_cachecookiename ?? "");
             _regkey.SetValue("BrowseExclusion", global.ConvertBoolToString(b_BrwsrExcl));
 
             {
@@ -243,7 +243,7 @@ namespace httpZipData
             _regkey.SetValue("EnableWhite", global.ConvertBoolToString(b_eanblewhite));
 
             {
-                String _strBuild0 = null;
+                String _strBuild0 = "";
                 for (int b_ptr2 = 0; b_ptr2 < l_fileextensions.Count; b_ptr2++)
                 {
                     // All extension pairs are flattened into one comma list, for example
@@ -253,8 +253,8 @@ namespace httpZipData
                     if (b_ptr2 + 1 < l_fileextensions.Count)
                         _strBuild0 += ",";
                 }
-                // With no extensions, _strBuild0 stays null. Check how SetValue treats a null
-                // value before relying on that case.
+                // With no extensions, _strBuild0 stays empty, which the reader takes as an empty
+                // list.
                 _regkey.SetValue("FileExtensions", _strBuild0);
             }
             _regkey.SetValue("GzipDefOptn", global.ConvertBoolToString(b_gzipdefoptn));
@@ -291,11 +291,11 @@ namespace httpZipData
                             _s2 = _s2 + String.Join(",", _s3, 0, 2) + ",";
                             _s2 += String.Join("-", _s3, 2, _s3.Length - 2);
                         }
-                        _s[_idx] = _s2;
+                        _s[_idx] = _s2 ?? "";
                     }
 
-                    // There is one MimeTypes string per inner list. An empty inner list leaves its
-                    // slot null.
+                    // There is one MimeTypes string per inner list. An empty inner list is
+                    // written as an empty string.
                     _regkey.SetValue("MimeTypes", _s);
                     String _str = String.Join(",", l_exclusion.ToArray());
                     _regkey.SetValue("NewExclude", _str);
@@ -303,10 +303,10 @@ namespace httpZipData
             }
 
             _regkey.SetValue("NoLimit", global.ConvertBoolToString(b_nolimit));
-            _regkey.SetValue("RefreshLog", s_refreshLog);
+            _regkey.SetValue("RefreshLog", s_refreshLog ?? "");
             _regkey.SetValue("Report", global.ConvertBoolToString(b_report));
             _regkey.SetValue("ReportDetView", global.ConvertBoolToString(b_reportdetview));
-            _regkey.SetValue("ReportMask", s_reportmask);
+            _regkey.SetValue("ReportMask", s_reportmask ?? "");
             _regkey.SetValue("SafeHeaders", i_safeheaders.ToString());
             _regkey.SetValue("Stream", global.ConvertBoolToString(b_stream));
             _regkey.SetValue("StrmBuffer", i_strmbuffer.ToString());
@@ -410,14 +410,14 @@ namespace httpZipData
                         {
                             {
                                 {
-                                    // Unlike the cache lists, an empty FileExtensions string is
-                                    // not skipped. Splitting it yields a single element, and the
-                                    // pair indexing then throws.
+                                    // As with the cache lists, an empty FileExtensions string
+                                    // means an empty list.
                                     _iarray = _instr.Split(',');
-                                    for (int _iaptr = 0; _iaptr < _iarray.Length; _iaptr += 2)
-                                    {
-                                        this.l_fileextensions.Add(new String[2] { _iarray[_iaptr], _iarray[_iaptr + 1] });
-                                    }
+                                    if (_instr.Length > 0)
+                                        for (int _iaptr = 0; _iaptr < _iarray.Length; _iaptr += 2)
+                                        {
+                                            this.l_fileextensions.Add(new String[2] { _iarray[_iaptr], _iarray[_iaptr + 1] });
+                                        }
 
                                     this.b_gzipdefoptn = _regkey.GetValue("GzipDefOptn").ToString() == "1";
                                     // A missing numeric value defaults to 0. A non-numeric value
@@ -456,18 +456,19 @@ namespace httpZipData
                                                         // The fields are walked in groups of three, matching
                                                         // the layout written by SaveProfile. The third field
                                                         // of each group is split on '-' back into the
-                                                        // trailing elements.
-                                                        for (int _iaptr = 0; _iaptr < _instarray.Length; _iaptr += 3)
-                                                        {
-                                                            _tmp = _instarray[_iaptr + 2].Split('-');
-                                                            String[] _s2 = new String[_tmp.Length + 2];
-                                                            _s2.SetValue(_instarray[_iaptr], 0);
-                                                            _s2.SetValue(_instarray[_iaptr + 1], 1);
-                                                            for (int _im2 = 0; _im2 < _tmp.Length; _im2++)
-                                                                _s2.SetValue(_tmp[_im2], _im2 + 2);
+                                                        // trailing elements. An empty string is an empty list.
+                                                        if (_s.Length > 0)
+                                                            for (int _iaptr = 0; _iaptr < _instarray.Length; _iaptr += 3)
+                                                            {
+                                                                _tmp = _instarray[_iaptr + 2].Split('-');
+                                                                String[] _s2 = new String[_tmp.Length + 2];
+                                                                _s2.SetValue(_instarray[_iaptr], 0);
+                                                                _s2.SetValue(_instarray[_iaptr + 1], 1);
+                                                                for (int _im2 = 0; _im2 < _tmp.Length; _im2++)
+                                                                    _s2.SetValue(_tmp[_im2], _im2 + 2);
 
-                                                            _list.Add((String[])_s2.Clone());
-                                                        }
+                                                                _list.Add((String[])_s2.Clone());
+                                                            }
                                                         this.l_mimetypes.Add(_list);
                                                     }
 
