@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using httpZipClient;
@@ -121,6 +122,33 @@ namespace httpZip.Tests
             Profile back = new Profile(@"SOFTWARE\httpZip.Tests\", "New", new ArrayList());
             Assert.Empty(Assert.Single(back.l_mimetypes));
             Assert.Equal(new[] { "", "", "" }, new[] { back.s_cachecookiename, back.s_refreshLog, back.s_reportmask });
+        }
+
+        // Escape in a cell's text box leaves the cell as it was, also once the list takes the
+        // focus (Mono hides the box without moving it); a double click whose mouse down hit no
+        // row opens no editor.
+        [Fact]
+        public void CellEditor_EscapeKeepsTheText_DoubleClickOffTheRowsOpensNothing()
+        {
+            using (Form form = new Form())
+            {
+                customControls.CustListView list = new customControls.CustListView();
+                list.View = View.Details;
+                list.Columns.Add("Extension", 100);
+                form.Controls.Add(list);
+                form.Show();
+                list.AddItem(new[] { "htm" }, true, true, -1, new[] { customControls.controltype.editbox__type });
+                TextBox box = (TextBox)((customControls.ListViewitemData)list.Items[0].SubItems[0].Tag)._control;
+                Assert.True(box.Focused);
+                box.Text = "css";
+                typeof(TextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs((char)27) });
+                list.Focus();
+                Assert.Equal("htm", list.Items[0].Text);
+
+                list.SMKMouseDown(list, new MouseEventArgs(MouseButtons.Left, 1, 5, list.Height - 2, 0));
+                list.SMKDoubleClick(list, EventArgs.Empty);
+                Assert.False(box.Visible);
+            }
         }
 
         [Fact]

@@ -289,7 +289,8 @@ namespace customControls
         {
             if (!semiDisabled)
                 return;
-            // Enter commits the text; Escape (27) closes without storing it.
+            // Enter commits the text; Escape (27) puts the cell's text back and closes, so the
+            // commit on LostFocus stores it unchanged.
             if (e.KeyChar == '\r') 
             {
                 li.SubItems[subItemSelected].Text = g_editBox.Text;
@@ -300,6 +301,7 @@ namespace customControls
 
             if (e.KeyChar == 27)
             {
+                g_editBox.Text = subItemText;
                 g_editBox.Hide();
                 if (c!=null)
                     c(this, null);
@@ -340,6 +342,7 @@ namespace customControls
 
             if (e.KeyChar == 27)
             {
+                g_ip.Text = subItemText;
                 g_ip.Hide();
                 if (c!=null)
                     c(this, null);
@@ -453,8 +456,9 @@ namespace customControls
         /// <param name="e"></param>
 		public void SMKDoubleClick(object sender,EventArgs e)
 		{
-            // li comes from the last MouseDown and is null when the click missed every row.
-            if (!semiDisabled)
+            // li comes from the last MouseDown and is null when the click missed every row; then
+            // no editor opens.
+            if (!semiDisabled || li == null)
                 return;
             int Xpos=0;
             int widthOffset;
