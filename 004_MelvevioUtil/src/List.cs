@@ -35,13 +35,13 @@ namespace Melvevio.Util
     {
         public int Compare(object x, object y)
         {
-            // On object operands != compares references, so two distinct items with identical text
-            // still get -1.
+            // On object operands != compares references. Two distinct items also give 0: neither
+            // goes before the other, so a stable sort leaves the items in the order they came in.
             if (x != y)
             {
                 // Items are definitely not the same:
-                // indicate that the first item appears before the second one.
-                return -1;
+                // still neither comes first.
+                return 0;
             }
 
             // Items are the same:

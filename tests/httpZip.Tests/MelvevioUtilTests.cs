@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Linq;
 using System.Windows.Forms;
 using LidorSystems.IntegralUI;
 using Melvevio.Util;
@@ -5,6 +7,7 @@ using Microsoft.Win32;
 using Xunit;
 using ListView = LidorSystems.IntegralUI.Lists.ListView;
 using ListViewColumn = LidorSystems.IntegralUI.Lists.ListViewColumn;
+using ListViewItem = LidorSystems.IntegralUI.Lists.ListViewItem;
 
 namespace httpZip.Tests
 {
@@ -42,6 +45,16 @@ namespace httpZip.Tests
             ph.Toggle(false, out err);
             ph.Toggle(false, out err);
             Assert.StartsWith("Error disabling", err);
+        }
+
+        [Fact]
+        public void NoSortComparerKeepsTheOrderTheItemsCameIn()
+        {
+            ArrayList items = new ArrayList();
+            foreach (string text in new[] { "e", "b", "d", "a", "c" })
+                items.Add(new ListViewItem(text));
+            items.Sort(new NoSortComparer());
+            Assert.Equal(new[] { "e", "b", "d", "a", "c" }, items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
         // A one-column list with text box editors, wired as httpZipForm wires its list groups.
