@@ -32,9 +32,9 @@ namespace httpZipData
             Profile optimalProfile = null;
             ArrayList profileList = new ArrayList();
             String progF;
+            RegistryKey regKey = null;
             try
             {
-                RegistryKey regKey;
                 regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Melvevio\\httpZip\\Value", true );
                 progF = (string)regKey.GetValue("ProgFiles");
                 regKey.Close();
@@ -60,6 +60,8 @@ namespace httpZipData
             }
             catch (Exception t )
             {
+                if (regKey != null)
+                    regKey.Close();
                 eLog.WriteEntry(t.Message + " readconfiguration (0)", System.Diagnostics.EventLogEntryType.Warning);
                 return null;
             }

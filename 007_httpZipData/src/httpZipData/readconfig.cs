@@ -29,13 +29,12 @@ namespace httpZipData
             Profile profile_optimal = null;
             ArrayList alist = new ArrayList();
             String sProgFiles;
+            RegistryKey key = null;
 
             // Get all websites info.
             // get the program files folder
             try
             {
-                RegistryKey key;
-
                 key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\httpZip\Value", true);
                 sProgFiles = (String)key.GetValue("ProgFiles");
                 key.Close();
@@ -56,6 +55,8 @@ namespace httpZipData
             }
             catch (Exception e)
             {
+                if (key != null)
+                    key.Close();
                 eLog.WriteEntry(e.Message + " readconfiguration (0)", System.Diagnostics.EventLogEntryType.Warning);
                 return null;
             }

@@ -22,13 +22,15 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             {
                 // A missing root key gives null here, and the NullReferenceException is caught as
                 // a failure.
-                RegistryKey delKey = Registry.LocalMachine.OpenSubKey(sRootValue, true);
-                // Only a case-insensitive "true" deletes the whole tree; otherwise DeleteSubKey
-                // throws if the key has subkeys.
-                if (String.Compare(sDelSub,"true", StringComparison.OrdinalIgnoreCase)==0)
-                    delKey.DeleteSubKeyTree(sDelSubkey);
-                else
-                    delKey.DeleteSubKey(sDelSubkey);
+                using (RegistryKey delKey = Registry.LocalMachine.OpenSubKey(sRootValue, true))
+                {
+                    // Only a case-insensitive "true" deletes the whole tree; otherwise DeleteSubKey
+                    // throws if the key has subkeys.
+                    if (String.Compare(sDelSub,"true", StringComparison.OrdinalIgnoreCase)==0)
+                        delKey.DeleteSubKeyTree(sDelSubkey);
+                    else
+                        delKey.DeleteSubKey(sDelSubkey);
+                }
             }
             catch(Exception e)
             {
@@ -47,12 +49,11 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             { 
                 
 
-                RegistryKey rkFromValue = Registry.LocalMachine.OpenSubKey(sFromValue,true);
                 // CreateSubKey opens the destination if it already exists, so values are merged
                 // into it and same-named ones are overwritten.
-                RegistryKey rkToValue = Registry.LocalMachine.CreateSubKey(sToValue);
-
-                RecurseCreate(rkFromValue, rkToValue);
+                using (RegistryKey rkFromValue = Registry.LocalMachine.OpenSubKey(sFromValue,true))
+                using (RegistryKey rkToValue = Registry.LocalMachine.CreateSubKey(sToValue))
+                    RecurseCreate(rkFromValue, rkToValue);
             }
             catch (Exception e)
             {
@@ -77,11 +78,11 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             String[] nKeys = Frmkey.GetSubKeyNames();
             for (int i = 0; i < nKeys.Length; i++)
             {
-                RegistryKey destinationNewKey = Tokey.CreateSubKey(nKeys[i]);
-                // Source subkeys are opened read-only, and none of the keys opened here are
-                // closed.
-                RegistryKey sourceNewKey = Frmkey.OpenSubKey(nKeys[i]);
-                RecurseCreate(sourceNewKey, destinationNewKey);
+                // Source subkeys are opened read-only; both keys are closed once their subtree is
+                // copied.
+                using (RegistryKey destinationNewKey = Tokey.CreateSubKey(nKeys[i]))
+                using (RegistryKey sourceNewKey = Frmkey.OpenSubKey(nKeys[i]))
+                    RecurseCreate(sourceNewKey, destinationNewKey);
             }
             return true;
         }
