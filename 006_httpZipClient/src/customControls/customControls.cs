@@ -165,9 +165,8 @@ namespace customControls
 			{
 				for (int i=0; i<columnData.Length; i++)
 				{
-                    // Trim returns a new string that is thrown away, so the text is stored
-                    // untrimmed.
-                    columnData[i].Trim();
+                    // Entries are trimmed in place, so the caller's array changes too.
+                    columnData[i] = columnData[i].Trim();
                     Control destCtrl = CreateControl(i,ctype[i]);
 					destCtrl.Visible=false;
 					destCtrl.Text = columnData[i];

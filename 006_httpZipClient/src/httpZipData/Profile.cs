@@ -431,12 +431,12 @@ namespace httpZipData
                                         _instr = (String)_regkey.GetValue("IPList");
 
                                         {
-                                            // An empty IPList produces one empty-string element
-                                            // here, because there is no length check as with the
-                                            // cache lists.
+                                            // As with the cache lists, an empty IPList means an
+                                            // empty list.
                                             _iarray = _instr.Split(',');
-                                            foreach (String _s in _iarray)
-                                                l_iplist.Add(_s);
+                                            if (_instr.Length > 0)
+                                                foreach (String _s in _iarray)
+                                                    l_iplist.Add(_s);
 
                                             this.i_limit = int.Parse(_regkey.GetValue("Limit", 0).ToString());
                                             this.i_maxlogsize = int.Parse(_regkey.GetValue("MaxLogSize", 0).ToString());
@@ -476,11 +476,12 @@ namespace httpZipData
                                                     _instr = (String)_regkey.GetValue("NewExclude");
 
                                                     {
-                                                        // As with IPList, an empty NewExclude produces one
-                                                        // empty entry.
+                                                        // As with IPList, an empty NewExclude means an empty
+                                                        // list.
                                                         _iarray = _instr.Split(',');
-                                                        foreach (String _s in _iarray)
-                                                            this.l_exclusion.Add(_s);
+                                                        if (_instr.Length > 0)
+                                                            foreach (String _s in _iarray)
+                                                                this.l_exclusion.Add(_s);
 
                                                         this.b_BrwsrExcl = _regkey.GetValue("BrowseExclusion").ToString() == "1";
                                                         this.b_nolimit = _regkey.GetValue("NoLimit").ToString() == "1";
