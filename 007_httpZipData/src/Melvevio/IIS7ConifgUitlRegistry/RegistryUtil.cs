@@ -28,23 +28,27 @@ namespace Melvevio.IIS7ConifgUitlRegistry
 				if( key == null)
 					return false;
 
-				if(String.Compare(sDelSub, "true", StringComparison.OrdinalIgnoreCase) == 0)
+				using (key)
 				{
-					RegistryKey seckey = key.OpenSubKey(sDelSubkey);
-					if( seckey == null)
-						return false;
-
-                    seckey.Close();
-
-					key.DeleteSubKeyTree(sDelSubkey);
-				}
-				else
-				{
-					RegistryKey seckey = key.OpenSubKey(sDelSubkey);
-					String []subkey = seckey.GetSubKeyNames();
-					if(subkey.Length == 0)
+					if(String.Compare(sDelSub, "true", StringComparison.OrdinalIgnoreCase) == 0)
 					{
-						key.DeleteSubKey(sDelSubkey);
+						RegistryKey seckey = key.OpenSubKey(sDelSubkey);
+						if( seckey == null)
+							return false;
+
+						seckey.Close();
+
+						key.DeleteSubKeyTree(sDelSubkey);
+					}
+					else
+					{
+						RegistryKey seckey = key.OpenSubKey(sDelSubkey);
+						String []subkey = seckey.GetSubKeyNames();
+						seckey.Close();
+						if(subkey.Length == 0)
+						{
+							key.DeleteSubKey(sDelSubkey);
+						}
 					}
 				}
 			}
@@ -61,9 +65,10 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         {
             try
             {
-                RegistryKey fromkey = Registry.LocalMachine.OpenSubKey(sFromValue, true);
-                RegistryKey tokey = Registry.LocalMachine.CreateSubKey(sToValue);
-                RecurseCreate(fromkey, tokey);
+                using (RegistryKey fromkey = Registry.LocalMachine.OpenSubKey(sFromValue, true))
+                using (RegistryKey tokey = Registry.LocalMachine.CreateSubKey(sToValue))
+                    if (!RecurseCreate(fromkey, tokey))
+                        return false;
             }
             catch (Exception e)
             {
@@ -85,9 +90,10 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 string[] subkeys = Frmkey.GetSubKeyNames();
                 foreach (string subkey in subkeys)
                 {
-                    RegistryKey createkey = Tokey.CreateSubKey(subkey);
-                    RegistryKey opnkey = Frmkey.OpenSubKey(subkey);
-                    RecurseCreate(opnkey, createkey);
+                    using (RegistryKey createkey = Tokey.CreateSubKey(subkey))
+                    using (RegistryKey opnkey = Frmkey.OpenSubKey(subkey))
+                        if (!RecurseCreate(opnkey, createkey))
+                            return false;
                 }
             }
             catch (Exception e)
