@@ -523,7 +523,7 @@ namespace Melvevio.Util
 
                     // Only actually removed the first item if the ListView
                     // is not set for multiselection
-                    if (listView.SelectionMode != SelectionMode.MultiExtended)
+                    if (listView.SelectionMode == SelectionMode.One)
                         break;
                 }
 
@@ -563,7 +563,7 @@ namespace Melvevio.Util
         /// </summary>
         protected bool Selected()
         {
-            return (listView.SelectedItems != null);
+            return (listView.SelectedItems != null && listView.SelectedItems.Count > 0);
         }
 
         /// <summary>
