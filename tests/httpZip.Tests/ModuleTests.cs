@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using httpZipClient;
@@ -97,6 +100,55 @@ namespace httpZip.Tests
             page.log_ips.AddItem(new[] { "10.0.0.2" }, false, false, -1, new[] { customControls.controltype.ipAddress_type });
             page.SaveSettings();
             Assert.Equal("10.0.0.1,10.0.0.2", Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High").GetValue("IPList"));
+        }
+
+        // A profile left with no file extensions, a new profile (no cookie name, log refresh or
+        // report mask) with an empty mime type list: each is saved and read back.
+        [Fact]
+        public void ProfilesWithEmptyListsOrUnsetTextsAreSavedAndReadBack()
+        {
+            httpZipClientPage page = OpenPage(Host.Load(ConfigurationPathType.Server));
+            page.SelectProfile(page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high"));
+            page.comp_levels.Items.Clear();
+            page.SaveSettings();
+            Assert.Equal("", Registry.LocalMachine.OpenSubKey(Global.profilesKey + @"\High").GetValue("FileExtensions"));
+            page.LoadSettings();
+            Assert.Empty(page.m_profiles.Single(p => p.s_nameofprofile.ToLower() == "high").l_fileextensions);
+
+            Profile created = new Profile(null);
+            created.s_nameofprofile = "New";
+            created.l_mimetypes.Add(new List<string[]>());
+            created.SaveProfile(@"SOFTWARE\httpZip.Tests\");
+            Profile back = new Profile(@"SOFTWARE\httpZip.Tests\", "New", new ArrayList());
+            Assert.Empty(Assert.Single(back.l_mimetypes));
+            Assert.Equal(new[] { "", "", "" }, new[] { back.s_cachecookiename, back.s_refreshLog, back.s_reportmask });
+        }
+
+        // Escape in a cell's text box leaves the cell as it was, also once the list takes the
+        // focus (Mono hides the box without moving it); a double click whose mouse down hit no
+        // row opens no editor.
+        [Fact]
+        public void CellEditor_EscapeKeepsTheText_DoubleClickOffTheRowsOpensNothing()
+        {
+            using (Form form = new Form())
+            {
+                customControls.CustListView list = new customControls.CustListView();
+                list.View = View.Details;
+                list.Columns.Add("Extension", 100);
+                form.Controls.Add(list);
+                form.Show();
+                list.AddItem(new[] { "htm" }, true, true, -1, new[] { customControls.controltype.editbox__type });
+                TextBox box = (TextBox)((customControls.ListViewitemData)list.Items[0].SubItems[0].Tag)._control;
+                Assert.True(box.Focused);
+                box.Text = "css";
+                typeof(TextBox).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyPressEventArgs((char)27) });
+                list.Focus();
+                Assert.Equal("htm", list.Items[0].Text);
+
+                list.SMKMouseDown(list, new MouseEventArgs(MouseButtons.Left, 1, 5, list.Height - 2, 0));
+                list.SMKDoubleClick(list, EventArgs.Empty);
+                Assert.False(box.Visible);
+            }
         }
 
         [Fact]
