@@ -43,19 +43,17 @@ namespace Melvevio.Util
             if (key == null)
                return false;
 
-            using (key)
+            object val = key.GetValue(GlobalFlag);
+            key.Close();
+            if (val != null)
             {
-               object val;
-               if ((val = key.GetValue(GlobalFlag)) != null)
-               {
-                  // Substring(2) drops the "0x" prefix that Toggle writes, so "0x2000000" parses as
-                  // 0x2000000.
-                  int iFlag = Int32.Parse(((string)val).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                  return (iFlag & GlobalFlagDef) == GlobalFlagDef;
-               }
-
-               return false;
+               // Substring(2) drops the "0x" prefix that Toggle writes, so "0x2000000" parses as
+               // 0x2000000.
+               int iFlag = Int32.Parse(((string)val).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
+               return (iFlag & GlobalFlagDef) == GlobalFlagDef;
             }
+
+            return false;
          }
          catch (Exception)
          {
@@ -85,24 +83,22 @@ namespace Melvevio.Util
                      }
                   }
 
-                  using (key)
+                  key.SetValue(VerifierFlags, 1, RegistryValueKind.DWord);
+                  key.SetValue(PageHeapFlags, String.Format("0x{0:x}", PageHeapFlagsDef));
+
+                  int iFlag = GlobalFlagDef;
+                  object val;
+                  // Existing bits are kept by OR-ing, so a value of "0x10" becomes "0x2000010".
+                  if ((val = key.GetValue(GlobalFlag)) != null)
                   {
-                     key.SetValue(VerifierFlags, 1, RegistryValueKind.DWord);
-                     key.SetValue(PageHeapFlags, String.Format("0x{0:x}", PageHeapFlagsDef));
-
-                     int iFlag = GlobalFlagDef;
-                     object val;
-                     // Existing bits are kept by OR-ing, so a value of "0x10" becomes "0x2000010".
-                     if ((val = key.GetValue(GlobalFlag)) != null)
-                     {
-                        iFlag = Int32.Parse(((string)val).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
-                        iFlag |= GlobalFlagDef;
-                     }
-
-                     // Written as a lowercase hex string with a "0x" prefix, the form Enabled parses
-                     // back.
-                     key.SetValue(GlobalFlag, String.Format("0x{0:x}", iFlag));
+                     iFlag = Int32.Parse(((string)val).Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier);
+                     iFlag |= GlobalFlagDef;
                   }
+
+                  // Written as a lowercase hex string with a "0x" prefix, the form Enabled parses
+                  // back.
+                  key.SetValue(GlobalFlag, String.Format("0x{0:x}", iFlag));
+                  key.Close();
                }
                catch (Exception e)
                {
@@ -121,8 +117,8 @@ namespace Melvevio.Util
                   // Only GlobalFlag is removed, which is the value Enabled checks; VerifierFlags
                   // and PageHeapFlags stay. DeleteValue throws when the value is absent, and that
                   // ends up in errorMsg.
-                  using (key)
-                     key.DeleteValue(GlobalFlag);
+                  key.DeleteValue(GlobalFlag);
+                  key.Close();
                }
                catch (Exception e)
                {

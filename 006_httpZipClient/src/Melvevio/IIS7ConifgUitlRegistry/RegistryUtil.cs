@@ -22,15 +22,14 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             {
                 // A missing root key gives null here, and the NullReferenceException is caught as
                 // a failure.
-                using (RegistryKey delKey = Registry.LocalMachine.OpenSubKey(sRootValue, true))
-                {
-                    // Only a case-insensitive "true" deletes the whole tree; otherwise DeleteSubKey
-                    // throws if the key has subkeys.
-                    if (String.Compare(sDelSub,"true", StringComparison.OrdinalIgnoreCase)==0)
-                        delKey.DeleteSubKeyTree(sDelSubkey);
-                    else
-                        delKey.DeleteSubKey(sDelSubkey);
-                }
+                RegistryKey delKey = Registry.LocalMachine.OpenSubKey(sRootValue, true);
+                // Only a case-insensitive "true" deletes the whole tree; otherwise DeleteSubKey
+                // throws if the key has subkeys.
+                if (String.Compare(sDelSub,"true", StringComparison.OrdinalIgnoreCase)==0)
+                    delKey.DeleteSubKeyTree(sDelSubkey);
+                else
+                    delKey.DeleteSubKey(sDelSubkey);
+                delKey.Close();
             }
             catch(Exception e)
             {

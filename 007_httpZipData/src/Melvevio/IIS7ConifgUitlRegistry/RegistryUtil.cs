@@ -28,29 +28,27 @@ namespace Melvevio.IIS7ConifgUitlRegistry
 				if( key == null)
 					return false;
 
-				using (key)
+				if(String.Compare(sDelSub, "true", StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					if(String.Compare(sDelSub, "true", StringComparison.OrdinalIgnoreCase) == 0)
-					{
-						RegistryKey seckey = key.OpenSubKey(sDelSubkey);
-						if( seckey == null)
-							return false;
+					RegistryKey seckey = key.OpenSubKey(sDelSubkey);
+					if( seckey == null)
+						return false;
 
-						seckey.Close();
+                    seckey.Close();
 
-						key.DeleteSubKeyTree(sDelSubkey);
-					}
-					else
+					key.DeleteSubKeyTree(sDelSubkey);
+				}
+				else
+				{
+					RegistryKey seckey = key.OpenSubKey(sDelSubkey);
+					String []subkey = seckey.GetSubKeyNames();
+					seckey.Close();
+					if(subkey.Length == 0)
 					{
-						RegistryKey seckey = key.OpenSubKey(sDelSubkey);
-						String []subkey = seckey.GetSubKeyNames();
-						seckey.Close();
-						if(subkey.Length == 0)
-						{
-							key.DeleteSubKey(sDelSubkey);
-						}
+						key.DeleteSubKey(sDelSubkey);
 					}
 				}
+				key.Close();
 			}
 			catch(Exception e)
 			{
