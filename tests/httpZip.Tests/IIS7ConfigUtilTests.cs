@@ -1,5 +1,6 @@
 // IIS7ConfigUtil.exe's commands, each through its own Main, on a run folder from Setup.Run().
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,11 @@ public class IIS7ConfigUtilTests
     readonly string dir = Setup.Run();
 
     static int Run(params string[] args) { return (int)main.Invoke(null, new object[] { args }); }
+
+    /// <summary>A new object of a Melvevio class (from the Melvevio library unless told), and a call of one of its methods.</summary>
+    static object New(string type, string assembly = "Melvevio") { return Activator.CreateInstance(Type.GetType("Melvevio." + type + ", " + assembly)); }
+
+    static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method).Invoke(o, args); }
 
     XElement Config(string file = "applicationHost.config")
     {
@@ -57,6 +63,20 @@ public class IIS7ConfigUtilTests
         Assert.Equal(-2, Run("-CheckPreReq"));
         File.Delete(Path.Combine(dir, "services/IISADMIN"));
         Assert.Equal(-1, Run("-CheckPreReq"));
+    }
+
+    [Fact]
+    public void MelvevioAnswersAFailureWhenItsEventSourceIsAlreadyRegistered()
+    {
+        // A local event log holding the source, as a machine has after the first install.
+        Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(dir, "eventlog"));
+        try
+        {
+            EventLog.CreateEventSource("P80InstallUtil", "Application");
+            File.Delete(Path.Combine(dir, "Windows/System32/inetsrv/config/applicationHost.config"));
+            Assert.Equal(-2, Call(New("P80MetabaseUtility.p80IIS7configutil"), "CheckforPreReq"));
+        }
+        finally { Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null); }
     }
 
     [Fact]

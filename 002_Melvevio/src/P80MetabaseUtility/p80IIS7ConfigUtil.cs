@@ -26,8 +26,7 @@ namespace Melvevio.P80MetabaseUtility
 
 
         /// <summary>
-        /// The source is assigned only when it is not yet registered; writes then rely on the event
-        /// log resolving the source.
+        /// The source is assigned whether or not it is registered yet, since every write needs it.
         /// </summary>
         public p80IIS7configutil()
         {
@@ -38,10 +37,7 @@ namespace Melvevio.P80MetabaseUtility
 
             eLog = new EventLog();
 
-            if (!EventLog.SourceExists(sSource))
-            {
-                eLog.Source = sSource;
-            }
+            eLog.Source = sSource;
 
         }
 
