@@ -42,6 +42,10 @@ public class IIS7ConfigUtilTests
         Assert.Equal(1, Run("-Remove", "httpZip", @"C:\httpZip\httpZip.dll"));
         Assert.Equal(0, Count("filter", "name", "httpZip") + Count("add", "path", @"C:\httpZip\httpZip.dll"));
         Assert.Equal("Running", File.ReadAllText(Path.Combine(dir, "services/W3SVC")));
+        // A removal that fails (here no IIS config to read) still starts IIS again.
+        File.Delete(Path.Combine(dir, "Windows/System32/inetsrv/config/applicationHost.config"));
+        Assert.Equal(-6, Run("-Remove", "httpZip", @"C:\httpZip\httpZip.dll"));
+        Assert.Equal("Running", File.ReadAllText(Path.Combine(dir, "services/W3SVC")));
     }
 
     [Fact]

@@ -122,8 +122,8 @@ namespace IIS7ConfigUtil
                     iparam = iparam * -100;
                     return iparam;
                 }
-                // IIS is stopped before the change and started again afterwards, but the return -6
-                // below exits without restarting it.
+                // IIS is stopped before the change and started again afterwards, also before the
+                // return -6 below.
                 p80config7.StopIIS();
                  
                 if (os.Version.Major > 5)
@@ -131,6 +131,7 @@ namespace IIS7ConfigUtil
 
                     if (p80config7.RemoveFilterElement(args[1]) == false)
                     {
+                        p80config7.StartIIS();
                         return -6;
                     }
                     p80config7.RemoveCGIRestriction(args[2]);
