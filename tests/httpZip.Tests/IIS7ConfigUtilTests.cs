@@ -84,6 +84,22 @@ public class IIS7ConfigUtilTests
     }
 
     [Fact]
+    public void DeleteFilterRemoveLooksInEveryLocationAndPastOtherRemoves()
+    {
+        string file = Path.Combine(dir, "filters.config");
+        foreach (string assembly in new[] { "Melvevio", "IIS7ConfigUtil" })
+        {
+            File.WriteAllText(file, "<configuration><location path=\"Shop\"><system.webServer /></location><location path=\"\"><system.webServer>"
+                + "<isapiFilters><remove name=\"other\" /><remove name=\"httpZip\" /></isapiFilters></system.webServer></location></configuration>");
+            object xml = New("P80MetabaseUtility.P80IISXmlConfigutil", assembly);
+            Call(xml, "OpenConfiguration", file);
+            Assert.True((bool)Call(xml, "DeleteFilterRemove", "httpZip"));
+            Call(xml, "SaveConfiguration", file);
+            Assert.Equal(new[] { "other" }, XElement.Load(file).Descendants("remove").Select(e => (string)e.Attribute("name")));
+        }
+    }
+
+    [Fact]
     public void NativeCompressionFlagsAreSetApartAndChecked()
     {
         Assert.Equal(1, Run("-SetNativeCompression", "false", "true"));

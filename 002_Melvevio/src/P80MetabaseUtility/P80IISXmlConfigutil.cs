@@ -364,8 +364,8 @@ namespace Melvevio.P80MetabaseUtility
         }
 
         /// <summary>
-        /// Scans location elements and drops the first remove entry under isapiFilters when its
-        /// name equals sNameofFilter, compared case-sensitively.
+        /// Scans every location element and drops, in each, the first remove entry under
+        /// isapiFilters whose name equals sNameofFilter, compared case-sensitively.
         /// </summary>
         public bool DeleteFilterRemove(string sNameofFilter)
         {
@@ -381,18 +381,18 @@ namespace Melvevio.P80MetabaseUtility
                 {
                     if (xmlLoc.Name != "location")
                         continue;
-                    // The first location missing any level, or whose remove entry has no name,
-                    // ends the scan and returns true, so later locations are not checked.
+                    // A location missing any level, or without a remove entry of that name, is
+                    // passed over, and the scan goes on with the next location.
                     if ((xTNode = FindNode(xmlLoc, "system.webServer", null, null)) == null)
-                        return true;
+                        continue;
                     xDocN = xTNode; if ((xTNode = FindNode(xDocN, "isapiFilters", null, null)) == null)
-                        return true;
-                    xDocN = xTNode; if ((xTemp = FindNode(xDocN, "remove", null, null)) == null)
-                        return true;
+                        continue;
+                    xDocN = xTNode; if ((xTemp = FindNode(xDocN, "remove", "name", sNameofFilter)) == null)
+                        continue;
 
                     xNameAttr = GetAttribute(xTemp, "name");
                     if (xNameAttr == null)
-                        return true;
+                        continue;
 
                     if (xNameAttr.Value == sNameofFilter)
                     {

@@ -359,25 +359,25 @@ namespace Melvevio.P80MetabaseUtility
                     return true; //bail, nothing has been created
 
 
-                // Goes through every location, not just the empty-path one, but the first location
-                // missing a level ends the whole scan with true.
+                // Goes through every location, not just the empty-path one; a location missing a
+                // level is passed over and the scan goes on with the next one.
                 foreach (XmlNode sMnode in pPNode.ChildNodes)
                 {
                     if (sMnode.Name == "location")
                     {
                         if ((pNode = FindNode(sMnode, "system.webServer", null, null)) == null)
                         {
-                            return true;
+                            continue;
                         }
                         if ((pNode = FindNode(pNode, "isapiFilters", null, null)) == null)
                         {
-                            return true;
+                            continue;
                         }
-                        // Looks only at the first remove element under isapiFilters; later ones
-                        // are never checked.
-                        if ((pMNode = FindNode(pNode, "remove", null, null)) == null)
+                        // Takes the first remove element under isapiFilters with that name, so
+                        // remove elements of other filters before it do not hide it.
+                        if ((pMNode = FindNode(pNode, "remove", "name", sNameofFilter)) == null)
                         {
-                            return true;
+                            continue;
                         }
 
                         //check the names and delete
