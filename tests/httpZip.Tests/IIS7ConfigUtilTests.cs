@@ -119,6 +119,11 @@ public class IIS7ConfigUtilTests
         Assert.Equal("x", Registry.LocalMachine.OpenSubKey(@"SOFTWARE\h1test\sites\2\sub").GetValue("v"));
         Assert.Equal(1, Run("-CreateRegFolderFromSrc", @"SOFTWARE\h1test\from", @"SOFTWARE\h1test\to"));
         Assert.Equal("x", Registry.LocalMachine.OpenSubKey(@"SOFTWARE\h1test\to\sub").GetValue("v"));
+        // A missing source is a failure, in the commands and in the Melvevio library.
+        Assert.Equal(-10, Run("-CopyRegFolder", @"SOFTWARE\h1test\none", @"SOFTWARE\h1test\sites"));
+        Assert.Equal(-12, Run("-CreateRegFolderFromSrc", @"SOFTWARE\h1test\none", @"SOFTWARE\h1test\to"));
+        Assert.False((bool)Call(New("IIS7ConifgUitlRegistry.RegistryUtil"), "CpyRegfolderFrmTo", @"SOFTWARE\h1test\none", @"SOFTWARE\h1test\to"));
+        Assert.False((bool)Call(New("P80MetabaseUtility.p80IIS7configutil"), "UpdateRegistrySettings", @"SOFTWARE\h1test\none", @"SOFTWARE\h1test\sites"));
         Assert.Equal(1, Run("-Deletereg", "SOFTWARE", "h1test", "true"));
         Assert.Null(Registry.LocalMachine.OpenSubKey(@"SOFTWARE\h1test"));
         Assert.Equal(-8, Run("-Deletereg", @"SOFTWARE\h1test", "from", "true"));

@@ -615,7 +615,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             {
                 RegistryKey keyFr = Registry.LocalMachine.OpenSubKey(sFromValue, true);
                 RegistryKey keyTo = Registry.LocalMachine.CreateSubKey(sToValue);
-                RecurseCreate(keyFr, keyTo);
+                if (RecurseCreate(keyFr, keyTo) == false)
+                    return false;
             }
             catch (Exception ex)
             {
@@ -644,7 +645,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 {
                     RegistryKey Frmsubkey = Tokey.CreateSubKey(name);
                     RegistryKey Tosubkey = Frmkey.OpenSubKey(name);
-                    RecurseCreate(Tosubkey, Frmsubkey);
+                    if (RecurseCreate(Tosubkey, Frmsubkey) == false)
+                        return false;
                 }
             }
             catch (Exception ex)

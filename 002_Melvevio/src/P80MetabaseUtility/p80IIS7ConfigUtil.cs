@@ -180,8 +180,8 @@ namespace Melvevio.P80MetabaseUtility
 
 
         /// <summary>
-        /// Copies the sFrom registry folder once per configured site. Any exception stops the loop,
-        /// is logged, and returns false, so sites after the failing one are not updated.
+        /// Copies the sFrom registry folder once per configured site. Any exception or failed copy
+        /// stops the loop and returns false, so sites after the failing one are not updated.
         /// </summary>
         public bool UpdateRegistrySettings(string sFrom, string sTo)
         {
@@ -206,7 +206,8 @@ namespace Melvevio.P80MetabaseUtility
                     // Each site gets its own copy under sTo, keyed by the site id, e.g. sTo
                     // "Software\X" and site id 2 give "Software\X\2".
                     string cmpVal = sTo + "\\" + element.GetAttributeValue("id").ToString();
-                    RU.CpyRegfolderFrmTo(sFrom, cmpVal);
+                    if (RU.CpyRegfolderFrmTo(sFrom, cmpVal) == false)
+                        return false;
                 }
 
             }

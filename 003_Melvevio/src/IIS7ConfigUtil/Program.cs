@@ -291,7 +291,10 @@ namespace IIS7ConfigUtil
                 }
 
                 RegistryUtil regest = new RegistryUtil();
-                regest.CpyRegfolderFrmTo(args[1], args[2]);
+                if (regest.CpyRegfolderFrmTo(args[1], args[2]) == false)
+                {
+                    return -12;
+                }
                 return 1;
             }
             //Distribute the files to the web roots

@@ -125,7 +125,10 @@ namespace Melvevio.P80MetabaseUtility
         // Keyed by numeric site id here, not by name as on the metabase path, e.g. sTo\1 for the
         // first site.
         USTo = sTo + "\\" + element.GetAttributeValue("id").ToString();
-        regUtil.CpyRegfolderFrmTo(sFrom, USTo);
+        if (regUtil.CpyRegfolderFrmTo(sFrom, USTo) == false)
+        {
+          return false;
+        }
       }
     }
     catch (Exception)
