@@ -130,6 +130,18 @@ public class IIS7ConfigUtilTests
     }
 
     [Fact]
+    public void OlderServerPathAnswersFalseWhenTheSitesCannotBeRead()
+    {
+        // There is no metabase here, so neither copy of P80IIS6configutil can list the sites.
+        foreach (string assembly in new[] { "Melvevio", "IIS7ConfigUtil" })
+        {
+            object p80config6 = New("P80MetabaseUtility.P80IIS6configutil", assembly);
+            Assert.False((bool)Call(p80config6, "UpdateRegistrySettings", @"SOFTWARE\h1test\from", @"SOFTWARE\h1test\sites"));
+            Assert.False((bool)Call(p80config6, "DistributeFilesToWebRoots", Path.Combine(dir, "a.txt")));
+        }
+    }
+
+    [Fact]
     public void FilesAreCopiedRenamedDeletedAndDistributedToEachSite()
     {
         string a = Path.Combine(dir, "a.txt"), b = Path.Combine(dir, "b.txt"), c = Path.Combine(dir, "c.txt");

@@ -38,18 +38,21 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
                 // This also creates the event log that metaUtl needs.
-                metaUtl.GetWebFolderInfo();
+                if (metaUtl.GetWebFolderInfo() == false)
+                    return false;
                 foreach (WebEntry webEntry in metaUtl.webInfo)
                 {
                     // Gives each site its own key, for example sTo "Software\X" and site "1" give
                     // "Software\X\1".
                     string sToValue = sTo + "\\" + webEntry.name;
-                    regUtil.CpyRegfolderFrmTo(sFrom, sToValue);
+                    if (regUtil.CpyRegfolderFrmTo(sFrom, sToValue) == false)
+                        return false;
                 }
             }
             catch (Exception ex)
             {
                 string sVal = ex.Message;
+                return false;
             }
             return true;
         }
@@ -59,7 +62,8 @@ namespace Melvevio.P80MetabaseUtility
             GenFileUtility genFileUtil = new GenFileUtility();
             try
             {
-                metaUtl.GetWebFolderInfo();
+                if (metaUtl.GetWebFolderInfo() == false)
+                    return false;
                 foreach (WebEntry webEntry in metaUtl.webInfo)
                 {
                     // The rules file is always named rules.cr in the site's root path.
@@ -70,6 +74,7 @@ namespace Melvevio.P80MetabaseUtility
             catch (Exception ex)
             {
                 string sVal = ex.Message;
+                return false;
             }
             return true;
         }

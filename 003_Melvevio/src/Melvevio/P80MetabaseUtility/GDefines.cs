@@ -40,14 +40,20 @@ namespace Melvevio.P80MetabaseUtility
       public bool UpdateRegistrySettings(string sFrom, string sTo)
       {
         RegistryUtil regUtil = new RegistryUtil();
-        metaUtl.GetWebFolderInfo();            
+        if (metaUtl.GetWebFolderInfo() == false)
+        {
+          return false;
+        }
         string USTo;         
-        // Each site gets its own copy of sFrom under sTo\<site name>. Failures of single copies
-        // are ignored and the method still returns true.
+        // Each site gets its own copy of sFrom under sTo\<site name>. The first failed copy
+        // returns false.
         foreach (WebEntry v1 in metaUtl.webInfo)
         {          
           USTo = sTo + "\\" + v1.name;
-          regUtil.CpyRegfolderFrmTo(sFrom, USTo);
+          if (regUtil.CpyRegfolderFrmTo(sFrom, USTo) == false)
+          {
+            return false;
+          }
         }
         return true;
 
@@ -55,7 +61,10 @@ namespace Melvevio.P80MetabaseUtility
       public bool DistributeFilesToWebRoots(string sCpyFrom)
       {
         GenFileUtility fileutil = new GenFileUtility();
-        metaUtl.GetWebFolderInfo();
+        if (metaUtl.GetWebFolderInfo() == false)
+        {
+          return false;
+        }
         string sCpyTo;
         foreach (WebEntry v1 in metaUtl.webInfo)
         {
