@@ -3,7 +3,11 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using Microsoft.Win32;
 using Xunit;
@@ -153,6 +157,23 @@ public class IIS7ConfigUtilTests
         Assert.Equal(1, Run("-DistributeFileToWeb", c));
         Assert.Equal("rules", File.ReadAllText(Path.Combine(dir, "inetpub/wwwroot/rules.cr")));
         Assert.Equal("rules", File.ReadAllText(Path.Combine(dir, "inetpub/shop/rules.cr")));
+    }
+
+    [Fact]
+    public void TalkBackPostsToOneHostDoNotWaitForAConnection()
+    {
+        TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+        free.Start();
+        string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+        free.Stop();
+        HttpListener server = new HttpListener();
+        server.Prefixes.Add(url);
+        server.Start();
+        new Thread(() => { try { while (true) server.GetContext().Response.Close(); } catch (Exception) { } }) { IsBackground = true }.Start();
+        object util = New("IIS7GeneralUtil.GenP80Utility");
+        Task posts = Task.Run(() => { for (int i = 0; i < 4; i++) Call(util, "TalkBackPost", url, "a=" + i); });
+        Assert.True(posts.Wait(20000));
+        server.Close();
     }
 
     [Fact]

@@ -92,7 +92,7 @@ namespace Melvevio.IIS7GeneralUtil
 
         /// <summary>
         /// Sends sSendData as a form-encoded POST body in ASCII; the caller must already have
-        /// URL-encoded it. Only the request is sent; no response is read.
+        /// URL-encoded it. The response is taken and closed, freeing the connection to the host.
         /// </summary>
         public void TalkBackPost(string sURL, string sSendData)
         {
@@ -110,6 +110,7 @@ namespace Melvevio.IIS7GeneralUtil
             PostData = wReq.GetRequestStream();
             PostData.Write(RequestData, 0, RequestData.Length);
             PostData.Close();
+            wReq.GetResponse().Close();
         }
     }
 }
