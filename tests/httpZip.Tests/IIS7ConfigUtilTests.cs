@@ -41,6 +41,7 @@ public class IIS7ConfigUtilTests
         Assert.Equal(1, Run("-Add", "httpZip", @"C:\httpZip\httpZip.dll", "httpZip filter"));
         Assert.Equal(1, Count("filter", "name", "httpZip"));
         Assert.Equal("bitness64", (string)Config().Descendants("filter").Last().Attribute("preCondition"));
+        Assert.True((bool)Call(New("P80MetabaseUtility.p80IIS7configutil"), "AddCGIRestriction", @"C:\httpZip\httpZip.dll", "httpZip filter"));
         Assert.Equal(1, Count("add", "path", @"C:\httpZip\httpZip.dll"));
 
         Assert.Equal(1, Run("-Remove", "httpZip", @"C:\httpZip\httpZip.dll"));
@@ -113,6 +114,10 @@ public class IIS7ConfigUtilTests
         Assert.Equal(0, Run("-CheckForNativeCompression"));
         Run("-SetNativeCompression", "true", "false");
         Assert.Equal(1, Run("-CheckForNativeCompression"));
+        // The Melvevio library's copy sets them apart as well.
+        Call(New("P80MetabaseUtility.p80IIS7configutil"), "SetNativeCompression", (object)new[] { "false", "true" });
+        url = Config().Descendants("urlCompression").Single();
+        Assert.Equal("false true", url.Attribute("doStaticCompression").Value + " " + url.Attribute("doDynamicCompression").Value);
     }
 
     [Fact]
