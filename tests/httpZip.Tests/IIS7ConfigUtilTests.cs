@@ -111,9 +111,9 @@ public class IIS7ConfigUtilTests
         XElement url = Config().Descendants("urlCompression").Single();
         Assert.Equal("false", (string)url.Attribute("doStaticCompression"));
         Assert.Equal("true", (string)url.Attribute("doDynamicCompression"));
-        Assert.Equal(0, Run("-CheckForNativeCompression"));
-        Run("-SetNativeCompression", "true", "false");
         Assert.Equal(1, Run("-CheckForNativeCompression"));
+        Run("-SetNativeCompression", "false", "false");
+        Assert.Equal(0, Run("-CheckForNativeCompression"));
         // The Melvevio library's copy sets them apart as well.
         Call(New("P80MetabaseUtility.p80IIS7configutil"), "SetNativeCompression", (object)new[] { "false", "true" });
         url = Config().Descendants("urlCompression").Single();

@@ -839,16 +839,16 @@ namespace Melvevio.P80MetabaseUtility
 
 
 
-                // Returns the value of whichever of the two compression attributes comes first in
-                // the section, and false when neither is present or reading fails.
+                // Returns true when either compression attribute is set, and false when both are
+                // off or missing or reading fails.
                 for (int i = 0; i < urlCompression.Attributes.Count; i++)
                 {
 
-                    if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase))
-                        return (bool)urlCompression.Attributes[i].Value;
+                    if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) && (bool)urlCompression.Attributes[i].Value)
+                        return true;
 
-                    if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase))
-                        return (bool)urlCompression.Attributes[i].Value;
+                    if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) && (bool)urlCompression.Attributes[i].Value)
+                        return true;
                 }
 
 

@@ -392,17 +392,16 @@ namespace Melvevio.P80MetabaseUtility
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
-      // Returns the first of the two flags met in attribute order, so the other one is never
-      // checked.
+      // Returns true as soon as either flag is found set; false when both are off or missing.
       for (int i = 0; i < serverRuntime.Attributes.Count; i++)
       {
-        if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true)
+        if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)serverRuntime.Attributes[i].Value == true)
         {
-          return (bool)serverRuntime.Attributes[i].Value;
+          return true;
         }
-        else if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true)
+        else if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)serverRuntime.Attributes[i].Value == true)
         {
-          return (bool)serverRuntime.Attributes[i].Value;
+          return true;
         }
       }
     }
