@@ -121,7 +121,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection AppHostSetion = cfg.GetSection(configpath);
 
@@ -192,7 +192,7 @@ namespace Melvevio.P80MetabaseUtility
             // go through each Web Site and cpy the bound registry settings to the specified path!
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
@@ -238,7 +238,7 @@ namespace Melvevio.P80MetabaseUtility
             // go through each Web Site and copy the rules file into each virtual directory
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
@@ -322,7 +322,7 @@ namespace Melvevio.P80MetabaseUtility
             // go through each Web Site and collect its id, name, bindings and physical path
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
@@ -560,7 +560,7 @@ namespace Melvevio.P80MetabaseUtility
 
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetAdministrationConfiguration();
                 ConfigurationSection ModuleProviders = cfg.GetSection("moduleProviders");
 
@@ -602,7 +602,7 @@ namespace Melvevio.P80MetabaseUtility
 
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetAdministrationConfiguration();
                 ConfigurationSection ModuleProviders = cfg.GetSection("moduleProviders");
 
@@ -651,7 +651,7 @@ namespace Melvevio.P80MetabaseUtility
 
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection cgiSection= cfg.GetSection("system.webServer/security/isapiCgiRestriction");
 
@@ -698,7 +698,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager serverManager = new ServerManager();
+                using ServerManager serverManager = new ServerManager();
                 Configuration cfg = serverManager.GetApplicationHostConfiguration();
                 ConfigurationSection cgiSection = cfg.GetSection("system.webServer/security/isapiCgiRestriction");
 
@@ -747,7 +747,7 @@ namespace Melvevio.P80MetabaseUtility
         {
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection filtersSection = cfg.GetSection("system.webServer/isapiFilters");
 
@@ -791,7 +791,7 @@ namespace Melvevio.P80MetabaseUtility
         {
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection filtersSection = cfg.GetSection("system.webServer/isapiFilters");
 
@@ -833,7 +833,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager serverManager = new ServerManager();
+                using ServerManager serverManager = new ServerManager();
                 Configuration cfg = serverManager.GetApplicationHostConfiguration();
                 ConfigurationSection urlCompression = cfg.GetSection("system.webServer/urlCompression");
 
@@ -875,7 +875,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager serverManager = new ServerManager();
+                using ServerManager serverManager = new ServerManager();
                 Configuration cfg = serverManager.GetApplicationHostConfiguration();
                 ConfigurationSection urlCompression = cfg.GetSection("system.webServer/urlCompression");
 

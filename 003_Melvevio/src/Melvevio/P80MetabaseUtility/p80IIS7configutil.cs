@@ -69,7 +69,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try 
     {
-      ServerManager manager = new ServerManager();
+      using ServerManager manager = new ServerManager();
       Configuration config = manager.GetApplicationHostConfiguration();
       ConfigurationSection reqSection = config.GetSection(configpath);
       ConfigurationElementCollection reqCollection = reqSection.GetCollection();
@@ -113,7 +113,7 @@ namespace Melvevio.P80MetabaseUtility
     RegistryUtil regUtil = new RegistryUtil();
     try
     {
-      ServerManager manager = new ServerManager();
+      using ServerManager manager = new ServerManager();
       // http://learn.iis.net/page.aspx/667/how-to-view-confirm-and-change-any-configuration-setting-from-an-aspnet-webpage/
       Configuration configtest = manager.GetApplicationHostConfiguration();
       ConfigurationSection sectiontest = configtest.GetSection("system.applicationHost/sites");
@@ -144,7 +144,7 @@ namespace Melvevio.P80MetabaseUtility
 
     try
     {
-      ServerManager manager = new ServerManager();
+      using ServerManager manager = new ServerManager();
       // http://learn.iis.net/page.aspx/667/how-to-view-confirm-and-change-any-configuration-setting-from-an-aspnet-webpage/
       Configuration configtest = manager.GetApplicationHostConfiguration();
       ConfigurationSection sectiontest = configtest.GetSection("system.applicationHost/sites");
@@ -187,7 +187,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetAdministrationConfiguration();
       ConfigurationSection section = config.GetSection("moduleProviders");
       ConfigurationElementCollection collection = section.GetCollection();
@@ -218,7 +218,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetAdministrationConfiguration();
 
       string v1;
@@ -254,7 +254,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection section = config.GetSection("system.webServer/security/isapiCgiRestriction");
       ConfigurationElementCollection collection = section.GetCollection();
@@ -283,7 +283,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetApplicationHostConfiguration();
 
       string v1;
@@ -321,7 +321,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
 
@@ -359,7 +359,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection isapiFiltersSection = config.GetSection("system.webServer/isapiFilters");
       ConfigurationElementCollection filtersCollection = isapiFiltersSection.GetCollection();
@@ -388,7 +388,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
@@ -423,7 +423,7 @@ namespace Melvevio.P80MetabaseUtility
     }
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
