@@ -501,9 +501,9 @@ namespace Melvevio.P80MetabaseUtility
 
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                eLog.WriteEntry(exc.Message, EventLogEntryType.Warning);
                 return false;
             }
 
@@ -539,9 +539,9 @@ namespace Melvevio.P80MetabaseUtility
 
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                eLog.WriteEntry(exc.Message, EventLogEntryType.Warning);
                 return false;
             }
 
