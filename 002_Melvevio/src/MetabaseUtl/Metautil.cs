@@ -592,10 +592,12 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                     RegistryKey rKeyDel = rKey.OpenSubKey(sDelSubkey);
                     //Get all the subkeys under the key
                     string[] arrsubKeyNames = rKeyDel.GetSubKeyNames();
+                    rKeyDel.Close();
                     //If no subkeys under it then DELETE IT
                     if (arrsubKeyNames.Length == 0)
                         rKey.DeleteSubKey(sDelSubkey);
                 }
+                rKey.Close();
             }
             catch (Exception ex)
             {
@@ -617,6 +619,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 RegistryKey keyTo = Registry.LocalMachine.CreateSubKey(sToValue);
                 if (RecurseCreate(keyFr, keyTo) == false)
                     return false;
+                keyFr.Close();
+                keyTo.Close();
             }
             catch (Exception ex)
             {
@@ -637,7 +641,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 string[] valueNames = Frmkey.GetValueNames();
                 foreach (string name in valueNames)
                 {
-                    Tokey.SetValue(name, Frmkey.GetValue(name));
+                    Tokey.SetValue(name, Frmkey.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames), Frmkey.GetValueKind(name));
                 }
                 string[] subKeyNames = Frmkey.GetSubKeyNames();
 
@@ -647,6 +651,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                     RegistryKey Tosubkey = Frmkey.OpenSubKey(name);
                     if (RecurseCreate(Tosubkey, Frmsubkey) == false)
                         return false;
+                    Frmsubkey.Close();
+                    Tosubkey.Close();
                 }
             }
             catch (Exception ex)

@@ -25,6 +25,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         {
           key.DeleteSubKey(sDelSubkey);
         }
+        key.Close();
       } 
       catch (Exception e)
       {
@@ -43,6 +44,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         RegistryKey key = Registry.LocalMachine.OpenSubKey(sFromValue, true);
         RegistryKey newkey = Registry.LocalMachine.CreateSubKey(sToValue);        
 				RecurseCreate(key, newkey);        
+				key.Close();
+				newkey.Close();
 			}
 			catch (Exception e)
 			{
@@ -61,7 +64,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
       {
         // Values are written under the same names; existing values at the target are overwritten,
         // not cleared first.
-        Tokey.SetValue(s, Frmkey.GetValue(s));
+        Tokey.SetValue(s, Frmkey.GetValue(s, null, RegistryValueOptions.DoNotExpandEnvironmentNames), Frmkey.GetValueKind(s));
       }
 
       // Retrieve a list of subkeys
@@ -74,6 +77,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         sk1 = Frmkey.OpenSubKey(sk);
         // Recurses depth first, so the whole subtree is copied.
         RecurseCreate(sk1, tk);
+        tk.Close();
+        sk1.Close();
       }
       return true;
     }
