@@ -191,7 +191,7 @@ namespace Melvevio.MetabaseUtl
                         // filter names.
                         if (webSvcChildDirEntry.SchemaClassName.ToString() == IISFILTERS)
                         {
-                            foreach (string sval in webSvcChildDirEntry.Properties[FilterLO])
+                            foreach (string sval in Convert.ToString(webSvcChildDirEntry.Properties[FilterLO].Value).Split(','))
                             {
                                 if (sval == sFname)
                                 {
