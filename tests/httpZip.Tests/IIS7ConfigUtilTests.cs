@@ -1,4 +1,5 @@
-// IIS7ConfigUtil.exe's commands, each through its own Main, on a run folder from Setup.Run().
+// IIS7ConfigUtil.exe's commands, each through its own Main, and the Melvevio library's copies of
+// its classes, on a run folder from Setup.Run().
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -175,6 +176,7 @@ public class IIS7ConfigUtilTests
         server.Prefixes.Add(url);
         server.Start();
         new Thread(() => { try { while (true) server.GetContext().Response.Close(); } catch (Exception) { } }) { IsBackground = true }.Start();
+        // More posts than the two connections a host is given, so each post must free its own.
         object util = New("IIS7GeneralUtil.GenP80Utility");
         Task posts = Task.Run(() => { for (int i = 0; i < 4; i++) Call(util, "TalkBackPost", url, "a=" + i); });
         Assert.True(posts.Wait(20000));
