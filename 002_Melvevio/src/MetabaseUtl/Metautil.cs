@@ -191,7 +191,7 @@ namespace Melvevio.MetabaseUtl
                         // filter names.
                         if (webSvcChildDirEntry.SchemaClassName.ToString() == IISFILTERS)
                         {
-                            foreach (string sval in webSvcChildDirEntry.Properties[FilterLO])
+                            foreach (string sval in Convert.ToString(webSvcChildDirEntry.Properties[FilterLO].Value).Split(','))
                             {
                                 if (sval == sFname)
                                 {
@@ -592,10 +592,12 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                     RegistryKey rKeyDel = rKey.OpenSubKey(sDelSubkey);
                     //Get all the subkeys under the key
                     string[] arrsubKeyNames = rKeyDel.GetSubKeyNames();
+                    rKeyDel.Close();
                     //If no subkeys under it then DELETE IT
                     if (arrsubKeyNames.Length == 0)
                         rKey.DeleteSubKey(sDelSubkey);
                 }
+                rKey.Close();
             }
             catch (Exception ex)
             {
@@ -615,7 +617,10 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             {
                 RegistryKey keyFr = Registry.LocalMachine.OpenSubKey(sFromValue, true);
                 RegistryKey keyTo = Registry.LocalMachine.CreateSubKey(sToValue);
-                RecurseCreate(keyFr, keyTo);
+                if (RecurseCreate(keyFr, keyTo) == false)
+                    return false;
+                keyFr.Close();
+                keyTo.Close();
             }
             catch (Exception ex)
             {
@@ -636,7 +641,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 string[] valueNames = Frmkey.GetValueNames();
                 foreach (string name in valueNames)
                 {
-                    Tokey.SetValue(name, Frmkey.GetValue(name));
+                    Tokey.SetValue(name, Frmkey.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames), Frmkey.GetValueKind(name));
                 }
                 string[] subKeyNames = Frmkey.GetSubKeyNames();
 
@@ -644,7 +649,10 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 {
                     RegistryKey Frmsubkey = Tokey.CreateSubKey(name);
                     RegistryKey Tosubkey = Frmkey.OpenSubKey(name);
-                    RecurseCreate(Tosubkey, Frmsubkey);
+                    if (RecurseCreate(Tosubkey, Frmsubkey) == false)
+                        return false;
+                    Frmsubkey.Close();
+                    Tosubkey.Close();
                 }
             }
             catch (Exception ex)

@@ -26,8 +26,7 @@ namespace Melvevio.P80MetabaseUtility
 
 
         /// <summary>
-        /// The source is assigned only when it is not yet registered; writes then rely on the event
-        /// log resolving the source.
+        /// The source is assigned whether or not it is registered yet, since every write needs it.
         /// </summary>
         public p80IIS7configutil()
         {
@@ -38,10 +37,7 @@ namespace Melvevio.P80MetabaseUtility
 
             eLog = new EventLog();
 
-            if (!EventLog.SourceExists(sSource))
-            {
-                eLog.Source = sSource;
-            }
+            eLog.Source = sSource;
 
         }
 
@@ -125,7 +121,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection AppHostSetion = cfg.GetSection(configpath);
 
@@ -184,8 +180,8 @@ namespace Melvevio.P80MetabaseUtility
 
 
         /// <summary>
-        /// Copies the sFrom registry folder once per configured site. Any exception stops the loop,
-        /// is logged, and returns false, so sites after the failing one are not updated.
+        /// Copies the sFrom registry folder once per configured site. Any exception or failed copy
+        /// stops the loop and returns false, so sites after the failing one are not updated.
         /// </summary>
         public bool UpdateRegistrySettings(string sFrom, string sTo)
         {
@@ -196,7 +192,7 @@ namespace Melvevio.P80MetabaseUtility
             // go through each Web Site and cpy the bound registry settings to the specified path!
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
@@ -210,7 +206,8 @@ namespace Melvevio.P80MetabaseUtility
                     // Each site gets its own copy under sTo, keyed by the site id, e.g. sTo
                     // "Software\X" and site id 2 give "Software\X\2".
                     string cmpVal = sTo + "\\" + element.GetAttributeValue("id").ToString();
-                    RU.CpyRegfolderFrmTo(sFrom, cmpVal);
+                    if (RU.CpyRegfolderFrmTo(sFrom, cmpVal) == false)
+                        return false;
                 }
 
             }
@@ -241,7 +238,7 @@ namespace Melvevio.P80MetabaseUtility
             // go through each Web Site and copy the rules file into each virtual directory
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
@@ -325,7 +322,7 @@ namespace Melvevio.P80MetabaseUtility
             // go through each Web Site and collect its id, name, bindings and physical path
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
@@ -504,9 +501,9 @@ namespace Melvevio.P80MetabaseUtility
 
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                eLog.WriteEntry(exc.Message, EventLogEntryType.Warning);
                 return false;
             }
 
@@ -542,9 +539,9 @@ namespace Melvevio.P80MetabaseUtility
 
                 }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
-
+                eLog.WriteEntry(exc.Message, EventLogEntryType.Warning);
                 return false;
             }
 
@@ -563,7 +560,7 @@ namespace Melvevio.P80MetabaseUtility
 
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetAdministrationConfiguration();
                 ConfigurationSection ModuleProviders = cfg.GetSection("moduleProviders");
 
@@ -605,7 +602,7 @@ namespace Melvevio.P80MetabaseUtility
 
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetAdministrationConfiguration();
                 ConfigurationSection ModuleProviders = cfg.GetSection("moduleProviders");
 
@@ -654,7 +651,7 @@ namespace Melvevio.P80MetabaseUtility
 
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection cgiSection= cfg.GetSection("system.webServer/security/isapiCgiRestriction");
 
@@ -701,7 +698,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager serverManager = new ServerManager();
+                using ServerManager serverManager = new ServerManager();
                 Configuration cfg = serverManager.GetApplicationHostConfiguration();
                 ConfigurationSection cgiSection = cfg.GetSection("system.webServer/security/isapiCgiRestriction");
 
@@ -750,7 +747,7 @@ namespace Melvevio.P80MetabaseUtility
         {
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection filtersSection = cfg.GetSection("system.webServer/isapiFilters");
 
@@ -794,7 +791,7 @@ namespace Melvevio.P80MetabaseUtility
         {
             try
             {
-                ServerManager mgr = new ServerManager();
+                using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection filtersSection = cfg.GetSection("system.webServer/isapiFilters");
 
@@ -836,22 +833,22 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager serverManager = new ServerManager();
+                using ServerManager serverManager = new ServerManager();
                 Configuration cfg = serverManager.GetApplicationHostConfiguration();
                 ConfigurationSection urlCompression = cfg.GetSection("system.webServer/urlCompression");
 
 
 
-                // Returns the value of whichever of the two compression attributes comes first in
-                // the section, and false when neither is present or reading fails.
+                // Returns true when either compression attribute is set, and false when both are
+                // off or missing or reading fails.
                 for (int i = 0; i < urlCompression.Attributes.Count; i++)
                 {
 
-                    if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase))
-                        return (bool)urlCompression.Attributes[i].Value;
+                    if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) && (bool)urlCompression.Attributes[i].Value)
+                        return true;
 
-                    if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase))
-                        return (bool)urlCompression.Attributes[i].Value;
+                    if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) && (bool)urlCompression.Attributes[i].Value)
+                        return true;
                 }
 
 
@@ -878,7 +875,7 @@ namespace Melvevio.P80MetabaseUtility
             try
             {
 
-                ServerManager serverManager = new ServerManager();
+                using ServerManager serverManager = new ServerManager();
                 Configuration cfg = serverManager.GetApplicationHostConfiguration();
                 ConfigurationSection urlCompression = cfg.GetSection("system.webServer/urlCompression");
 

@@ -69,7 +69,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try 
     {
-      ServerManager manager = new ServerManager();
+      using ServerManager manager = new ServerManager();
       Configuration config = manager.GetApplicationHostConfiguration();
       ConfigurationSection reqSection = config.GetSection(configpath);
       ConfigurationElementCollection reqCollection = reqSection.GetCollection();
@@ -113,7 +113,7 @@ namespace Melvevio.P80MetabaseUtility
     RegistryUtil regUtil = new RegistryUtil();
     try
     {
-      ServerManager manager = new ServerManager();
+      using ServerManager manager = new ServerManager();
       // http://learn.iis.net/page.aspx/667/how-to-view-confirm-and-change-any-configuration-setting-from-an-aspnet-webpage/
       Configuration configtest = manager.GetApplicationHostConfiguration();
       ConfigurationSection sectiontest = configtest.GetSection("system.applicationHost/sites");
@@ -125,7 +125,10 @@ namespace Melvevio.P80MetabaseUtility
         // Keyed by numeric site id here, not by name as on the metabase path, e.g. sTo\1 for the
         // first site.
         USTo = sTo + "\\" + element.GetAttributeValue("id").ToString();
-        regUtil.CpyRegfolderFrmTo(sFrom, USTo);
+        if (regUtil.CpyRegfolderFrmTo(sFrom, USTo) == false)
+        {
+          return false;
+        }
       }
     }
     catch (Exception)
@@ -141,7 +144,7 @@ namespace Melvevio.P80MetabaseUtility
 
     try
     {
-      ServerManager manager = new ServerManager();
+      using ServerManager manager = new ServerManager();
       // http://learn.iis.net/page.aspx/667/how-to-view-confirm-and-change-any-configuration-setting-from-an-aspnet-webpage/
       Configuration configtest = manager.GetApplicationHostConfiguration();
       ConfigurationSection sectiontest = configtest.GetSection("system.applicationHost/sites");
@@ -184,7 +187,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetAdministrationConfiguration();
       ConfigurationSection section = config.GetSection("moduleProviders");
       ConfigurationElementCollection collection = section.GetCollection();
@@ -215,7 +218,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetAdministrationConfiguration();
 
       string v1;
@@ -251,7 +254,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection section = config.GetSection("system.webServer/security/isapiCgiRestriction");
       ConfigurationElementCollection collection = section.GetCollection();
@@ -280,7 +283,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetApplicationHostConfiguration();
 
       string v1;
@@ -318,7 +321,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
 
@@ -356,7 +359,7 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection isapiFiltersSection = config.GetSection("system.webServer/isapiFilters");
       ConfigurationElementCollection filtersCollection = isapiFiltersSection.GetCollection();
@@ -385,21 +388,20 @@ namespace Melvevio.P80MetabaseUtility
   {
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
-      // Returns the first of the two flags met in attribute order, so the other one is never
-      // checked.
+      // Returns true as soon as either flag is found set; false when both are off or missing.
       for (int i = 0; i < serverRuntime.Attributes.Count; i++)
       {
-        if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true)
+        if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)serverRuntime.Attributes[i].Value == true)
         {
-          return (bool)serverRuntime.Attributes[i].Value;
+          return true;
         }
-        else if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true)
+        else if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)serverRuntime.Attributes[i].Value == true)
         {
-          return (bool)serverRuntime.Attributes[i].Value;
+          return true;
         }
       }
     }
@@ -421,7 +423,7 @@ namespace Melvevio.P80MetabaseUtility
     }
     try
     {
-      ServerManager serverManager = new ServerManager();
+      using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
       ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
