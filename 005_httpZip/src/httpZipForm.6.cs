@@ -329,8 +329,8 @@ namespace httpZip
 					aftersplitaside = (string)profile.GetValue("FileExtensions");
                     m = aftersplitaside.Split(new char[] { ',' });
                     // "FileExtensions" holds pairs, such as "htm,9,js,7" giving {htm,9} and
-                    // {js,7}. An odd count would fail on m[i + 1].
-                    for (int i = 0; i < m.Length; i += 2)
+                    // {js,7}. An odd count would fail on m[i + 1]; an empty value gives no pairs.
+                    for (int i = 0; aftersplitaside.Length > 0 && i < m.Length; i += 2)
 						l_GenComLvlList.Add(new string[] { m[i], m[i + 1] });
 
 					bdefonly = profile.GetValue("GzipDefOptn").ToString() == "1";
@@ -642,9 +642,8 @@ namespace httpZip
 				LidorSystems.IntegralUI.Lists.TreeListViewNode node = null;
 
 				form.GenMimeList.AddNodes(l_GenContentList);
-				// Nodes[0] is read before the null check, so the content list must already have at
-				// least one node.
-				if ((node = form.Gen_ConType_ContList.Nodes[0]) != null)
+				// The first content type is selected when the list has one.
+				if (form.Gen_ConType_ContList.Nodes.Count > 0 && (node = form.Gen_ConType_ContList.Nodes[0]) != null)
 					node.Selected = true;
 
 				form.Gen_ConType_PMList.Items.Clear();

@@ -97,9 +97,8 @@ namespace httpZip
 				b_dbgdiag = form.Admin_Adv_FileDiag.Checked;
 				b_dbgdiagqry = form.Admin_Adv_FileDiaqry.Checked;
 				b_dbgreport = form.Admin_Adv_DbgReport.Checked;
-				// Unlike the numeric fields below, an empty text here is not mapped to "0", so
-				// int.Parse throws.
-				i_strmbuffersize = int.Parse(form.Admin_Adv_StrmBufferSize.Text);
+				// An empty box is read as 1000, the size used when "StrmBuffer" is absent.
+				i_strmbuffersize = int.Parse(form.Admin_Adv_StrmBufferSize.Text.Length == 0 ? "1000" : form.Admin_Adv_StrmBufferSize.Text);
 				b_dbgcachehdr = form.Admin_Adv_CacheHFlg.Checked;
 				b_dbgmem = form.Admin_Adv_DbgReportInMem.Checked;
 				b_disablenotify = form.Admin_Adv_DisNotification.Checked;
@@ -176,8 +175,8 @@ namespace httpZip
 						}
 					}	
 					// A group is pushed only when the next group starts, so the last one is added
-					// after the loop. With no nodes at all, mimelist stays null and the Count
-					// check after the loop throws.
+					// after the loop. With no nodes at all, mimelist stays null and no group is
+					// added.
 					if(temp.Length == 1) {
 						if(k != 0)
 							l_GenContentList.Add(mimelist);
@@ -185,7 +184,7 @@ namespace httpZip
 					}
 					mimelist.Add(data);
 				}
-				if(mimelist.Count > 0)
+				if(mimelist != null && mimelist.Count > 0)
 					l_GenContentList.Add(mimelist);
 
 				b_RequireHeader = form.Excl_Req_Accept_Encode.Checked;
@@ -393,8 +392,8 @@ namespace httpZip
 					if(i+1 < l_GenComLvlList.Count)
 						value += ",";
 				}
-				// With no compression-level rows, value is null here.
-				hkprofilekey.SetValue("FileExtensions", value, RegistryValueKind.String);
+				// With no compression-level rows, value is null here and an empty string is written.
+				hkprofilekey.SetValue("FileExtensions", value ?? "", RegistryValueKind.String);
 				
 				hkprofilekey.SetValue("Stream", ((int)en_streamOpt).ToString());
 				hkprofilekey.SetValue("CteStream", ((int)en_chunksOpt).ToString());

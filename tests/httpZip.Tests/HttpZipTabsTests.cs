@@ -67,8 +67,8 @@ namespace httpZip.Tests
         static string Sites(string profile) =>
             string.Join("|", (Value(profile, "Sites") ?? "").Split('|').Where(x => x.Length > 0).Select(x => x.Substring(0, 3)));
 
-        // A saved custom profile "Mine" (Optimal's values, no sites), selected in a fresh form.
-        static httpZipForm OpenMine()
+        // A saved custom profile "Mine" (Optimal's values, no sites, then edit), selected in a fresh form.
+        static httpZipForm OpenMine(Action<RegistryKey> edit = null)
         {
             Run();
             using (RegistryKey o = Registry.LocalMachine.OpenSubKey(Profiles + @"\Optimal"))
@@ -76,6 +76,7 @@ namespace httpZip.Tests
             {
                 foreach (string v in o.GetValueNames()) k.SetValue(v, o.GetValue(v), o.GetValueKind(v));
                 k.SetValue("Sites", new string[0], RegistryValueKind.MultiString);
+                edit?.Invoke(k);
             }
             return SelectMine(Open());
         }
@@ -233,6 +234,32 @@ namespace httpZip.Tests
                 Assert.Equal("512", Value("Mine", "MinSize"));
                 Assert.True(F<RadioButton>(form, "Gen_SD_CompressStrm").Checked);
                 Assert.Equal("512", F<TextBox>(form, "Sch_gzip_minresp").Text);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void EmptyContentTypes_CompressionLevels_AndStreamBuffer_SaveAndReadBack()
+        {
+            httpZipForm form = OpenMine(k => k.SetValue("MimeTypes", new string[0], RegistryValueKind.MultiString));
+            try
+            {
+                form = ChangeApplyReopen(form, f =>
+                {
+                    LidorSystems.IntegralUI.Lists.ListView levels = F<LidorSystems.IntegralUI.Lists.ListView>(f, "Gen_CL_List");
+                    while (levels.Items.Count > 0)
+                    {
+                        levels.Items[0].Selected = true;
+                        Call(f, "Gen_CL_Del_Click");
+                    }
+                    F<TextBox>(f, "Admin_Adv_StrmBufferSize").Text = "";
+                });
+                Assert.Equal("", Value("Mine", "MimeTypes"));
+                Assert.Equal("", Value("Mine", "FileExtensions"));
+                Assert.Equal("1000", Value("Mine", "StrmBuffer"));
+                Assert.Empty(F<TreeListView>(form, "Gen_ConType_ContList").Nodes);
+                Assert.Empty(F<LidorSystems.IntegralUI.Lists.ListView>(form, "Gen_CL_List").Items);
+                Assert.Equal("1000", F<TextBox>(form, "Admin_Adv_StrmBufferSize").Text);
             }
             finally { form.Dispose(); }
         }
