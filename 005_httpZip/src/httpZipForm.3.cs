@@ -878,9 +878,9 @@ namespace httpZip
                 else
                     p = Process.Start("reg.exe", "import \"" + d.FileName + "\"");
 
-                // Waits at most 5000 ms. If the import takes longer, the reload below can read the
-                // registry before it is complete.
-                p.WaitForExit(5000);
+                // The settings are reloaded only after the import process has finished writing the
+                // registry.
+                p.WaitForExit();
 
                 // As in the other import handler, reload and then save so the imported profiles
                 // reach the filter and the mirrored keys.

@@ -194,7 +194,13 @@ namespace httpZip.Tests
                 Click(form, "apply");
                 Assert.Equal("0", Get(Value + @"\Profiles\mine", "Cache"));
 
-                Menu(form, "importmenuitem", FileName(file));
+                // an import slower than five seconds is still waited for: regedit.exe, found first in
+                // the current folder, is one that sleeps 6 s first
+                string slow = Directory.CreateDirectory(file + ".d").FullName, cwd = Environment.CurrentDirectory;
+                File.WriteAllText(slow + "/regedit.exe", "#!/bin/sh\nsleep 6\nexec mono \"" + typeof(Regedit).Assembly.Location + "\" \"$@\"\n");
+                Process.Start("chmod", "+x \"" + slow + "/regedit.exe\"").WaitForExit();
+                Environment.CurrentDirectory = slow;
+                try { Menu(form, "importmenuitem", FileName(file)); } finally { Environment.CurrentDirectory = cwd; }
                 Assert.Equal("1", Get(Value + @"\Profiles\mine", "Cache"));
                 Assert.Equal(new[] { "Optimal", "High", "Low", "mine", "Customize..." },
                     F<ComboBox>(form, "profile").Items.Cast<object>().Select(o => o.ToString()));
