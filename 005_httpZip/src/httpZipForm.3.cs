@@ -801,8 +801,9 @@ namespace httpZip
                         Process.Start("reg.exe", "import \"" + d.FileName + "\"");
 
                 // The settings are reloaded only after the import process has finished writing the
-                // registry.
-                p.WaitForInputIdle();
+                // registry. WaitForInputIdle throws for a process with no window (reg.exe) or one
+                // that has already ended, which must not stop the reload.
+                try { p.WaitForInputIdle(); } catch (InvalidOperationException) { }
                 p.WaitForExit();
 
                 // Loading is set again so that repopulating controls is not treated as user edits.
