@@ -832,7 +832,7 @@ namespace httpZip
                 // Only the Profiles subtree is exported. The export process is started without
                 // waiting for it.
                 if (Environment.OSVersion.Version.Major > 5)
-                    Process.Start("regedit.exe", "/E \"" + d.FileName + "\" HKEY_LOCAL_MACHINE\\Software\\Melvevio\\httpZip\\Value\\Profiles\"");
+                    Process.Start("regedit.exe", "/E \"" + d.FileName + "\" \"HKEY_LOCAL_MACHINE\\Software\\Melvevio\\httpZip\\Value\\Profiles\"");
                 else
                     Process.Start("reg.exe", "export HKEY_LOCAL_MACHINE\\Software\\Melvevio\\httpZip\\Value\\Profiles \"" + d.FileName + "\"");
             }
