@@ -118,6 +118,17 @@ namespace httpZip.Tests
             finally { form.Dispose(); }
         }
 
+        [Fact]
+        public void MirrorCopy_ReportsAMissingSource()
+        {
+            Setup.Run();
+            object util = Activator.CreateInstance(typeof(httpZipForm).Assembly.GetType("Melvevio.IIS7ConifgUitlRegistry.RegistryUtil"));
+            bool Copy(string from) => (bool)util.GetType().GetMethod("CpyRegfolderFrmTo").Invoke(util, new object[] { from, Wow + @"\Copy" });
+            Assert.True(Copy(Value + @"\Profiles"));
+            Assert.Equal("100", Get(Wow + @"\Copy\Optimal", "Limit"));
+            Assert.False(Copy(Value + @"\Missing"));
+        }
+
         [Theory]
         [InlineData("OkButton", "1,0,")]
         [InlineData("CANCEL", "1,1,")]

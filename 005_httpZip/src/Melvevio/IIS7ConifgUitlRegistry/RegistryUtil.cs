@@ -79,10 +79,11 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             try
             {
                 // A missing source key yields null, and the recursion then fails on it. That
-                // failure is logged inside RecurseCreate, and the copy still reports true.
+                // failure is logged inside RecurseCreate, and the copy reports false.
                 FrmRoot = Registry.LocalMachine.OpenSubKey(sFromValue, true);
                 ToRoot = Registry.LocalMachine.CreateSubKey(sToValue);
-                RecurseCreate(FrmRoot, ToRoot);
+                if (!RecurseCreate(FrmRoot, ToRoot))
+                    return false;
             }
             catch (Exception e)
             {
@@ -95,6 +96,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
         {
             string[] sValueNames, sKeyNames;
             RegistryKey ToRegistryKey,FrmRegistryKey;
+            bool copied = true;
             try
             {
                 sValueNames = Frmkey.GetValueNames();
@@ -110,9 +112,9 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 {
                     ToRegistryKey=Tokey.CreateSubKey(subKey);
                     FrmRegistryKey = Frmkey.OpenSubKey(subKey);
-                    // The result of the nested copy is ignored, so a failure inside a subkey does
-                    // not stop its siblings from being copied.
-                    RecurseCreate(FrmRegistryKey,ToRegistryKey);
+                    // A failure inside a subkey does not stop its siblings from being copied,
+                    // but the whole copy then reports false.
+                    copied &= RecurseCreate(FrmRegistryKey,ToRegistryKey);
                 }
 
             }
@@ -122,7 +124,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 return false;
 
             }
-            return true;
+            return copied;
         }
     }
 }
