@@ -44,6 +44,7 @@ namespace Melvevio.IIS7ConifgUitlRegistry
 
                     if (sWritableSubKey == null)
                     {
+                        rkRoot.Close();
                         return false;
                     }
                     // The handle only confirms that the key exists. It is closed so that the
@@ -56,11 +57,13 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                     RegistryKey rkDel;
                     rkDel = rkRoot.OpenSubKey(sDelSubkey);
                     string[] sSubkeys = rkDel.GetSubKeyNames();
+                    rkDel.Close();
                     if (sSubkeys.Length == 0)
                     {
                         rkRoot.DeleteSubKey(sDelSubkey);
                     }
                 }
+                rkRoot.Close();
             }
             catch (Exception e)
             {
@@ -80,10 +83,10 @@ namespace Melvevio.IIS7ConifgUitlRegistry
             {
                 // A missing source key yields null, and the recursion then fails on it. That
                 // failure is logged inside RecurseCreate, and the copy reports false.
-                FrmRoot = Registry.LocalMachine.OpenSubKey(sFromValue, true);
-                ToRoot = Registry.LocalMachine.CreateSubKey(sToValue);
-                if (!RecurseCreate(FrmRoot, ToRoot))
-                    return false;
+                using (FrmRoot = Registry.LocalMachine.OpenSubKey(sFromValue, true))
+                using (ToRoot = Registry.LocalMachine.CreateSubKey(sToValue))
+                    if (!RecurseCreate(FrmRoot, ToRoot))
+                        return false;
             }
             catch (Exception e)
             {
@@ -103,9 +106,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                 
                 foreach (string value in sValueNames)
                 {
-                    // Values are copied with the default kind chosen from each value's runtime
-                    // type, so the original registry value kind can change.
-                    Tokey.SetValue(value, Frmkey.GetValue(value));
+                    // Values are copied unexpanded and with their own registry value kind.
+                    Tokey.SetValue(value, Frmkey.GetValue(value, null, RegistryValueOptions.DoNotExpandEnvironmentNames), Frmkey.GetValueKind(value));
                 }
                 sKeyNames = Frmkey.GetSubKeyNames();
                 foreach (string subKey in sKeyNames)
@@ -115,6 +117,8 @@ namespace Melvevio.IIS7ConifgUitlRegistry
                     // A failure inside a subkey does not stop its siblings from being copied,
                     // but the whole copy then reports false.
                     copied &= RecurseCreate(FrmRegistryKey,ToRegistryKey);
+                    ToRegistryKey.Close();
+                    if (FrmRegistryKey != null) FrmRegistryKey.Close();
                 }
 
             }
