@@ -237,13 +237,13 @@ namespace httpZip
 
     private void Gen_SD_BuffStrm_CheckedChanged(object sender, System.EventArgs e)
     {
-      if(loading == true)
+      if(loading == true || Gen_SD_BuffStrm.Checked == false)
         return;
 
-      // Radio-button handler fires for both the button being checked and the one being unchecked,
-      // and it skips work while the form is loading. Answering No puts the buffered option back
-      // and sets bCancelChng, so the next CheckedChanged on the compress handlers returns once
-      // without marking a recycle.
+      // Radio-button handler fires for both the button being checked and the one being unchecked;
+      // only the transition to checked asks, and it skips work while the form is loading.
+      // Answering No sets bCancelChng and puts the compressed option back, so the compress
+      // handler raised by that revert returns once without marking a recycle.
       DialogResult result = MessageBox.Show(
                 "Enabling buffer streamed will deny any requests to be used in \"IIS Kernel Cache\",\r\n"+
                 "In addtion a web service recycle will be done.\r\n" +
@@ -252,9 +252,9 @@ namespace httpZip
       {
         //Reset radio commands to proper state and leave the dangerous state
         //The Radio checked event will reset the true state
-        Gen_SD_BuffStrm.Checked = true;
-        Gen_SD_CompChk.Checked = false;
         bCancelChng = true;
+        Gen_SD_CompressStrm.Checked = true;
+        Gen_SD_BuffStrm.Checked = false;
         return;
       }
       bRecycle = true;
@@ -290,14 +290,14 @@ namespace httpZip
           "Enabling buffer chunks will deny any requests to be used in \"IIS Kernel Cache\",\r\n"+
           "In addtion a web service recycle will be done.\r\n" +
           "Would you like to continue","httpZip Compression",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
-        // Setting CompChk true raises its own CheckedChanged, and bCancelChng makes that handler
-        // return without setting bRecycle.
+        // Setting CompChk true raises its own CheckedChanged, and bCancelChng, set first, makes
+        // that handler return without setting bRecycle.
         if(result == DialogResult.No)
         {
           //Reset radio commands to proper state and leave the dangerous state
+          bCancelChng = true;
           Gen_SD_CompChk.Checked = true;
           Gen_SD_BuffChk.Checked = false;
-          bCancelChng = true;
           return;
         }
         bRecycle = true;

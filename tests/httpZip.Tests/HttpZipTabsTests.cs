@@ -265,6 +265,36 @@ namespace httpZip.Tests
         }
 
         [Fact]
+        public void SchemesTab_BufferedModes_AskedOnlyWhenChosen_NoPutsCompressedBack()
+        {
+            httpZipForm form = OpenMine();      // buffered streaming and buffered chunks, as Optimal
+            try
+            {
+                var asked = new List<string>();
+                RadioButton R(string name) => F<RadioButton>(form, name);
+                void AnswerNo(Action change) => Modal(change, d =>
+                {
+                    asked.Add(d.Text);
+                    d.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                });
+                AnswerNo(() => R("Gen_SD_CompChk").Checked = true);
+                Modal(() => Call(form, "apply_Click"));
+                AnswerNo(() => R("Gen_SD_BuffChk").Checked = true);
+                Assert.True(R("Gen_SD_CompChk").Checked && !R("Gen_SD_BuffChk").Checked);
+                Modal(() => Call(form, "apply_Click"));
+                // leaving buffered streaming asks nothing, and the No above left no flag to swallow it
+                AnswerNo(() => R("Gen_SD_CompressStrm").Checked = true);
+                Assert.True(F<Button>(form, "apply").Enabled);
+                AnswerNo(() => R("Gen_SD_BuffStrm").Checked = true);
+                Assert.True(R("Gen_SD_CompressStrm").Checked && !R("Gen_SD_BuffStrm").Checked && R("Gen_SD_CompChk").Checked);
+                Assert.Equal(2, asked.Count);
+                Modal(() => Call(form, "apply_Click"));
+                Assert.Equal(new[] { "1", "1" }, new[] { Value("Mine", "Stream"), Value("Mine", "CteStream") });
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
         public void CachingTab_Limits_ReadBack()
         {
             httpZipForm form = OpenMine();
