@@ -143,12 +143,26 @@ namespace httpZip
                     control.VisibleChanged += new EventHandler(control_VisibleChanged);
 
                     // The first column creates the node and every column, the first one included,
-                    // is then added to it as a subitem. The node is never added to the tree here.
+                    // is then added to it as a subitem.
                     if (i == 0)
                     {
                         tvNode = new TreeListViewNode(columnData[i]);
                     }
                     tvNode.SubItems.Add(tvSubitem);
+                }
+
+                // index -1 appends; any other value inserts at that position.
+                if (index != -1)
+                    TreelistView.Nodes.Insert(index, tvNode);
+                else
+                    TreelistView.Nodes.Add(tvNode);
+
+                if (select)
+                {
+                    ClearSelected();
+                    tvNode.Selected = true;
+                    if (startEdit)
+                        ShowControl(true);
                 }
             }
         }

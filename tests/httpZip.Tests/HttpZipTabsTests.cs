@@ -217,6 +217,24 @@ namespace httpZip.Tests
         }
 
         [Fact]
+        public void GeneralTab_ContentTypeTree_AddItem_InsertsAndSelectsTheRow()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                object mime = F<object>(form, "GenMimeList");
+                TreeListView list = F<TreeListView>(form, "Gen_ConType_ContList");
+                int count = list.Nodes.Count;
+                mime.GetType().GetMethod("AddItem", new[] { typeof(string[]), typeof(bool), typeof(bool), typeof(int) })
+                    .Invoke(mime, new object[] { new[] { "image", "1" }, true, false, 0 });
+                Assert.Equal(count + 1, list.Nodes.Count);
+                Assert.Equal("image", list.Nodes[0].Text);
+                Assert.True(list.Nodes[0].Selected);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
         public void SchemesTab_ShownByItsButton_StreamAndGzipSize_ReadBack()
         {
             httpZipForm form = OpenMine();
