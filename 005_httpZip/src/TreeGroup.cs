@@ -129,9 +129,8 @@ namespace httpZip
             {
                 for (int i = 0; i < columnData.Length; i++)
                 {
-                    // Trim returns a new string and the result is discarded, so the text stored in
-                    // the control and subitem keeps its surrounding whitespace.
-                    columnData[i].Trim();
+                    // Trim whitespace from ends of each item
+                    columnData[i] = columnData[i].Trim();
                     Control control = CreateControl(i);
                     control.Visible = false;
                     control.Text = columnData[i];
@@ -351,7 +350,7 @@ namespace httpZip
 
         protected bool Selected()
         {
-            return (Pnode != null);
+            return (TreelistView.SelectedNode != null);
         }
         protected bool Editing()
         {
