@@ -824,9 +824,9 @@ namespace httpZip
 
 		private void Excl_delBrowser_Click(object sender, EventArgs e)
 		{
-			// Only nodes without children are removed, so a group node holding browser entries
-			// stays.
-			if(Excl_BrowserList.SelectedNode.Nodes.Count == 0)
+			// Only a selected node without children is removed, so a group node holding browser
+			// entries stays.
+			if(Excl_BrowserList.SelectedNode != null && Excl_BrowserList.SelectedNode.Nodes.Count == 0)
 			{
 				Excl_BrowserList.SelectedNode.Remove();
 			}

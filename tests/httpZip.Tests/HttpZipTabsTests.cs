@@ -332,7 +332,7 @@ namespace httpZip.Tests
         }
 
         [Fact]
-        public void ExclusionsTab_Http10_ReadBackOnItsOwnBox()
+        public void ExclusionsTab_Http10_ReadBackOnItsOwnBox_BrowserDeleteWithNoneSelected()
         {
             httpZipForm form = OpenMine();
             try
@@ -341,6 +341,9 @@ namespace httpZip.Tests
                 Assert.Equal("1", Value("Mine", "HTTPExcl"));
                 Assert.True(F<CheckBox>(form, "Excl_ByProt_no10").Checked);
                 Assert.False(F<CheckBox>(form, "Excl_ByProt_no11").Checked);
+                int mimes = F<TreeListView>(form, "Excl_BrowserList").Nodes.Count;
+                Call(form, "Excl_delBrowser_Click");       // no browser node selected: nothing removed
+                Assert.Equal(mimes, F<TreeListView>(form, "Excl_BrowserList").Nodes.Count);
             }
             finally { form.Dispose(); }
         }
