@@ -672,8 +672,8 @@ namespace httpZip
 				form.Sch_Def_bmax.Text = i_DefBufMax.ToString();
 				form.Sch_Def_bmin.Text = i_DefBufMin.ToString();
 				form.Sch_Def_cmax.Text = i_DefChkMax.ToString();
-				form.Sch_Def_maxresp.Text = i_DefMinRespSize.ToString();
-				form.Sch_Def_minresp.Text = i_DefMaxRespSize.ToString();
+				form.Sch_Def_maxresp.Text = i_DefMaxRespSize.ToString();
+				form.Sch_Def_minresp.Text = i_DefMinRespSize.ToString();
 
 				//bzip2
 				form.Sch_enable_bzip2.Checked = b_Bzip2State;

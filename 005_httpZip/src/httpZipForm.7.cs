@@ -230,9 +230,8 @@ namespace httpZip
 				i_DefBufMax = int.Parse(form.Sch_Def_bmax.Text.Length == 0 ? "0" : form.Sch_Def_bmax.Text);
 				i_DefBufMin = int.Parse(form.Sch_Def_bmin.Text.Length == 0 ? "0" : form.Sch_Def_bmin.Text);
 				i_DefChkMax = int.Parse(form.Sch_Def_cmax.Text.Length == 0 ? "0" : form.Sch_Def_cmax.Text);
-				// The max text box fills the Min field and the min text box fills the Max field.
-				i_DefMinRespSize = int.Parse(form.Sch_Def_maxresp.Text.Length == 0 ? "0" : form.Sch_Def_maxresp.Text);
-				i_DefMaxRespSize = int.Parse(form.Sch_Def_minresp.Text.Length == 0 ? "0" : form.Sch_Def_minresp.Text);
+				i_DefMinRespSize = int.Parse(form.Sch_Def_minresp.Text.Length == 0 ? "0" : form.Sch_Def_minresp.Text);
+				i_DefMaxRespSize = int.Parse(form.Sch_Def_maxresp.Text.Length == 0 ? "0" : form.Sch_Def_maxresp.Text);
 				
 				b_Bzip2State = form.Sch_enable_bzip2.Checked;
 				i_Bzip2BufMax = int.Parse(form.Sch_bzip2_bmax.Text.Length == 0 ? "0" : form.Sch_bzip2_bmax.Text);

@@ -313,6 +313,23 @@ namespace httpZip.Tests
         }
 
         [Fact]
+        public void SchemesTab_DeflateResponseSizes_KeptAsMinAndMax_ShownInTheirBoxes()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                object mine = F<object>(form, "curProfile");
+                F<TextBox>(form, "Sch_Def_minresp").Text = "100";
+                F<TextBox>(form, "Sch_Def_maxresp").Text = "900";
+                Node(form, "Optimal").Selected = true;          // Mine's boxes are taken into Mine
+                Assert.Equal(new[] { 100, 900 }, new[] { F<int>(mine, "i_DefMinRespSize"), F<int>(mine, "i_DefMaxRespSize") });
+                SelectMine(form);
+                Assert.Equal(new[] { "100", "900" }, new[] { F<TextBox>(form, "Sch_Def_minresp").Text, F<TextBox>(form, "Sch_Def_maxresp").Text });
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
         public void CachingTab_Limits_ReadBack()
         {
             httpZipForm form = OpenMine();
