@@ -587,7 +587,7 @@ namespace httpZip
 
 		private void Cache_FolderAdd_Click(object sender, System.EventArgs e)
 		{
-            ExclFileList.SaveEdit();
+            CacheByPathList.SaveEdit();
 			FolderBrowserDialog choosefolder = new FolderBrowserDialog();
 			choosefolder.Description = "Select the directory that you want to exclude";
 			choosefolder.ShowNewFolderButton = true;
@@ -619,7 +619,7 @@ namespace httpZip
 
 		private void Cache_FileAdd_Click(object sender, System.EventArgs e)
 		{
-            ExclFileList.SaveEdit();
+            CacheByPathList.SaveEdit();
 			OpenFileDialog choosefolder = new OpenFileDialog();
 			choosefolder.Filter="All Files|*.*";          
 			choosefolder.Title = "Select a File for exclusion";
