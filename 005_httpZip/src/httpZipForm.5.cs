@@ -218,7 +218,8 @@ namespace httpZip
 
     private void Gen_SD_CompressStrm_CheckedChanged(object sender, System.EventArgs e)
     {
-      if(loading == true)
+      // Being unchecked is left to the buffered handler, whose question may still refuse it.
+      if(loading == true || Gen_SD_CompressStrm.Checked == false)
         return;
       // bCancelChng is set only when a buffer-mode prompt was refused. It swallows exactly one
       // CheckedChanged, the one raised by that revert, and then clears itself so later user
@@ -264,7 +265,8 @@ namespace httpZip
 
     private void Gen_SD_CompChk_CheckedChanged(object sender, System.EventArgs e)
     {
-      if(loading == true)
+      // Being unchecked is left to the buffered handler, whose question may still refuse it.
+      if(loading == true || Gen_SD_CompChk.Checked == false)
         return;
       // Consumes the one-shot flag left by a refused buffer-chunk prompt so the programmatic
       // revert is not counted as a user change.

@@ -289,24 +289,31 @@ namespace httpZip.Tests
             try
             {
                 var asked = new List<string>();
+                string w3svc = Environment.GetEnvironmentVariable("HTTPZIP_SERVICES") + "/W3SVC";
                 RadioButton R(string name) => F<RadioButton>(form, name);
                 void AnswerNo(Action change) => Modal(change, d =>
                 {
                     asked.Add(d.Text);
                     d.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
                 });
+                // Apply, then see that the refused buffered mode recycles nothing on the next Apply.
+                void ApplyThenRefuse(string buffered)
+                {
+                    Modal(() => Call(form, "apply_Click"));
+                    System.IO.File.SetLastWriteTime(w3svc, DateTime.Now.AddDays(-1));
+                    AnswerNo(() => R(buffered).Checked = true);
+                    Modal(() => Call(form, "apply_Click"));
+                    Assert.True(System.IO.File.GetLastWriteTime(w3svc) < DateTime.Now.AddHours(-1));
+                }
                 AnswerNo(() => R("Gen_SD_CompChk").Checked = true);
-                Modal(() => Call(form, "apply_Click"));
-                AnswerNo(() => R("Gen_SD_BuffChk").Checked = true);
+                ApplyThenRefuse("Gen_SD_BuffChk");
                 Assert.True(R("Gen_SD_CompChk").Checked && !R("Gen_SD_BuffChk").Checked);
-                Modal(() => Call(form, "apply_Click"));
                 // leaving buffered streaming asks nothing, and the No above left no flag to swallow it
                 AnswerNo(() => R("Gen_SD_CompressStrm").Checked = true);
                 Assert.True(F<Button>(form, "apply").Enabled);
-                AnswerNo(() => R("Gen_SD_BuffStrm").Checked = true);
+                ApplyThenRefuse("Gen_SD_BuffStrm");
                 Assert.True(R("Gen_SD_CompressStrm").Checked && !R("Gen_SD_BuffStrm").Checked && R("Gen_SD_CompChk").Checked);
                 Assert.Equal(2, asked.Count);
-                Modal(() => Call(form, "apply_Click"));
                 Assert.Equal(new[] { "1", "1" }, new[] { Value("Mine", "Stream"), Value("Mine", "CteStream") });
             }
             finally { form.Dispose(); }
