@@ -134,7 +134,9 @@ namespace httpZip
     {
       string path = null;
       // The path is rebuilt in the same "parent/child" form used when adding, so the matching node
-      // in Excl_BrowserList can be found and removed. A SelectedNode that is null throws here.
+      // in Excl_BrowserList can be found and removed. With no node selected nothing is removed.
+      if(Gen_ConType_ContList.SelectedNode == null)
+        return;
       if(Gen_ConType_ContList.SelectedNode.Parent != null)
       {
         path = Gen_ConType_ContList.SelectedNode.Parent.Text + "/";

@@ -217,7 +217,7 @@ namespace httpZip.Tests
         }
 
         [Fact]
-        public void GeneralTab_ContentTypeTree_AddItem_InsertsAndSelectsTheRow()
+        public void GeneralTab_ContentTypeTree_AddItem_InsertsAndSelectsTheRow_DeleteWithNoneSelected()
         {
             httpZipForm form = OpenMine();
             try
@@ -230,6 +230,9 @@ namespace httpZip.Tests
                 Assert.Equal(count + 1, list.Nodes.Count);
                 Assert.Equal("image", list.Nodes[0].Text);
                 Assert.True(list.Nodes[0].Selected);
+                Call(form, "Gen_ConType_Delete_Click");
+                Call(form, "Gen_ConType_Delete_Click");      // no node left selected: nothing removed
+                Assert.Equal(count, list.Nodes.Count);
             }
             finally { form.Dispose(); }
         }
