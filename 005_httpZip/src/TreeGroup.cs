@@ -129,9 +129,8 @@ namespace httpZip
             {
                 for (int i = 0; i < columnData.Length; i++)
                 {
-                    // Trim returns a new string and the result is discarded, so the text stored in
-                    // the control and subitem keeps its surrounding whitespace.
-                    columnData[i].Trim();
+                    // Trim whitespace from ends of each item
+                    columnData[i] = columnData[i].Trim();
                     Control control = CreateControl(i);
                     control.Visible = false;
                     control.Text = columnData[i];
@@ -143,12 +142,26 @@ namespace httpZip
                     control.VisibleChanged += new EventHandler(control_VisibleChanged);
 
                     // The first column creates the node and every column, the first one included,
-                    // is then added to it as a subitem. The node is never added to the tree here.
+                    // is then added to it as a subitem.
                     if (i == 0)
                     {
                         tvNode = new TreeListViewNode(columnData[i]);
                     }
                     tvNode.SubItems.Add(tvSubitem);
+                }
+
+                // index -1 appends; any other value inserts at that position.
+                if (index != -1)
+                    TreelistView.Nodes.Insert(index, tvNode);
+                else
+                    TreelistView.Nodes.Add(tvNode);
+
+                if (select)
+                {
+                    ClearSelected();
+                    tvNode.Selected = true;
+                    if (startEdit)
+                        ShowControl(true);
                 }
             }
         }
@@ -337,7 +350,7 @@ namespace httpZip
 
         protected bool Selected()
         {
-            return (Pnode != null);
+            return (TreelistView.SelectedNode != null);
         }
         protected bool Editing()
         {

@@ -802,8 +802,9 @@ namespace httpZip
                         Process.Start("reg.exe", "import \"" + d.FileName + "\"");
 
                 // The settings are reloaded only after the import process has finished writing the
-                // registry.
-                p.WaitForInputIdle();
+                // registry. WaitForInputIdle throws for a process with no window (reg.exe) or one
+                // that has already ended, which must not stop the reload.
+                try { p.WaitForInputIdle(); } catch (InvalidOperationException) { }
                 p.WaitForExit();
 
                 // Loading is set again so that repopulating controls is not treated as user edits.
@@ -832,7 +833,7 @@ namespace httpZip
                 // Only the Profiles subtree is exported. The export process is started without
                 // waiting for it.
                 if (Environment.OSVersion.Version.Major > 5)
-                    Process.Start("regedit.exe", "/E \"" + d.FileName + "\" HKEY_LOCAL_MACHINE\\Software\\Melvevio\\httpZip\\Value\\Profiles\"");
+                    Process.Start("regedit.exe", "/E \"" + d.FileName + "\" \"HKEY_LOCAL_MACHINE\\Software\\Melvevio\\httpZip\\Value\\Profiles\"");
                 else
                     Process.Start("reg.exe", "export HKEY_LOCAL_MACHINE\\Software\\Melvevio\\httpZip\\Value\\Profiles \"" + d.FileName + "\"");
             }
@@ -879,9 +880,9 @@ namespace httpZip
                 else
                     p = Process.Start("reg.exe", "import \"" + d.FileName + "\"");
 
-                // Waits at most 5000 ms. If the import takes longer, the reload below can read the
-                // registry before it is complete.
-                p.WaitForExit(5000);
+                // The settings are reloaded only after the import process has finished writing the
+                // registry.
+                p.WaitForExit();
 
                 // As in the other import handler, reload and then save so the imported profiles
                 // reach the filter and the mirrored keys.

@@ -588,7 +588,7 @@ namespace httpZip
 
 		private void Cache_FolderAdd_Click(object sender, System.EventArgs e)
 		{
-            ExclFileList.SaveEdit();
+            CacheByPathList.SaveEdit();
 			FolderBrowserDialog choosefolder = new FolderBrowserDialog();
 			choosefolder.Description = "Select the directory that you want to exclude";
 			choosefolder.ShowNewFolderButton = true;
@@ -620,7 +620,7 @@ namespace httpZip
 
 		private void Cache_FileAdd_Click(object sender, System.EventArgs e)
 		{
-            ExclFileList.SaveEdit();
+            CacheByPathList.SaveEdit();
 			OpenFileDialog choosefolder = new OpenFileDialog();
 			choosefolder.Filter="All Files|*.*";          
 			choosefolder.Title = "Select a File for exclusion";
@@ -825,9 +825,9 @@ namespace httpZip
 
 		private void Excl_delBrowser_Click(object sender, EventArgs e)
 		{
-			// Only nodes without children are removed, so a group node holding browser entries
-			// stays.
-			if(Excl_BrowserList.SelectedNode.Nodes.Count == 0)
+			// Only a selected node without children is removed, so a group node holding browser
+			// entries stays.
+			if(Excl_BrowserList.SelectedNode != null && Excl_BrowserList.SelectedNode.Nodes.Count == 0)
 			{
 				Excl_BrowserList.SelectedNode.Remove();
 			}

@@ -134,7 +134,9 @@ namespace httpZip
     {
       string path = null;
       // The path is rebuilt in the same "parent/child" form used when adding, so the matching node
-      // in Excl_BrowserList can be found and removed. A SelectedNode that is null throws here.
+      // in Excl_BrowserList can be found and removed. With no node selected nothing is removed.
+      if(Gen_ConType_ContList.SelectedNode == null)
+        return;
       if(Gen_ConType_ContList.SelectedNode.Parent != null)
       {
         path = Gen_ConType_ContList.SelectedNode.Parent.Text + "/";
@@ -220,7 +222,8 @@ namespace httpZip
 
     private void Gen_SD_CompressStrm_CheckedChanged(object sender, System.EventArgs e)
     {
-      if(loading == true)
+      // Being unchecked is left to the buffered handler, whose question may still refuse it.
+      if(loading == true || Gen_SD_CompressStrm.Checked == false)
         return;
       // bCancelChng is set only when a buffer-mode prompt was refused. It swallows exactly one
       // CheckedChanged, the one raised by that revert, and then clears itself so later user
@@ -239,13 +242,13 @@ namespace httpZip
 
     private void Gen_SD_BuffStrm_CheckedChanged(object sender, System.EventArgs e)
     {
-      if(loading == true)
+      if(loading == true || Gen_SD_BuffStrm.Checked == false)
         return;
 
-      // Radio-button handler fires for both the button being checked and the one being unchecked,
-      // and it skips work while the form is loading. Answering No puts the buffered option back
-      // and sets bCancelChng, so the next CheckedChanged on the compress handlers returns once
-      // without marking a recycle.
+      // Radio-button handler fires for both the button being checked and the one being unchecked;
+      // only the transition to checked asks, and it skips work while the form is loading.
+      // Answering No sets bCancelChng and puts the compressed option back, so the compress
+      // handler raised by that revert returns once without marking a recycle.
       DialogResult result = MessageBox.Show(
                 "Enabling buffer streamed will deny any requests to be used in \"IIS Kernel Cache\",\r\n"+
                 "In addtion a web service recycle will be done.\r\n" +
@@ -254,9 +257,9 @@ namespace httpZip
       {
         //Reset radio commands to proper state and leave the dangerous state
         //The Radio checked event will reset the true state
-        Gen_SD_BuffStrm.Checked = true;
-        Gen_SD_CompChk.Checked = false;
         bCancelChng = true;
+        Gen_SD_CompressStrm.Checked = true;
+        Gen_SD_BuffStrm.Checked = false;
         return;
       }
       bRecycle = true;
@@ -266,7 +269,8 @@ namespace httpZip
 
     private void Gen_SD_CompChk_CheckedChanged(object sender, System.EventArgs e)
     {
-      if(loading == true)
+      // Being unchecked is left to the buffered handler, whose question may still refuse it.
+      if(loading == true || Gen_SD_CompChk.Checked == false)
         return;
       // Consumes the one-shot flag left by a refused buffer-chunk prompt so the programmatic
       // revert is not counted as a user change.
@@ -292,14 +296,14 @@ namespace httpZip
           "Enabling buffer chunks will deny any requests to be used in \"IIS Kernel Cache\",\r\n"+
           "In addtion a web service recycle will be done.\r\n" +
           "Would you like to continue","httpZip Compression",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
-        // Setting CompChk true raises its own CheckedChanged, and bCancelChng makes that handler
-        // return without setting bRecycle.
+        // Setting CompChk true raises its own CheckedChanged, and bCancelChng, set first, makes
+        // that handler return without setting bRecycle.
         if(result == DialogResult.No)
         {
           //Reset radio commands to proper state and leave the dangerous state
+          bCancelChng = true;
           Gen_SD_CompChk.Checked = true;
           Gen_SD_BuffChk.Checked = false;
-          bCancelChng = true;
           return;
         }
         bRecycle = true;

@@ -331,8 +331,8 @@ namespace httpZip
 					aftersplitaside = (string)profile.GetValue("FileExtensions");
                     m = aftersplitaside.Split(new char[] { ',' });
                     // "FileExtensions" holds pairs, such as "htm,9,js,7" giving {htm,9} and
-                    // {js,7}. An odd count would fail on m[i + 1].
-                    for (int i = 0; i < m.Length; i += 2)
+                    // {js,7}. An odd count would fail on m[i + 1]; an empty value gives no pairs.
+                    for (int i = 0; aftersplitaside.Length > 0 && i < m.Length; i += 2)
 						l_GenComLvlList.Add(new string[] { m[i], m[i + 1] });
 
 					bdefonly = profile.GetValue("GzipDefOptn").ToString() == "1";
@@ -644,9 +644,8 @@ namespace httpZip
 				LidorSystems.IntegralUI.Lists.TreeListViewNode node = null;
 
 				form.GenMimeList.AddNodes(l_GenContentList);
-				// Nodes[0] is read before the null check, so the content list must already have at
-				// least one node.
-				if ((node = form.Gen_ConType_ContList.Nodes[0]) != null)
+				// The first content type is selected when the list has one.
+				if (form.Gen_ConType_ContList.Nodes.Count > 0 && (node = form.Gen_ConType_ContList.Nodes[0]) != null)
 					node.Selected = true;
 
 				form.Gen_ConType_PMList.Items.Clear();
@@ -675,8 +674,8 @@ namespace httpZip
 				form.Sch_Def_bmax.Text = i_DefBufMax.ToString();
 				form.Sch_Def_bmin.Text = i_DefBufMin.ToString();
 				form.Sch_Def_cmax.Text = i_DefChkMax.ToString();
-				form.Sch_Def_maxresp.Text = i_DefMinRespSize.ToString();
-				form.Sch_Def_minresp.Text = i_DefMaxRespSize.ToString();
+				form.Sch_Def_maxresp.Text = i_DefMaxRespSize.ToString();
+				form.Sch_Def_minresp.Text = i_DefMinRespSize.ToString();
 
 				//bzip2
 				form.Sch_enable_bzip2.Checked = b_Bzip2State;

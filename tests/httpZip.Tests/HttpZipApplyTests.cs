@@ -118,6 +118,17 @@ namespace httpZip.Tests
             finally { form.Dispose(); }
         }
 
+        [Fact]
+        public void MirrorCopy_ReportsAMissingSource()
+        {
+            Setup.Run();
+            object util = Activator.CreateInstance(typeof(httpZipForm).Assembly.GetType("Melvevio.IIS7ConifgUitlRegistry.RegistryUtil"));
+            bool Copy(string from) => (bool)util.GetType().GetMethod("CpyRegfolderFrmTo").Invoke(util, new object[] { from, Wow + @"\Copy" });
+            Assert.True(Copy(Value + @"\Profiles"));
+            Assert.Equal("100", Get(Wow + @"\Copy\Optimal", "Limit"));
+            Assert.False(Copy(Value + @"\Missing"));
+        }
+
         [Theory]
         [InlineData("OkButton", "1,0,")]
         [InlineData("CANCEL", "1,1,")]
@@ -194,7 +205,13 @@ namespace httpZip.Tests
                 Click(form, "apply");
                 Assert.Equal("0", Get(Value + @"\Profiles\mine", "Cache"));
 
-                Menu(form, "importmenuitem", FileName(file));
+                // an import slower than five seconds is still waited for: regedit.exe, found first in
+                // the current folder, is one that sleeps 6 s first
+                string slow = Directory.CreateDirectory(file + ".d").FullName, cwd = Environment.CurrentDirectory;
+                File.WriteAllText(slow + "/regedit.exe", "#!/bin/sh\nsleep 6\nexec mono \"" + typeof(Regedit).Assembly.Location + "\" \"$@\"\n");
+                Process.Start("chmod", "+x \"" + slow + "/regedit.exe\"").WaitForExit();
+                Environment.CurrentDirectory = slow;
+                try { Menu(form, "importmenuitem", FileName(file)); } finally { Environment.CurrentDirectory = cwd; }
                 Assert.Equal("1", Get(Value + @"\Profiles\mine", "Cache"));
                 Assert.Equal(new[] { "Optimal", "High", "Low", "mine", "Customize..." },
                     F<ComboBox>(form, "profile").Items.Cast<object>().Select(o => o.ToString()));

@@ -67,8 +67,8 @@ namespace httpZip.Tests
         static string Sites(string profile) =>
             string.Join("|", (Value(profile, "Sites") ?? "").Split('|').Where(x => x.Length > 0).Select(x => x.Substring(0, 3)));
 
-        // A saved custom profile "Mine" (Optimal's values, no sites), selected in a fresh form.
-        static httpZipForm OpenMine()
+        // A saved custom profile "Mine" (Optimal's values, no sites, then edit), selected in a fresh form.
+        static httpZipForm OpenMine(Action<RegistryKey> edit = null)
         {
             Run();
             using (RegistryKey o = Registry.LocalMachine.OpenSubKey(Profiles + @"\Optimal"))
@@ -76,6 +76,7 @@ namespace httpZip.Tests
             {
                 foreach (string v in o.GetValueNames()) k.SetValue(v, o.GetValue(v), o.GetValueKind(v));
                 k.SetValue("Sites", new string[0], RegistryValueKind.MultiString);
+                edit?.Invoke(k);
             }
             return SelectMine(Open());
         }
@@ -216,6 +217,27 @@ namespace httpZip.Tests
         }
 
         [Fact]
+        public void GeneralTab_ContentTypeTree_AddItem_InsertsAndSelectsTheRow_DeleteWithNoneSelected()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                object mime = F<object>(form, "GenMimeList");
+                TreeListView list = F<TreeListView>(form, "Gen_ConType_ContList");
+                int count = list.Nodes.Count;
+                mime.GetType().GetMethod("AddItem", new[] { typeof(string[]), typeof(bool), typeof(bool), typeof(int) })
+                    .Invoke(mime, new object[] { new[] { "image", "1" }, true, false, 0 });
+                Assert.Equal(count + 1, list.Nodes.Count);
+                Assert.Equal("image", list.Nodes[0].Text);
+                Assert.True(list.Nodes[0].Selected);
+                Call(form, "Gen_ConType_Delete_Click");
+                Call(form, "Gen_ConType_Delete_Click");      // no node left selected: nothing removed
+                Assert.Equal(count, list.Nodes.Count);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
         public void SchemesTab_ShownByItsButton_StreamAndGzipSize_ReadBack()
         {
             httpZipForm form = OpenMine();
@@ -233,6 +255,86 @@ namespace httpZip.Tests
                 Assert.Equal("512", Value("Mine", "MinSize"));
                 Assert.True(F<RadioButton>(form, "Gen_SD_CompressStrm").Checked);
                 Assert.Equal("512", F<TextBox>(form, "Sch_gzip_minresp").Text);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void EmptyContentTypes_CompressionLevels_AndStreamBuffer_SaveAndReadBack()
+        {
+            httpZipForm form = OpenMine(k => k.SetValue("MimeTypes", new string[0], RegistryValueKind.MultiString));
+            try
+            {
+                form = ChangeApplyReopen(form, f =>
+                {
+                    LidorSystems.IntegralUI.Lists.ListView levels = F<LidorSystems.IntegralUI.Lists.ListView>(f, "Gen_CL_List");
+                    while (levels.Items.Count > 0)
+                    {
+                        levels.Items[0].Selected = true;
+                        Call(f, "Gen_CL_Del_Click");
+                    }
+                    F<TextBox>(f, "Admin_Adv_StrmBufferSize").Text = "";
+                });
+                Assert.Equal("", Value("Mine", "MimeTypes"));
+                Assert.Equal("", Value("Mine", "FileExtensions"));
+                Assert.Equal("1000", Value("Mine", "StrmBuffer"));
+                Assert.Empty(F<TreeListView>(form, "Gen_ConType_ContList").Nodes);
+                Assert.Empty(F<LidorSystems.IntegralUI.Lists.ListView>(form, "Gen_CL_List").Items);
+                Assert.Equal("1000", F<TextBox>(form, "Admin_Adv_StrmBufferSize").Text);
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void SchemesTab_BufferedModes_AskedOnlyWhenChosen_NoPutsCompressedBack()
+        {
+            httpZipForm form = OpenMine();      // buffered streaming and buffered chunks, as Optimal
+            try
+            {
+                var asked = new List<string>();
+                string w3svc = Environment.GetEnvironmentVariable("HTTPZIP_SERVICES") + "/W3SVC";
+                RadioButton R(string name) => F<RadioButton>(form, name);
+                void AnswerNo(Action change) => Modal(change, d =>
+                {
+                    asked.Add(d.Text);
+                    d.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "No").PerformClick();
+                });
+                // Apply, then see that the refused buffered mode recycles nothing on the next Apply.
+                void ApplyThenRefuse(string buffered)
+                {
+                    Modal(() => Call(form, "apply_Click"));
+                    System.IO.File.SetLastWriteTime(w3svc, DateTime.Now.AddDays(-1));
+                    AnswerNo(() => R(buffered).Checked = true);
+                    Modal(() => Call(form, "apply_Click"));
+                    Assert.True(System.IO.File.GetLastWriteTime(w3svc) < DateTime.Now.AddHours(-1));
+                }
+                AnswerNo(() => R("Gen_SD_CompChk").Checked = true);
+                ApplyThenRefuse("Gen_SD_BuffChk");
+                Assert.True(R("Gen_SD_CompChk").Checked && !R("Gen_SD_BuffChk").Checked);
+                // leaving buffered streaming asks nothing, and the No above left no flag to swallow it
+                AnswerNo(() => R("Gen_SD_CompressStrm").Checked = true);
+                Assert.True(F<Button>(form, "apply").Enabled);
+                ApplyThenRefuse("Gen_SD_BuffStrm");
+                Assert.True(R("Gen_SD_CompressStrm").Checked && !R("Gen_SD_BuffStrm").Checked && R("Gen_SD_CompChk").Checked);
+                Assert.Equal(2, asked.Count);
+                Assert.Equal(new[] { "1", "1" }, new[] { Value("Mine", "Stream"), Value("Mine", "CteStream") });
+            }
+            finally { form.Dispose(); }
+        }
+
+        [Fact]
+        public void SchemesTab_DeflateResponseSizes_KeptAsMinAndMax_ShownInTheirBoxes()
+        {
+            httpZipForm form = OpenMine();
+            try
+            {
+                object mine = F<object>(form, "curProfile");
+                F<TextBox>(form, "Sch_Def_minresp").Text = "100";
+                F<TextBox>(form, "Sch_Def_maxresp").Text = "900";
+                Node(form, "Optimal").Selected = true;          // Mine's boxes are taken into Mine
+                Assert.Equal(new[] { 100, 900 }, new[] { F<int>(mine, "i_DefMinRespSize"), F<int>(mine, "i_DefMaxRespSize") });
+                SelectMine(form);
+                Assert.Equal(new[] { "100", "900" }, new[] { F<TextBox>(form, "Sch_Def_minresp").Text, F<TextBox>(form, "Sch_Def_maxresp").Text });
             }
             finally { form.Dispose(); }
         }
@@ -257,7 +359,7 @@ namespace httpZip.Tests
         }
 
         [Fact]
-        public void ExclusionsTab_Http10_ReadBackOnItsOwnBox()
+        public void ExclusionsTab_Http10_ReadBackOnItsOwnBox_BrowserDeleteWithNoneSelected()
         {
             httpZipForm form = OpenMine();
             try
@@ -266,6 +368,9 @@ namespace httpZip.Tests
                 Assert.Equal("1", Value("Mine", "HTTPExcl"));
                 Assert.True(F<CheckBox>(form, "Excl_ByProt_no10").Checked);
                 Assert.False(F<CheckBox>(form, "Excl_ByProt_no11").Checked);
+                int mimes = F<TreeListView>(form, "Excl_BrowserList").Nodes.Count;
+                Call(form, "Excl_delBrowser_Click");       // no browser node selected: nothing removed
+                Assert.Equal(mimes, F<TreeListView>(form, "Excl_BrowserList").Nodes.Count);
             }
             finally { form.Dispose(); }
         }
