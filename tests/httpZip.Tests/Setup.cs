@@ -30,7 +30,7 @@ public static class Setup
             File.WriteAllText(Path.Combine(dir, "services", s), "Running");
         foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.txt"))
             File.Copy(f, Path.Combine(dir, "httpZip", Path.GetFileName(f)));
-        File.WriteAllText(path + "/regedit.exe", "#!/bin/sh\nexec mono \"" + AppDomain.CurrentDomain.BaseDirectory + "regedit.exe\" \"$@\"\n");
+        File.WriteAllText(path + "/regedit.exe", "#!/bin/sh\nexec mono \"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "regedit.exe") + "\" \"$@\"\n");
         chmod(path + "/regedit.exe", 0x1ed);
         Environment.SetEnvironmentVariable("windir", Path.Combine(dir, "Windows"));
         Environment.SetEnvironmentVariable("SystemDrive", dir);
