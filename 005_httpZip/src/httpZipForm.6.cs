@@ -332,7 +332,8 @@ namespace httpZip
                     m = aftersplitaside.Split(new char[] { ',' });
                     // "FileExtensions" holds pairs, such as "htm,9,js,7" giving {htm,9} and
                     // {js,7}. An odd count would fail on m[i + 1]; an empty value gives no pairs.
-                    for (int i = 0; aftersplitaside.Length > 0 && i < m.Length; i += 2)
+                    if (aftersplitaside.Length > 0)
+                        for (int i = 0; i < m.Length; i += 2)
 						l_GenComLvlList.Add(new string[] { m[i], m[i + 1] });
 
 					bdefonly = profile.GetValue("GzipDefOptn").ToString() == "1";
