@@ -219,7 +219,7 @@ namespace httpZip
         // collect the ip list
         //
         {
-          string l = (string)profile.GetValue("IPList");
+          string l = (string)profile.GetValue("IPList", "");
           if (l.Length > 0)
           {
             m = l.Split(new char[] { ',' });

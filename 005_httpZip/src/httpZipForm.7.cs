@@ -283,16 +283,13 @@ namespace httpZip
 				hkprofilekey.SetValue("Report", b_Report ? "1" : "0");
 				hkprofilekey.SetValue("ReportDetView", b_ReportDetView ? "1" : "0");
 				hkprofilekey.SetValue("RefreshLog", s_RefreshLog.ToString());
-				// iplist stays null when the list is empty, so the IPList value is written only
-				// when there is at least one IP. An existing IPList value is then left as it was.
-				string iplist = null;
+				string iplist = "";
 				for(i=0;i<l_IPList.Count;i++) {
 					iplist += l_IPList[i];
 					if(i+1 < l_IPList.Count)
 						iplist += ",";
 				}
-				if(l_IPList.Count > 0)
-					hkprofilekey.SetValue("IPList", iplist, RegistryValueKind.String);
+				hkprofilekey.SetValue("IPList", iplist, RegistryValueKind.String);
 				int SafeHeaders = 0;
 				// When a flag is false this ORs SafeHeaders into itself, which leaves it
 				// unchanged. The result is a bit mask: MimeHeader 1, ContLength 2, Akamiazer 4,

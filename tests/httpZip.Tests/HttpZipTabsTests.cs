@@ -155,13 +155,16 @@ namespace httpZip.Tests
                 Modal(() => Call(form, "apply_Click"));
                 Assert.Equal("2,1", Sites("Mine"));
 
-                // back to Optimal through the menu, then the emptied profile can be removed
+                // the new profile, saved with no Report IPs, loads again; then back to Optimal
+                // through the menu, and the emptied profile can be removed
+                form = Reopen(form);
+                Node(form, "Mine", "Shop").Selected = true;
                 F<ToolStripMenuItem>(form, "menu_optimal").PerformClick();
                 Node(form, "Mine").Selected = true;
                 Button remove = F<Button>(form, "remove");
                 Assert.True(remove.Visible && remove.Enabled);
                 remove.PerformClick();
-                Assert.DoesNotContain(F<ContextMenuStrip>(form, "sitesmenu").Items.Cast<ToolStripItem>(), i => i.Text == "Mine");
+                Assert.DoesNotContain(F<ContextMenuStrip>(form, "sitesmenu").Items.Cast<ToolStripItem>(), i => i.Text.ToLower() == "mine");
                 Modal(() => Call(form, "apply_Click"));
                 Assert.Null(Value("Mine", "Sites"));
 
@@ -376,19 +379,23 @@ namespace httpZip.Tests
         }
 
         [Fact]
-        public void AdminTab_ReportAndAdvancedFlags_ReadBack()
+        public void AdminTab_ReportAndAdvancedFlags_ReadBack_RemovingTheLastReportIPClearsIPList()
         {
-            httpZipForm form = OpenMine();
+            httpZipForm form = OpenMine(k => k.SetValue("IPList", "10.0.0.1"));
             try
             {
                 form = ChangeApplyReopen(form, f =>
                 {
                     F<CheckBox>(f, "Report_enablerept").Checked = true;
+                    F<LidorSystems.IntegralUI.Lists.ListView>(f, "RepAdminIPs").Items[0].Selected = true;
+                    Call(f, "DelRepIP_Click");
                     F<CheckBox>(f, "Admin_Adv_CacheHFlg").Checked = true;
                     F<CheckBox>(f, "Admin_Adv_SingleThread").Checked = true;
                 });
                 Assert.Equal("1", Value("Mine", "Report"));
                 Assert.Equal("1", Value("Mine", "CacheFlag"));
+                Assert.Equal("", Value("Mine", "IPList"));
+                Assert.Empty(F<LidorSystems.IntegralUI.Lists.ListView>(form, "RepAdminIPs").Items);
                 Assert.True(F<CheckBox>(form, "Report_enablerept").Checked);
                 Assert.True(F<CheckBox>(form, "Admin_Adv_CacheHFlg").Checked);
                 Assert.True(F<CheckBox>(form, "Admin_Adv_SingleThread").Checked);
