@@ -296,9 +296,7 @@ namespace Melvevio.Util
         /// </summary>
         protected virtual bool BadSubItem(int col, string text)
         {
-            bool ret = false;
-
-            return ret;
+            return false;
         }
 
         protected virtual string[] BadSubItemText(int col, string text)
