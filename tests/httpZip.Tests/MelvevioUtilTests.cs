@@ -11,7 +11,7 @@ using ListViewItem = LidorSystems.IntegralUI.Lists.ListViewItem;
 
 namespace httpZip.Tests
 {
-    // Melvevio.Util (004): the page-heap switch for w3wp.exe and the ListGroup editing helper.
+    // Melvevio.Util: the page-heap switch for w3wp.exe and the ListGroup editing helper.
     public class MelvevioUtilTests
     {
         const string Ifeo = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Image File Execution Options\w3wp.exe";
