@@ -248,7 +248,7 @@ namespace Melvevio.ProductActivation
             this.Name = "ActEMail";
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Shown += new System.EventHandler(this.VisableChange);
+            this.Shown += new System.EventHandler(this.VisibleChange);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Activation_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();

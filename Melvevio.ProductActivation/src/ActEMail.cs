@@ -128,7 +128,7 @@ namespace Melvevio.ProductActivation
         /// shown here is fetched with CGPaInterim, while the e-mail body fetches its own code with
         /// CGPeMail.
         /// </summary>
-        private void VisableChange(object sender, EventArgs e)
+        private void VisibleChange(object sender, EventArgs e)
         {
             String sCode = null;
             String sEmailofrec = null;

@@ -134,8 +134,8 @@ namespace Melvevio.ProductActivation
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "ActFinal";
-            this.Shown += new System.EventHandler(this.VisableChange);
-            this.VisibleChanged += new System.EventHandler(this.VisableChange);
+            this.Shown += new System.EventHandler(this.VisibleChange);
+            this.VisibleChanged += new System.EventHandler(this.VisibleChange);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bclose)).EndInit();

@@ -13,7 +13,7 @@ namespace Melvevio.ProductActivation
         public ActivationClass m_AClassPtr;
         /// <summary>
         /// Set on first display so that ValidateInfo starts only once, even though both Shown and
-        /// VisibleChanged call VisableChange.
+        /// VisibleChanged call VisibleChange.
         /// </summary>
         private bool m_bshown = false;
 
@@ -166,7 +166,7 @@ namespace Melvevio.ProductActivation
         /// the key was already stored by that dialog, so the result is shown at once without
         /// ValidateInfo. Otherwise validation starts on the first call only.
         /// </summary>
-        private void VisableChange(object sender, EventArgs e)
+        private void VisibleChange(object sender, EventArgs e)
         {
             if (m_AClassPtr.m_iDlgPrvIdx == (int)ActivationClass.USERDIALOGS.CTRLeMail)
             {

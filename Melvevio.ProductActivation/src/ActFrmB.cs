@@ -239,7 +239,7 @@ namespace Melvevio.ProductActivation
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Activated += new System.EventHandler(this.OnFormEnter);
-			this.VisibleChanged += new System.EventHandler(this.VisableChange);
+			this.VisibleChanged += new System.EventHandler(this.VisibleChange);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Activation_FormClosed);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.ActHelp)).EndInit();
@@ -515,7 +515,7 @@ namespace Melvevio.ProductActivation
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void VisableChange(object sender, EventArgs e)
+		private void VisibleChange(object sender, EventArgs e)
 		{
 			// Re-validates when the form is shown or hidden, so the Continue state matches the
 			// current key.
