@@ -316,7 +316,7 @@ namespace Melvevio.ProductActivation
 		private void back_Click(object sender, EventArgs e)
 		{
 			// Back sets only the next index and leaves m_iDlgPrvIdx unchanged.
-			m_AClassPtr.m_iDlgNextIdx = 1;
+			m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iDecisionFrm;
 
 			DialogResult = DialogResult.OK;
 			Close();
@@ -378,10 +378,10 @@ namespace Melvevio.ProductActivation
 		private void bcontinue_Click(object sender, EventArgs e)
 		{
 			// Recording 2 as the previous step lets the next step refer back to this one.
-			m_AClassPtr.m_iDlgPrvIdx = 2;
+			m_AClassPtr.m_iDlgPrvIdx = GGlobals.DEF_iLicEntryFrm;
 
 			// Continue leads to step 3 when m_bRegAct is set and to step 5 otherwise.
-			m_AClassPtr.m_iDlgNextIdx = m_AClassPtr.m_bRegAct ? 3 : 5;
+			m_AClassPtr.m_iDlgNextIdx = m_AClassPtr.m_bRegAct ? GGlobals.DEF_iFinalFrm : GGlobals.DEF_iMailFrm;
 
 			DialogResult = DialogResult.OK;
 			Close();
@@ -441,8 +441,8 @@ namespace Melvevio.ProductActivation
 		/// <param name="e"></param>
 		private void ActHelp_Click(object sender, EventArgs e)
 		{
-			m_AClassPtr.m_iDlgPrvIdx = 2;
-			m_AClassPtr.m_iDlgNextIdx = 4;
+			m_AClassPtr.m_iDlgPrvIdx = GGlobals.DEF_iLicEntryFrm;
+			m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iHelpFrm;
 
 			DialogResult = DialogResult.OK;
 			Close();

@@ -352,11 +352,11 @@ namespace Melvevio.ProductActivation
 			this.m_AClassPtr.m_bRegAct = true;
 			if (rtrial.Checked) 
 			{
-				this.m_AClassPtr.m_iDlgNextIdx = 0;
+				this.m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iNoFrm;
 			}
 			else
 			{
-				this.m_AClassPtr.m_iDlgNextIdx = 2;
+				this.m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iLicEntryFrm;
 			}
 			this.DialogResult = DialogResult.OK;
 			this.Close();
@@ -380,8 +380,8 @@ namespace Melvevio.ProductActivation
 		private void ActHelp_Click(object sender, System.EventArgs e)
 		{
 			// Record this page as 1 so the back button on the help page returns here.
-			this.m_AClassPtr.m_iDlgPrvIdx = 1;
-			this.m_AClassPtr.m_iDlgNextIdx = 4;
+			this.m_AClassPtr.m_iDlgPrvIdx = GGlobals.DEF_iDecisionFrm;
+			this.m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iHelpFrm;
 			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
@@ -408,8 +408,8 @@ namespace Melvevio.ProductActivation
 
 		private void emaillink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			m_AClassPtr.m_iDlgPrvIdx = 1; // Return to this page if user goes back
-			m_AClassPtr.m_iDlgNextIdx = 2;
+			m_AClassPtr.m_iDlgPrvIdx = GGlobals.DEF_iDecisionFrm; // Return to this page if user goes back
+			m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iLicEntryFrm;
             m_AClassPtr.m_bRegAct = false; // Set email activation Flag
 			DialogResult = DialogResult.OK;
 			Close();

@@ -45,7 +45,7 @@ namespace httpZip.Tests
                     if (++ticks > 40) throw new Exception("wizard did not end");
                     if (i < steps.Length) steps[i++](f); else f.Close();
                 }
-                catch (Exception ex) { err = err ?? ex; ac.m_iDlgNextIdx = 0; f.Close(); }
+                catch (Exception ex) { err = err ?? ex; ac.m_iDlgNextIdx = GGlobals.DEF_iNoFrm; f.Close(); }
             };
             t.Start();
             try { ac.RunActivation(); } finally { t.Stop(); t.Dispose(); }
