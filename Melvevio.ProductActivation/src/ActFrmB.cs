@@ -284,7 +284,7 @@ namespace Melvevio.ProductActivation
 			// 0 or 5 gives 250, and any other value gives 189.
 			switch(iIconIdx)
 			{
-				case 1:
+				case GGlobals.DEF_ICON_CUSTOM_ER:
 				{
 					buynow.Location = new System.Drawing.Point(
 						buynow.Location.X,
@@ -292,8 +292,8 @@ namespace Melvevio.ProductActivation
 					break;
 				}
 
-				case 0:
-				case 5:
+				case GGlobals.DEF_ICON_ZIPENABLE:
+				case GGlobals.DEF_ICON_HTTPZIP:
 				{
 					buynow.Location = new System.Drawing.Point(
 						buynow.Location.X,

@@ -329,13 +329,13 @@ namespace Melvevio.ProductActivation
 			// or 4 gives 145, and any other gives 189.
 			switch (iIconIdx)
 			{
-				case 0:
-				case 5:
+				case GGlobals.DEF_ICON_ZIPENABLE:
+				case GGlobals.DEF_ICON_HTTPZIP:
 					buynow.Location = new Point(buynow.Location.X,250);
 					break;
 
-				case 1:
-				case 4:
+				case GGlobals.DEF_ICON_CUSTOM_ER:
+				case GGlobals.DEF_ICON_SERVER_M:
 					buynow.Location = new Point(buynow.Location.X,145);
 					break;
 
