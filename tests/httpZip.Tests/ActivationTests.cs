@@ -10,7 +10,7 @@ using static Setup;
 
 namespace httpZip.Tests
 {
-    // The activation wizard (001) as httpZip builds it, run through RunActivation with the refusing
+    // The activation wizard as httpZip builds it, run through RunActivation with the refusing
     // licence stand-in; a timer plays the user on whichever page is open.
     public class ActivationTests
     {
