@@ -239,7 +239,7 @@ namespace Melvevio.ProductActivation
 			this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Activated += new System.EventHandler(this.OnFormEnter);
-			this.VisibleChanged += new System.EventHandler(this.VisableChange);
+			this.VisibleChanged += new System.EventHandler(this.VisibleChange);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Activation_FormClosed);
 			((System.ComponentModel.ISupportInitialize)(this.pictureBox3)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.ActHelp)).EndInit();
@@ -284,7 +284,7 @@ namespace Melvevio.ProductActivation
 			// 0 or 5 gives 250, and any other value gives 189.
 			switch(iIconIdx)
 			{
-				case 1:
+				case GGlobals.DEF_ICON_CUSTOM_ER:
 				{
 					buynow.Location = new System.Drawing.Point(
 						buynow.Location.X,
@@ -292,8 +292,8 @@ namespace Melvevio.ProductActivation
 					break;
 				}
 
-				case 0:
-				case 5:
+				case GGlobals.DEF_ICON_ZIPENABLE:
+				case GGlobals.DEF_ICON_HTTPZIP:
 				{
 					buynow.Location = new System.Drawing.Point(
 						buynow.Location.X,
@@ -316,7 +316,7 @@ namespace Melvevio.ProductActivation
 		private void back_Click(object sender, EventArgs e)
 		{
 			// Back sets only the next index and leaves m_iDlgPrvIdx unchanged.
-			m_AClassPtr.m_iDlgNextIdx = 1;
+			m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iDecisionFrm;
 
 			DialogResult = DialogResult.OK;
 			Close();
@@ -378,10 +378,10 @@ namespace Melvevio.ProductActivation
 		private void bcontinue_Click(object sender, EventArgs e)
 		{
 			// Recording 2 as the previous step lets the next step refer back to this one.
-			m_AClassPtr.m_iDlgPrvIdx = 2;
+			m_AClassPtr.m_iDlgPrvIdx = GGlobals.DEF_iLicEntryFrm;
 
 			// Continue leads to step 3 when m_bRegAct is set and to step 5 otherwise.
-			m_AClassPtr.m_iDlgNextIdx = m_AClassPtr.m_bRegAct ? 3 : 5;
+			m_AClassPtr.m_iDlgNextIdx = m_AClassPtr.m_bRegAct ? GGlobals.DEF_iFinalFrm : GGlobals.DEF_iMailFrm;
 
 			DialogResult = DialogResult.OK;
 			Close();
@@ -441,8 +441,8 @@ namespace Melvevio.ProductActivation
 		/// <param name="e"></param>
 		private void ActHelp_Click(object sender, EventArgs e)
 		{
-			m_AClassPtr.m_iDlgPrvIdx = 2;
-			m_AClassPtr.m_iDlgNextIdx = 4;
+			m_AClassPtr.m_iDlgPrvIdx = GGlobals.DEF_iLicEntryFrm;
+			m_AClassPtr.m_iDlgNextIdx = GGlobals.DEF_iHelpFrm;
 
 			DialogResult = DialogResult.OK;
 			Close();
@@ -515,7 +515,7 @@ namespace Melvevio.ProductActivation
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void VisableChange(object sender, EventArgs e)
+		private void VisibleChange(object sender, EventArgs e)
 		{
 			// Re-validates when the form is shown or hidden, so the Continue state matches the
 			// current key.

@@ -10,7 +10,7 @@ using static Setup;
 
 namespace httpZip.Tests
 {
-    // The activation wizard (001) as httpZip builds it, run through RunActivation with the refusing
+    // The activation wizard as httpZip builds it, run through RunActivation with the refusing
     // licence stand-in; a timer plays the user on whichever page is open.
     public class ActivationTests
     {
@@ -45,7 +45,7 @@ namespace httpZip.Tests
                     if (++ticks > 40) throw new Exception("wizard did not end");
                     if (i < steps.Length) steps[i++](f); else f.Close();
                 }
-                catch (Exception ex) { err = err ?? ex; ac.m_iDlgNextIdx = 0; f.Close(); }
+                catch (Exception ex) { err = err ?? ex; ac.m_iDlgNextIdx = GGlobals.DEF_iNoFrm; f.Close(); }
             };
             t.Start();
             try { ac.RunActivation(); } finally { t.Stop(); t.Dispose(); }
