@@ -19,8 +19,8 @@ namespace httpZipServer
                 return;
             }
 
-            Global g_dataIIS6IISRoot = new Global();
-            g_dataIIS6IISRoot.send_change_event((int)pbdata[0], (int)pbdata[1]);
+            Global g_global = new Global();
+            g_global.send_change_event((int)pbdata[0], (int)pbdata[1]);
         }
 
         [ModuleServiceMethod(PassThrough = true)]
@@ -34,7 +34,7 @@ namespace httpZipServer
             MemoryStream stream;
             BinaryFormatter bformatter;
 
-            saveConfig g_fileContentHandle = new saveConfig();
+            saveConfig g_saveConfig = new saveConfig();
             System.Collections.ArrayList Profilelistvalue = new System.Collections.ArrayList();
 	        bformatter	= new BinaryFormatter();
 
@@ -51,7 +51,7 @@ namespace httpZipServer
 		        Profilelistvalue.Add((Profile)bformatter.Deserialize(stream));
             }
             
-            g_fileContentHandle.saveconfiguration(Profilelistvalue);
+            g_saveConfig.saveconfiguration(Profilelistvalue);
 
         }
 
@@ -60,8 +60,8 @@ namespace httpZipServer
         {
             PropertyBag pbres = new PropertyBag();
 
-            readConfig g_fileContentHandle = new readConfig();
-            System.Collections.ArrayList Profilelistvalue = g_fileContentHandle.readconfiguration();
+            readConfig g_readConfig = new readConfig();
+            System.Collections.ArrayList Profilelistvalue = g_readConfig.readconfiguration();
             for (int i = 0; i < Profilelistvalue.Count; i++)
             {
                 pbres.Add(i, Profilelistvalue[i]);
