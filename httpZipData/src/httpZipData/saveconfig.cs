@@ -17,9 +17,9 @@ namespace httpZipData
 
 	        foreach(Profile lstitem in alist)
 	        {
-                Melvevio.IIS7ConifgUitlRegistry.RegistryUtil groot = new Melvevio.IIS7ConifgUitlRegistry.RegistryUtil();
+                Melvevio.IIS7ConifgUitlRegistry.RegistryUtil regutil = new Melvevio.IIS7ConifgUitlRegistry.RegistryUtil();
 		        lstitem.SaveProfile(@"SOFTWARE\Melvevio\httpZip\Value\Profiles\");
-                groot.CpyRegfolderFrmTo(@"SOFTWARE\Melvevio\httpZip\Value", @"SOFTWARE\Wow6432Node\Melvevio\httpZip\Value");
+                regutil.CpyRegfolderFrmTo(@"SOFTWARE\Melvevio\httpZip\Value", @"SOFTWARE\Wow6432Node\Melvevio\httpZip\Value");
                 bcache_ref = (lstitem.b_bcacheref == true) ? true : bcache_ref;
 	        }
 
