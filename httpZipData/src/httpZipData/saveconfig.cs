@@ -23,7 +23,7 @@ namespace httpZipData
                 bcache_ref = (lstitem.b_bcacheref == true) ? true : bcache_ref;
 	        }
 
-            SignalChangeEvent(bcache_ref ? 3 : 1);
+            SignalChangeEvent(bcache_ref ? Global.EVENT_RELOAD | Global.EVENT_CLEARCHE : Global.EVENT_RELOAD);
         }
 	}
 }
