@@ -25,7 +25,7 @@ namespace httpZipData
 
         public ArrayList readconfiguration()
         {
-            List<Profile> plustitems = new List<Profile>();
+            List<Profile> plistitems = new List<Profile>();
             Profile profile_optimal = null;
             ArrayList alist = new ArrayList();
             String sProgFiles;
@@ -45,7 +45,7 @@ namespace httpZipData
                 foreach(String keyname in key.GetSubKeyNames())
                 {
                    Profile profilelistitem = new Profile(@"SOFTWARE\Melvevio\httpZip\Value\Profiles\", keyname, m_srvman.webInfo); 
-                   plustitems.Add(profilelistitem);
+                   plistitems.Add(profilelistitem);
                    if (String.Equals(profilelistitem.s_nameofprofile, "Optimal", StringComparison.OrdinalIgnoreCase))
                    {
                        profile_optimal = profilelistitem;
@@ -67,7 +67,7 @@ namespace httpZipData
                 foreach (servermanager.WebEntry item in m_srvman.webInfo)
                 {
                     bool bfound = false;
-                    foreach (Profile profile in plustitems)
+                    foreach (Profile profile in plistitems)
                     {
                         if (profile.FindSite(item.id) != null)
                         {
@@ -94,7 +94,7 @@ namespace httpZipData
             try
             {
                 // serialize all the profiles to byte arrays
-                foreach (Profile lstitem in plustitems)
+                foreach (Profile lstitem in plistitems)
                 {
                     MemoryStream stream = new MemoryStream();
                     BinaryFormatter bformatter = new BinaryFormatter();
