@@ -36,7 +36,7 @@ namespace httpZipData
         public bool b_ctestream;
         public bool b_dbgdiag;
         public bool b_dynamiccache;
-        public bool b_eanblewhite;
+        public bool b_enablewhite;
         public bool b_gzipdefoptn;
         public int i_httpexcl;
         public bool b_ipall;
@@ -135,7 +135,7 @@ namespace httpZipData
                 b_ctestream = frmprofile.b_ctestream;
                 b_dbgdiag = frmprofile.b_dbgdiag;
                 b_dynamiccache = frmprofile.b_dynamiccache;
-                b_eanblewhite = frmprofile.b_eanblewhite;
+                b_enablewhite = frmprofile.b_enablewhite;
                 foreach (string[] array in frmprofile.l_fileextensions)
                 {
                     l_fileextensions.Add((string[])array.Clone());
@@ -240,7 +240,7 @@ namespace httpZipData
             _regkey.SetValue("CacheStream", global.ConvertBoolToString(b_cachestream));
             _regkey.SetValue("CteStream", global.ConvertBoolToString(b_ctestream));
             _regkey.SetValue("DynamicCache", global.ConvertBoolToString(b_dynamiccache));
-            _regkey.SetValue("EnableWhite", global.ConvertBoolToString(b_eanblewhite));
+            _regkey.SetValue("EnableWhite", global.ConvertBoolToString(b_enablewhite));
 
             {
                 String _strBuild0 = "";
@@ -403,7 +403,7 @@ namespace httpZipData
                     this.b_cachestream = _regkey.GetValue("CacheStream").ToString() == "1";
                     this.b_ctestream = _regkey.GetValue("CteStream").ToString() == "1";
                     this.b_dynamiccache = _regkey.GetValue("DynamicCache").ToString() == "1";
-                    this.b_eanblewhite = _regkey.GetValue("EnableWhite").ToString() == "1";
+                    this.b_enablewhite = _regkey.GetValue("EnableWhite").ToString() == "1";
 
                     {
                         _instr = (String)_regkey.GetValue("FileExtensions");
@@ -540,7 +540,7 @@ namespace httpZipData
             this.b_ctestream = (bool)info.GetValue("CteStream", typeof(bool));
             this.b_dbgdiag = (bool)info.GetValue("cdbgrpt", typeof(bool));
             this.b_dynamiccache = (bool)info.GetValue("DynamicCache", typeof(bool));
-            this.b_eanblewhite = (bool)info.GetValue("EnableWhite", typeof(bool));
+            this.b_enablewhite = (bool)info.GetValue("EnableWhite", typeof(bool));
             this.l_fileextensions = (List<string[]>)info.GetValue("FileExtensions", typeof(List<string[]>));
             this.b_gzipdefoptn = (bool)info.GetValue("GzipDefOptn", typeof(bool));
             this.i_httpexcl = (int)info.GetValue("HTTPExcl", typeof(int));
@@ -596,7 +596,7 @@ namespace httpZipData
             info.AddValue("CteStream", b_ctestream);
             info.AddValue("cdbgrpt", b_dbgdiag);
             info.AddValue("DynamicCache", b_dynamiccache);
-            info.AddValue("EnableWhite", b_eanblewhite);
+            info.AddValue("EnableWhite", b_enablewhite);
             info.AddValue("FileExtensions", l_fileextensions);
             info.AddValue("GzipDefOptn", b_gzipdefoptn);
             info.AddValue("HTTPExcl", i_httpexcl);
