@@ -700,13 +700,11 @@ namespace httpZipData
             
             public string[] BuildString()
             {
-                String[] sret;
                 // The field order here is the one the deserializer reads. ipaddress.ToString
                 // throws if the ip is null.
                 String[] _tmparray = {id,name,enabled.ToString(),LogFolder,ipaddress.ToString(),port.ToString(),hostname};
 
-                sret = _tmparray;
-                return sret;
+                return _tmparray;
             }
         }
 
