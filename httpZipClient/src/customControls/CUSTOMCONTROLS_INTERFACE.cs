@@ -17,11 +17,11 @@ namespace customControls
     /// <summary>
     /// The control is created disabled; the caller must set Enabled to true before use.
     /// </summary>
-    public customInterface(controltype controlTpe)
+    public customInterface(controltype controlType)
     {
       InitializeComponent();
-      ControlType = controlTpe;
-      switch (controlTpe)
+      ControlType = controlType;
+      switch (controlType)
       {
         case controltype.ipAddress_type:
           this.cmb_value.Enabled = false;
@@ -41,11 +41,11 @@ namespace customControls
     /// Only the edit-box type is set up here. For other types, all three fields stay enabled and
     /// the text is dropped.
     /// </summary>
-    public customInterface(controltype controlTpe, string opt)
+    public customInterface(controltype controlType, string opt)
     {
       InitializeComponent();
-      ControlType = controlTpe;
-      switch (controlTpe)
+      ControlType = controlType;
+      switch (controlType)
       {
         case controltype.editbox__type:
           this.cmb_value.Enabled = false;
@@ -59,11 +59,11 @@ namespace customControls
     /// <summary>
     /// Only the drop-down type is set up here. A null or empty array leaves the list empty.
     /// </summary>
-    public customInterface(controltype controlTpe,string[] cmb_opts)
+    public customInterface(controltype controlType,string[] cmb_opts)
     {
       InitializeComponent();
-      ControlType = controlTpe;
-      switch (controlTpe)
+      ControlType = controlType;
+      switch (controlType)
       {
         case controltype.cmbBox_type:
           if (cmb_opts != null && cmb_opts.Length > 0)
