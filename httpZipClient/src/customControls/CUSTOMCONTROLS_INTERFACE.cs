@@ -129,11 +129,11 @@ namespace customControls
         {
           case controltype.editbox__type:
             //need to entry with a string
-            S = (string)eb_value.Text;
+            S = eb_value.Text;
             break;
           case controltype.ipAddress_type:
             //need to entry with a IPAddress Object
-            S = (string)ip_value.Text;
+            S = ip_value.Text;
             break;
           case controltype.cmbBox_type:
             //entry with the correct string
@@ -142,7 +142,7 @@ namespace customControls
           default:
             throw new Exception("Error");
         }
-        return ((string)S);
+        return (S);
       }
     }
 
