@@ -30,7 +30,7 @@ namespace customControls
         /// <summary>
         /// Backing delegate for datachanged; raised with null event args whenever an editor closes.
         /// </summary>
-        private EventHandler c;
+        private EventHandler datachangedHandler;
         private ComboBox g_cmbBox;
         private TextBox g_editBox;
         private IPAddressCtrl g_ip;
@@ -38,8 +38,8 @@ namespace customControls
         ///Public Area
         public event EventHandler datachanged
         {
-            add { c += value; }
-            remove { c -= value; }
+            add { datachangedHandler += value; }
+            remove { datachangedHandler -= value; }
         }
         /// <summary>
         /// Editing is allowed only while this is true; when false, double click and key commits are
@@ -244,8 +244,8 @@ namespace customControls
             if (e.KeyChar == '\r' || e.KeyChar == 27)
             {
                 g_cmbBox.Hide();
-                if (c!=null)
-                    c(this, null);
+                if (datachangedHandler!=null)
+                    datachangedHandler(this, null);
             }
         }
 
@@ -275,8 +275,8 @@ namespace customControls
         private void CmbFocusOver(object sender, EventArgs e)
         {
             g_cmbBox.Hide();
-            if (c!=null)
-                   c(this, null);
+            if (datachangedHandler!=null)
+                   datachangedHandler(this, null);
         }
 
         /// <summary>
@@ -294,16 +294,16 @@ namespace customControls
             {
                 li.SubItems[subItemSelected].Text = g_editBox.Text;
                 g_editBox.Hide();
-                if (c!=null)
-                   c(this, null);
+                if (datachangedHandler!=null)
+                   datachangedHandler(this, null);
             }
 
             if (e.KeyChar == 27)
             {
                 g_editBox.Text = subItemText;
                 g_editBox.Hide();
-                if (c!=null)
-                    c(this, null);
+                if (datachangedHandler!=null)
+                    datachangedHandler(this, null);
 
             }
         }
@@ -318,8 +318,8 @@ namespace customControls
             // Losing focus always commits the text, even when editing is turned off.
             li.SubItems[subItemSelected].Text = g_editBox.Text;
             g_editBox.Hide();
-            if (c!=null)
-            c(this, null);
+            if (datachangedHandler!=null)
+            datachangedHandler(this, null);
         }
 
         /// <summary>
@@ -335,16 +335,16 @@ namespace customControls
             {
                 li.SubItems[subItemSelected].Text = g_ip.Text;
                 g_ip.Hide();
-                if (c!=null)
-                     c(this, null);
+                if (datachangedHandler!=null)
+                     datachangedHandler(this, null);
             }
 
             if (e.KeyChar == 27)
             {
                 g_ip.Text = subItemText;
                 g_ip.Hide();
-                if (c!=null)
-                    c(this, null);
+                if (datachangedHandler!=null)
+                    datachangedHandler(this, null);
             }
         }
 
@@ -358,8 +358,8 @@ namespace customControls
             // Losing focus commits the IP text in the same way as the text box.
             li.SubItems[subItemSelected].Text = g_ip.Text;
             g_ip.Hide();
-            if (c!=null)
-            c(this, null);
+            if (datachangedHandler!=null)
+            datachangedHandler(this, null);
         }
 
         /// <summary>
