@@ -31,19 +31,19 @@ namespace httpZipClient
                     break;
             }
 
-            ControlPanelCategoryInfo cpciCategoryMy = new ControlPanelCategoryInfo("httZipArea", "Melvevio Software", "Melvevio Software", cpcArea);
+            ControlPanelCategoryInfo cpciArea = new ControlPanelCategoryInfo("httZipArea", "Melvevio Software", "Melvevio Software", cpcArea);
 
-            ControlPanelCategoryInfo cpciCategoryMe = new ControlPanelCategoryInfo("httZipCategory", "Melvevio Software", "Melvevio Software", cpcCategory);
+            ControlPanelCategoryInfo cpciCategory = new ControlPanelCategoryInfo("httZipCategory", "Melvevio Software", "Melvevio Software", cpcCategory);
             // Both categories must be registered before pages are added to them by name.
-            cp.RegisterCategory(cpciCategoryMe);
-            cp.RegisterCategory(cpciCategoryMy);
+            cp.RegisterCategory(cpciCategory);
+            cp.RegisterCategory(cpciArea);
 
             Bitmap bitICon = global::httpZipClient.Properties.Resource.httpzip_icon.ToBitmap();
             ModulePageInfo pageInfo = new ModulePageInfo(this, typeof(httpZipClientPage), "httpZip", "httpZip settings manager", bitICon, bitICon);
             // The same ModulePageInfo is registered under both categories, so both entries open
             // the same page type.
-            cp.RegisterPage(cpciCategoryMy.Name, pageInfo);
-            cp.RegisterPage(cpciCategoryMe.Name, pageInfo);
+            cp.RegisterPage(cpciArea.Name, pageInfo);
+            cp.RegisterPage(cpciCategory.Name, pageInfo);
         }
 
         /// <summary>
