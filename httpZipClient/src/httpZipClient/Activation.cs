@@ -145,7 +145,7 @@ namespace httpZipClient
             this.Close();
         }
 
-        private void act_enble_email_CheckedChanged(object sender, EventArgs e)
+        private void act_enable_email_CheckedChanged(object sender, EventArgs e)
         {
             activate.Enabled = false;
         }
