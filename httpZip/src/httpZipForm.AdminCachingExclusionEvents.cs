@@ -84,17 +84,17 @@ namespace httpZip
 			showGeneral.Image = (GeneralOptGrp.Visible ? httpZip.Properties.Resources.btn_settings_on : httpZip.Properties.Resources.btn_settings);
 		}
 
-		private void showSechemes_Click(object sender, System.EventArgs e)
+		private void showSchemes_Click(object sender, System.EventArgs e)
 		{
 			ShowGroup(TabGroup.Schemes);
 		}
 
-		private void showSechemes_MouseEnter(object sender, System.EventArgs e)
+		private void showSchemes_MouseEnter(object sender, System.EventArgs e)
 		{
 			
 		}
 
-		private void showSechemes_MouseLeave(object sender, System.EventArgs e)
+		private void showSchemes_MouseLeave(object sender, System.EventArgs e)
 		{
 			
 		}

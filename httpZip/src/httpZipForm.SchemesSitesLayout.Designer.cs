@@ -511,9 +511,9 @@ namespace httpZip
             this.ShowSchemes.Size = new System.Drawing.Size(124, 40);
             this.ShowSchemes.TabIndex = 12;
             this.ShowSchemes.TabStop = false;
-            this.ShowSchemes.MouseLeave += new System.EventHandler(this.showSechemes_MouseLeave);
-            this.ShowSchemes.Click += new System.EventHandler(this.showSechemes_Click);
-            this.ShowSchemes.MouseEnter += new System.EventHandler(this.showSechemes_MouseEnter);
+            this.ShowSchemes.MouseLeave += new System.EventHandler(this.showSchemes_MouseLeave);
+            this.ShowSchemes.Click += new System.EventHandler(this.showSchemes_Click);
+            this.ShowSchemes.MouseEnter += new System.EventHandler(this.showSchemes_MouseEnter);
             // 
             // SchemeOptGrp
             // 

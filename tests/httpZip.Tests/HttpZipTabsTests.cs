@@ -246,7 +246,7 @@ namespace httpZip.Tests
             httpZipForm form = OpenMine();
             try
             {
-                Call(form, "showSechemes_Click");
+                Call(form, "showSchemes_Click");
                 Assert.True(F<TabControl>(form, "SchemeOptGrp").Visible);
                 Assert.False(F<TabControl>(form, "GeneralOptGrp").Visible);
                 form = ChangeApplyReopen(form, f =>
