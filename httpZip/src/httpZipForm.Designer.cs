@@ -231,7 +231,7 @@ namespace httpZip
             this.Admin_Adv_MemoryManagement = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_SingleThread = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_NortIntSec = new System.Windows.Forms.CheckBox();
-            this.Admin_Adv_AkaMiazer = new System.Windows.Forms.CheckBox();
+            this.Admin_Adv_Akamaizer = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_ContLength = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_StatusCode = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_MimeHeader = new System.Windows.Forms.CheckBox();

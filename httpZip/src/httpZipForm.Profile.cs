@@ -77,11 +77,11 @@ namespace httpZip
 			//end trace file
 
 			//Adv Tab
-			private bool b_Akamiazer;
+			private bool b_Akamaizer;
 			private bool b_Contlength;
 			private bool b_MimeHeader;
-			private bool b_NortIncSec;
-			private bool b_MemeoryManage;
+			private bool b_NortIntSec;
+			private bool b_MemoryManage;
 			private bool b_Statuscode;
 			private bool b_DisStaticCache;
 			private List<string> l_IPList = new List<string>();
@@ -229,14 +229,14 @@ namespace httpZip
 
         {
 					// "SafeHeaders" is a bit mask that defaults to 0 when absent. For example, 5
-					// (binary 101) sets b_MimeHeader and b_Akamiazer and clears the other four
+					// (binary 101) sets b_MimeHeader and b_Akamaizer and clears the other four
 					// flags.
 					int o = int.Parse(profile.GetValue("SafeHeaders", "0").ToString());
 					b_MimeHeader = (o & 1) == 1;             // bit 1    b_ExpHeader
 					b_Contlength = (o & 2) == 2;             // bit 2    b_NotVerbose
-					b_Akamiazer = (o & 4) == 4;              // bit 3    b_Akamaizer
-					b_NortIncSec = (o & 8) == 8;             // bit 4    b_nortintsec
-					b_MemeoryManage = (o & 16) == 16;        // bit 5    b_disableExperimentMemMagt
+					b_Akamaizer = (o & 4) == 4;              // bit 3    b_Akamaizer
+					b_NortIntSec = (o & 8) == 8;             // bit 4    b_nortintsec
+					b_MemoryManage = (o & 16) == 16;        // bit 5    b_disableExperimentMemMagt
 					b_Statuscode = (o & 32) == 32;           // bit 6    b_enablestatuscode
         }
 
@@ -424,9 +424,9 @@ namespace httpZip
 
 				this.b_MimeHeader = profile.b_MimeHeader;
 				this.b_Contlength = profile.b_Contlength;
-				this.b_Akamiazer = profile.b_Akamiazer;
-				this.b_NortIncSec = profile.b_NortIncSec;
-				this.b_MemeoryManage = profile.b_MemeoryManage;
+				this.b_Akamaizer = profile.b_Akamaizer;
+				this.b_NortIntSec = profile.b_NortIntSec;
+				this.b_MemoryManage = profile.b_MemoryManage;
 				this.b_Statuscode = profile.b_Statuscode;
 
 				//Trace tab
@@ -534,11 +534,11 @@ namespace httpZip
 					form.Report_logrefint.Text = s[1];
 				}				
                 //Admin Tab
-                form.Admin_Adv_AkaMiazer.Checked = b_Akamiazer;
+                form.Admin_Adv_Akamaizer.Checked = b_Akamaizer;
 				form.Admin_Adv_ContLength.Checked = b_Contlength;
 				form.Admin_Adv_MimeHeader.Checked = b_MimeHeader;
-				form.Admin_Adv_NortIntSec.Checked = b_NortIncSec;
-				form.Admin_Adv_MemoryManagement.Checked = b_MemeoryManage;
+				form.Admin_Adv_NortIntSec.Checked = b_NortIntSec;
+				form.Admin_Adv_MemoryManagement.Checked = b_MemoryManage;
 				form.Admin_Adv_StatusCode.Checked = b_Statuscode;
 				form.Admin_Adv_DisStaticCache.Checked = b_DisStaticCache;
 				

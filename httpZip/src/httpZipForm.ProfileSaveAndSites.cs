@@ -87,11 +87,11 @@ namespace httpZip
 				l_IPList.Clear();
 				for(int k=0;k<form.RepAdminIPs.Items.Count;k++)
 					l_IPList.Add(form.RepAdminIPs.Items[k].Text);
-				b_Akamiazer = form.Admin_Adv_AkaMiazer.Checked;
+				b_Akamaizer = form.Admin_Adv_Akamaizer.Checked;
 				b_Contlength = form.Admin_Adv_ContLength.Checked;
 				b_MimeHeader = form.Admin_Adv_MimeHeader.Checked;
-				b_NortIncSec = form.Admin_Adv_NortIntSec.Checked;
-				b_MemeoryManage = form.Admin_Adv_MemoryManagement.Checked;
+				b_NortIntSec = form.Admin_Adv_NortIntSec.Checked;
+				b_MemoryManage = form.Admin_Adv_MemoryManagement.Checked;
 				b_Statuscode = form.Admin_Adv_StatusCode.Checked;
 				b_DisStaticCache = form.Admin_Adv_DisStaticCache.Checked;
 				b_dbgdiag = form.Admin_Adv_FileDiag.Checked;
@@ -292,14 +292,14 @@ namespace httpZip
 				hkprofilekey.SetValue("IPList", iplist, RegistryValueKind.String);
 				int SafeHeaders = 0;
 				// When a flag is false this ORs SafeHeaders into itself, which leaves it
-				// unchanged. The result is a bit mask: MimeHeader 1, ContLength 2, Akamiazer 4,
-				// NortIncSec 8, MemoryManage 16, StatusCode 32. For example MimeHeader and
+				// unchanged. The result is a bit mask: MimeHeader 1, ContLength 2, Akamaizer 4,
+				// NortIntSec 8, MemoryManage 16, StatusCode 32. For example MimeHeader and
 				// StatusCode alone give 33.
 				SafeHeaders |= b_MimeHeader ? 1 : SafeHeaders;
 				SafeHeaders |= b_Contlength ? 2 : SafeHeaders;
-				SafeHeaders |= b_Akamiazer  ? 4 : SafeHeaders;
-				SafeHeaders |= b_NortIncSec ? 8 : SafeHeaders;
-				SafeHeaders |= b_MemeoryManage ? 16 : SafeHeaders;
+				SafeHeaders |= b_Akamaizer  ? 4 : SafeHeaders;
+				SafeHeaders |= b_NortIntSec ? 8 : SafeHeaders;
+				SafeHeaders |= b_MemoryManage ? 16 : SafeHeaders;
 				SafeHeaders |= b_Statuscode ? 32 : SafeHeaders;
 				hkprofilekey.SetValue("SafeHeaders", SafeHeaders.ToString());
 

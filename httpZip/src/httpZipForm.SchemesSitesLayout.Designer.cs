@@ -361,7 +361,7 @@ namespace httpZip
             // 
             this.groupBox13.Controls.Add(this.Admin_Adv_MimeHeader);
             this.groupBox13.Controls.Add(this.Admin_Adv_ContLength);
-            this.groupBox13.Controls.Add(this.Admin_Adv_AkaMiazer);
+            this.groupBox13.Controls.Add(this.Admin_Adv_Akamaizer);
             this.groupBox13.Controls.Add(this.Admin_Adv_NortIntSec);
             this.groupBox13.Controls.Add(this.Admin_Adv_MemoryManagement);
             this.groupBox13.Controls.Add(this.Admin_Adv_StatusCode);
@@ -398,16 +398,16 @@ namespace httpZip
             this.Admin_Adv_ContLength.UseVisualStyleBackColor = true;
             this.Admin_Adv_ContLength.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
             // 
-            // Admin_Adv_AkaMiazer
+            // Admin_Adv_Akamaizer
             // 
-            this.Admin_Adv_AkaMiazer.AutoSize = true;
-            this.Admin_Adv_AkaMiazer.Location = new System.Drawing.Point(10, 61);
-            this.Admin_Adv_AkaMiazer.Name = "Admin_Adv_AkaMiazer";
-            this.Admin_Adv_AkaMiazer.Size = new System.Drawing.Size(200, 17);
-            this.Admin_Adv_AkaMiazer.TabIndex = 2;
-            this.Admin_Adv_AkaMiazer.Text = "&Akamai compatibility";
-            this.Admin_Adv_AkaMiazer.UseVisualStyleBackColor = true;
-            this.Admin_Adv_AkaMiazer.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
+            this.Admin_Adv_Akamaizer.AutoSize = true;
+            this.Admin_Adv_Akamaizer.Location = new System.Drawing.Point(10, 61);
+            this.Admin_Adv_Akamaizer.Name = "Admin_Adv_Akamaizer";
+            this.Admin_Adv_Akamaizer.Size = new System.Drawing.Size(200, 17);
+            this.Admin_Adv_Akamaizer.TabIndex = 2;
+            this.Admin_Adv_Akamaizer.Text = "&Akamai compatibility";
+            this.Admin_Adv_Akamaizer.UseVisualStyleBackColor = true;
+            this.Admin_Adv_Akamaizer.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
             // 
             // Admin_Adv_NortIntSec
             // 

@@ -764,7 +764,7 @@ namespace httpZip
             Admin_Adv_MemoryManagement.Enabled = bCustom;
             Admin_Adv_SingleThread.Enabled = bCustom;
             Admin_Adv_NortIntSec.Enabled = bCustom;
-            Admin_Adv_AkaMiazer.Enabled = bCustom;
+            Admin_Adv_Akamaizer.Enabled = bCustom;
             Admin_Adv_ContLength.Enabled = bCustom;
             Admin_Adv_StatusCode.Enabled = bCustom;
             Admin_Adv_MimeHeader.Enabled = bCustom;

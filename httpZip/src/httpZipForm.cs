@@ -385,7 +385,7 @@ namespace httpZip
 		private System.Windows.Forms.CheckBox Admin_Adv_MemoryManagement;
 		private System.Windows.Forms.CheckBox Admin_Adv_SingleThread;
 		private System.Windows.Forms.CheckBox Admin_Adv_NortIntSec;
-		private System.Windows.Forms.CheckBox Admin_Adv_AkaMiazer;
+		private System.Windows.Forms.CheckBox Admin_Adv_Akamaizer;
 		private System.Windows.Forms.CheckBox Admin_Adv_ContLength;
 		private System.Windows.Forms.CheckBox Admin_Adv_StatusCode;
 		private System.Windows.Forms.CheckBox Admin_Adv_MimeHeader;
