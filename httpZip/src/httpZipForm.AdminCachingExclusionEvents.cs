@@ -349,7 +349,7 @@ namespace httpZip
 			EnableApply();
 		}
 
-		private void Admin_Adv_FileDiaqry_CheckedChanged(object sender, EventArgs e)
+		private void Admin_Adv_FileDiagQry_CheckedChanged(object sender, EventArgs e)
 		{
 			EnableApply();
 		}

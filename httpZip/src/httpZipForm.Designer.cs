@@ -221,7 +221,7 @@ namespace httpZip
             this.Admin_Adv_DbgReportInMemSize = new System.Windows.Forms.TextBox();
             this.Admin_Adv_DbgReportInMem = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_DbgReport = new System.Windows.Forms.CheckBox();
-            this.Admin_Adv_FileDiaqry = new System.Windows.Forms.CheckBox();
+            this.Admin_Adv_FileDiagQry = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_FileDiag = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_CacheHFlg = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();

@@ -546,7 +546,7 @@ namespace httpZip
 				form.RepAdminIPs.Items.Clear();
 				foreach(string i in l_IPList) form.ReportIPList.AddItem(new string[]{i}, false);
 				form.Admin_Adv_FileDiag.Checked = b_dbgdiag;
-				form.Admin_Adv_FileDiaqry.Checked = b_dbgdiagqry;
+				form.Admin_Adv_FileDiagQry.Checked = b_dbgdiagqry;
 				form.Admin_IPS_PermitAll.Checked = b_IPAll;
 
                 form.Admin_Adv_DbgReport.Checked = b_dbgreport;

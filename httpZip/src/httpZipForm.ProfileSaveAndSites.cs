@@ -95,7 +95,7 @@ namespace httpZip
 				b_Statuscode = form.Admin_Adv_StatusCode.Checked;
 				b_DisStaticCache = form.Admin_Adv_DisStaticCache.Checked;
 				b_dbgdiag = form.Admin_Adv_FileDiag.Checked;
-				b_dbgdiagqry = form.Admin_Adv_FileDiaqry.Checked;
+				b_dbgdiagqry = form.Admin_Adv_FileDiagQry.Checked;
 				b_dbgreport = form.Admin_Adv_DbgReport.Checked;
 				// An empty box is read as 1000, the size used when "StrmBuffer" is absent.
 				i_strmbuffersize = int.Parse(form.Admin_Adv_StrmBufferSize.Text.Length == 0 ? "1000" : form.Admin_Adv_StrmBufferSize.Text);

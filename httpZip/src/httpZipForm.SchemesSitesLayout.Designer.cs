@@ -243,7 +243,7 @@ namespace httpZip
             // 
             this.groupBox12.Controls.Add(this.Admin_Adv_DbgReport);
             this.groupBox12.Controls.Add(this.Admin_Adv_FileDiag);
-            this.groupBox12.Controls.Add(this.Admin_Adv_FileDiaqry);
+            this.groupBox12.Controls.Add(this.Admin_Adv_FileDiagQry);
             this.groupBox12.Controls.Add(this.Admin_Adv_CacheHFlg);
             this.groupBox12.Controls.Add(this.Admin_Adv_DbgReportInMem);
             this.groupBox12.Controls.Add(this.Admin_Adv_DbgReportInMemSize);
@@ -276,16 +276,16 @@ namespace httpZip
             this.Admin_Adv_FileDiag.UseVisualStyleBackColor = true;
             this.Admin_Adv_FileDiag.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
             // 
-            // Admin_Adv_FileDiaqry
+            // Admin_Adv_FileDiagQry
             // 
-            this.Admin_Adv_FileDiaqry.AutoSize = true;
-            this.Admin_Adv_FileDiaqry.Location = new System.Drawing.Point(10, 65);
-            this.Admin_Adv_FileDiaqry.Name = "Admin_Adv_FileDiaqry";
-            this.Admin_Adv_FileDiaqry.Size = new System.Drawing.Size(170, 17);
-            this.Admin_Adv_FileDiaqry.TabIndex = 2;
-            this.Admin_Adv_FileDiaqry.Text = "Diagnose &query strings";
-            this.Admin_Adv_FileDiaqry.UseVisualStyleBackColor = true;
-            this.Admin_Adv_FileDiaqry.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiaqry_CheckedChanged);
+            this.Admin_Adv_FileDiagQry.AutoSize = true;
+            this.Admin_Adv_FileDiagQry.Location = new System.Drawing.Point(10, 65);
+            this.Admin_Adv_FileDiagQry.Name = "Admin_Adv_FileDiagQry";
+            this.Admin_Adv_FileDiagQry.Size = new System.Drawing.Size(170, 17);
+            this.Admin_Adv_FileDiagQry.TabIndex = 2;
+            this.Admin_Adv_FileDiagQry.Text = "Diagnose &query strings";
+            this.Admin_Adv_FileDiagQry.UseVisualStyleBackColor = true;
+            this.Admin_Adv_FileDiagQry.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiagQry_CheckedChanged);
             // 
             // Admin_Adv_CacheHFlg
             // 

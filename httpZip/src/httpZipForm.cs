@@ -372,7 +372,7 @@ namespace httpZip
 		private System.Windows.Forms.TabPage Admin_AdvTab;
 		private System.Windows.Forms.GroupBox groupBox12;
 		private System.Windows.Forms.CheckBox Admin_Adv_DbgReport;
-		private System.Windows.Forms.CheckBox Admin_Adv_FileDiaqry;
+		private System.Windows.Forms.CheckBox Admin_Adv_FileDiagQry;
 		private System.Windows.Forms.CheckBox Admin_Adv_FileDiag;
 		private System.Windows.Forms.CheckBox Admin_Adv_CacheHFlg;
 		private System.Windows.Forms.GroupBox groupBox1;
