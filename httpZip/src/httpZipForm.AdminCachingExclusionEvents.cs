@@ -512,7 +512,7 @@ namespace httpZip
 			EnableApply();
 		}
 
-		private void Cache_ECacheStrem_CheckedChanged(object sender, System.EventArgs e)
+		private void Cache_ECacheStream_CheckedChanged(object sender, System.EventArgs e)
 		{
 			bcacheref = true;
 			EnableApply();

@@ -20,7 +20,7 @@ namespace httpZip
             this.dia_disablenot = new System.Windows.Forms.CheckBox();
             this.label12 = new System.Windows.Forms.Label();
             this.dia_statuscode = new System.Windows.Forms.CheckBox();
-            this.dia_memmangment = new System.Windows.Forms.CheckBox();
+            this.dia_memmanagement = new System.Windows.Forms.CheckBox();
             this.dia_singlethorder = new System.Windows.Forms.CheckBox();
             this.dia_strmbuffersize = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
@@ -525,12 +525,12 @@ namespace httpZip
             this.dia_statuscode.Size = new System.Drawing.Size(104, 24);
             this.dia_statuscode.TabIndex = 0;
             // 
-            // dia_memmangment
+            // dia_memmanagement
             // 
-            this.dia_memmangment.Location = new System.Drawing.Point(0, 0);
-            this.dia_memmangment.Name = "dia_memmangment";
-            this.dia_memmangment.Size = new System.Drawing.Size(104, 24);
-            this.dia_memmangment.TabIndex = 0;
+            this.dia_memmanagement.Location = new System.Drawing.Point(0, 0);
+            this.dia_memmanagement.Name = "dia_memmanagement";
+            this.dia_memmanagement.Size = new System.Drawing.Size(104, 24);
+            this.dia_memmanagement.TabIndex = 0;
             // 
             // dia_singlethorder
             // 

@@ -531,7 +531,7 @@ namespace httpZip
             label10.Enabled = bCustom;
             dia_enablemet.Enabled = bCustom;
             dia_statuscode.Enabled = bCustom;
-            dia_memmangment.Enabled = bCustom;
+            dia_memmanagement.Enabled = bCustom;
             dia_singlethorder.Enabled = bCustom;
             dia_strmbuffersize.Enabled = bCustom;
             label11.Enabled = bCustom;

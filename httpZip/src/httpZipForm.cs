@@ -55,7 +55,7 @@ namespace httpZip
 		private System.Windows.Forms.Label label10;
 		public System.Windows.Forms.CheckBox dia_enablemet;
 		public System.Windows.Forms.CheckBox dia_statuscode;
-		public System.Windows.Forms.CheckBox dia_memmangment;
+		public System.Windows.Forms.CheckBox dia_memmanagement;
 		public System.Windows.Forms.CheckBox dia_singlethorder;
 		public System.Windows.Forms.TextBox dia_strmbuffersize;
 		private System.Windows.Forms.Label label11;
