@@ -28,7 +28,7 @@ namespace httpZip
         protected TreeListViewNode Pnode=null;
         protected TreeListViewNode PnodeChld=null;
 
-        public virtual void InitalizeData(TreeListView TreeView, int[] maxLengths, string defaultItemText, CheckBox en,
+        public virtual void InitializeData(TreeListView TreeView, int[] maxLengths, string defaultItemText, CheckBox en,
             Button add, Button delete)
         {
             this.TreelistView = TreeView;

@@ -164,10 +164,10 @@ namespace httpZip
                 Gen_CL_Del,
                 new EventHandler(Gen_CompLevel_change));
 
-            // The image list is assigned before InitalizeData runs.
+            // The image list is assigned before InitializeData runs.
             GenMimeList = new GenMimeTree();
             GenMimeList.imglst = MimeStateImgLst.Images;
-            GenMimeList.InitalizeData(
+            GenMimeList.InitializeData(
                 Gen_ConType_ContList,
                 new int[] { 105, 100 },
                 "Comp Level List",
