@@ -110,7 +110,7 @@ namespace httpZip
 				onOff.BackColor = OnRadio.Checked ? Global.GetInstance().green : Global.GetInstance().red;
 				// Image index 6 marks an enabled node and 5 a disabled one in the sites tree
 				// images.
-				int index = OnRadio.Checked ? 6 : 5;
+				int index = OnRadio.Checked ? (int)Icons.SiteOn : (int)Icons.SiteOff;
 
 				sites.SuspendUpdate();
 
@@ -218,7 +218,7 @@ namespace httpZip
 			// Menu items before index 6 are fixed entries, so the search for the profile's name
 			// starts there; if no match is found, index ends at Count-1 and the last item is
 			// removed.
-			int index=6;
+			int index=(int)Constants.FirstCustomProfileMenuIdx;
 			for (; index<sitesmenu.Items.Count-1; ++index)
 			{
 				if (string.Compare(curProfile.Name, sitesmenu.Items[index].Text) == 0)

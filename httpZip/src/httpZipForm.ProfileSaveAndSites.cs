@@ -396,7 +396,7 @@ namespace httpZip
 
 				// PostSRDEvent is set when either stream option has index 0. It is written to the
 				// shared Value key, so the profile saved last decides it for all profiles.
-				posteventh =  (en_streamOpt == GenStream.CompressStream || en_chunksOpt == 0) ? true : posteventh;
+				posteventh =  (en_streamOpt == GenStream.CompressStream || en_chunksOpt == GenChunks.CompressChks) ? true : posteventh;
 				hkvalue.SetValue("PostSRDEvent", posteventh ? "1" : "0");
 				hkprofilekey.SetValue("GzipDefOptn", bdefonly ? "1" : "0");
 				hkprofilekey.SetValue("MaxSize", i_maxsize.ToString());
@@ -434,7 +434,7 @@ namespace httpZip
 				TreeListViewNode newNode = new TreeListViewNode(site.Name);
 
 				// The icon index follows the Icons enum: 6 for SiteOn, 5 for SiteOff.
-				newNode.ImageIndex = newNode.SelectedImageIndex = site.Enabled ? 6 : 5;
+				newNode.ImageIndex = newNode.SelectedImageIndex = site.Enabled ? (int)Icons.SiteOn : (int)Icons.SiteOff;
 				newNode.Tag = site;
 				newNode.Selected = select;
 				profileNode = form.GetProfileNode(name);

@@ -286,7 +286,7 @@ namespace httpZip
 
                 TreeListViewNode root = new TreeListViewNode(Environment.MachineName);
                 root.CanSelect = false;
-                root.ImageIndex = root.SelectedImageIndex = 4;
+                root.ImageIndex = root.SelectedImageIndex = (int)Icons.Computer;
                 sites.Nodes.Clear();
                 sites.Nodes.Add(root);
 
