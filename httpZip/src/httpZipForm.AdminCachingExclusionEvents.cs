@@ -750,7 +750,7 @@ namespace httpZip
 				j = (Convert.ToInt32(brwserstring[2]) > j) ? Convert.ToInt32(brwserstring[2]): j;
 				// A name and search string pair already present stops the loop early, so no new
 				// entry is added but the existing one is still shown in the tree below.
-				if(brwserstring[0] == Excl_Brwser_name.Text.ToString() && brwserstring[1] == Excl_brwsr_srchstr.Text.ToString())
+				if(brwserstring[0] == Excl_Brwser_name.Text && brwserstring[1] == Excl_brwsr_srchstr.Text)
 				{
 					//Error dup browser string with same mime type
 					break;
@@ -762,8 +762,8 @@ namespace httpZip
 				j++;
 
 				brwserstring = new string[3];
-				brwserstring[0] = (string)Excl_Brwser_name.Text.ToString().Clone();
-				brwserstring[1] = (string)Excl_brwsr_srchstr.Text.ToString().Clone();
+				brwserstring[0] = Excl_Brwser_name.Text;
+				brwserstring[1] = Excl_brwsr_srchstr.Text;
 				brwserstring[2] = (j).ToString();
 				curProfile.l_ExclBrowserList.Add(brwserstring);
 				string title = brwserstring[0];
@@ -776,7 +776,7 @@ namespace httpZip
 				{
 					// The new node goes under the tree node whose text matches the selected MIME
 					// type; with no match nothing is shown.
-					if(Excl_BrowserList.Nodes[i].Text == Excl_MimeList.Text.ToString())
+					if(Excl_BrowserList.Nodes[i].Text == Excl_MimeList.Text)
 					{
 						//Add Node in view
 						TreeListViewNode node = new TreeListViewNode(brwserstring[0]);
@@ -811,10 +811,10 @@ namespace httpZip
 				int i;
 				for(i=0; i< curProfile.l_ExclBrowserList.Count;i++)
 				{
-					brwserstring = curProfile.l_ExclBrowserList[i] as string[];
+					brwserstring = curProfile.l_ExclBrowserList[i];
 					// Picking a known browser name fills in the search string of its first
 					// matching entry.
-					if(brwserstring[0] == Excl_Brwser_name.Text.ToString())
+					if(brwserstring[0] == Excl_Brwser_name.Text)
 					{
 						Excl_brwsr_srchstr.Text = brwserstring[1];
 						break;

@@ -602,7 +602,7 @@ namespace httpZip
 						for (int k = 2; k < Excllevels[j].Length; k++) //span foreach over brwnames and exclusions
 						{
 							foreach (string[] n in l_ExclBrowserList)
-								if (n[2] == (string)Excllevels[j][k])
+								if (n[2] == Excllevels[j][k])
 								{
 									nodeBrwsrExcl = new LidorSystems.IntegralUI.Lists.TreeListViewNode(n[0]);
 									cellBrwsrExcl = new LidorSystems.IntegralUI.Lists.TreeListViewSubItem();
