@@ -12,7 +12,7 @@ using static Setup;
 
 namespace httpZip.Tests
 {
-    // OK/Apply/Cancel, filter events, IIS recycle, Import/Export, Help, About (issue 9) through the
+    // OK/Apply/Cancel, filter events, IIS recycle, Import/Export, Help, About through the
     // main form opened behind the licence check. Site 1 in Optimal, 2 "Shop" in custom "mine".
     public class HttpZipApplyTests
     {

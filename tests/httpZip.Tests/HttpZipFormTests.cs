@@ -10,7 +10,7 @@ using static Setup;
 
 namespace httpZip.Tests
 {
-    // httpZip.exe's start and its main form's load (issue 5), on the installer's registry and the
+    // httpZip.exe's start and its main form's load, on the installer's registry and the
     // sample IIS config (Setup.Run: sites 1 "Default Web Site" and 2 "Shop", both in Optimal).
     public class HttpZipFormTests
     {

@@ -10,7 +10,7 @@ using static Setup;
 
 namespace httpZip.Tests
 {
-    // httpZip's main form behind the licence check (issue 6): the site tree and its menu, on/off,
+    // httpZip's main form behind the licence check: the site tree and its menu, on/off,
     // and each tab's change written on Apply and read back when the form opens again. Setup.Run
     // gives sites 1 "Default Web Site" and 2 "Shop", both in Optimal.
     public class HttpZipTabsTests
