@@ -41,7 +41,7 @@ namespace httpZip
         public httpZipForm(bool bCheckActivation)
         {
             // The load screen stays up through control setup, settings loading and activation
-            // check until line 218 stops it.
+            // check until LoadScreen.Stop at the end of the constructor.
             LoadScreen.Start();
             InitializeComponent();
 
