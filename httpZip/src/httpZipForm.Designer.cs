@@ -20,7 +20,7 @@ namespace httpZip
             this.dia_disablenot = new System.Windows.Forms.CheckBox();
             this.label12 = new System.Windows.Forms.Label();
             this.dia_statuscode = new System.Windows.Forms.CheckBox();
-            this.dia_memmangment = new System.Windows.Forms.CheckBox();
+            this.dia_memmanagement = new System.Windows.Forms.CheckBox();
             this.dia_singlethorder = new System.Windows.Forms.CheckBox();
             this.dia_strmbuffersize = new System.Windows.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
@@ -221,7 +221,7 @@ namespace httpZip
             this.Admin_Adv_DbgReportInMemSize = new System.Windows.Forms.TextBox();
             this.Admin_Adv_DbgReportInMem = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_DbgReport = new System.Windows.Forms.CheckBox();
-            this.Admin_Adv_FileDiaqry = new System.Windows.Forms.CheckBox();
+            this.Admin_Adv_FileDiagQry = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_FileDiag = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_CacheHFlg = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -231,7 +231,7 @@ namespace httpZip
             this.Admin_Adv_MemoryManagement = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_SingleThread = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_NortIntSec = new System.Windows.Forms.CheckBox();
-            this.Admin_Adv_AkaMiazer = new System.Windows.Forms.CheckBox();
+            this.Admin_Adv_Akamaizer = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_ContLength = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_StatusCode = new System.Windows.Forms.CheckBox();
             this.Admin_Adv_MimeHeader = new System.Windows.Forms.CheckBox();
@@ -525,12 +525,12 @@ namespace httpZip
             this.dia_statuscode.Size = new System.Drawing.Size(104, 24);
             this.dia_statuscode.TabIndex = 0;
             // 
-            // dia_memmangment
+            // dia_memmanagement
             // 
-            this.dia_memmangment.Location = new System.Drawing.Point(0, 0);
-            this.dia_memmangment.Name = "dia_memmangment";
-            this.dia_memmangment.Size = new System.Drawing.Size(104, 24);
-            this.dia_memmangment.TabIndex = 0;
+            this.dia_memmanagement.Location = new System.Drawing.Point(0, 0);
+            this.dia_memmanagement.Name = "dia_memmanagement";
+            this.dia_memmanagement.Size = new System.Drawing.Size(104, 24);
+            this.dia_memmanagement.TabIndex = 0;
             // 
             // dia_singlethorder
             // 

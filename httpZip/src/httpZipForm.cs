@@ -55,7 +55,7 @@ namespace httpZip
 		private System.Windows.Forms.Label label10;
 		public System.Windows.Forms.CheckBox dia_enablemet;
 		public System.Windows.Forms.CheckBox dia_statuscode;
-		public System.Windows.Forms.CheckBox dia_memmangment;
+		public System.Windows.Forms.CheckBox dia_memmanagement;
 		public System.Windows.Forms.CheckBox dia_singlethorder;
 		public System.Windows.Forms.TextBox dia_strmbuffersize;
 		private System.Windows.Forms.Label label11;
@@ -372,7 +372,7 @@ namespace httpZip
 		private System.Windows.Forms.TabPage Admin_AdvTab;
 		private System.Windows.Forms.GroupBox groupBox12;
 		private System.Windows.Forms.CheckBox Admin_Adv_DbgReport;
-		private System.Windows.Forms.CheckBox Admin_Adv_FileDiaqry;
+		private System.Windows.Forms.CheckBox Admin_Adv_FileDiagQry;
 		private System.Windows.Forms.CheckBox Admin_Adv_FileDiag;
 		private System.Windows.Forms.CheckBox Admin_Adv_CacheHFlg;
 		private System.Windows.Forms.GroupBox groupBox1;
@@ -385,7 +385,7 @@ namespace httpZip
 		private System.Windows.Forms.CheckBox Admin_Adv_MemoryManagement;
 		private System.Windows.Forms.CheckBox Admin_Adv_SingleThread;
 		private System.Windows.Forms.CheckBox Admin_Adv_NortIntSec;
-		private System.Windows.Forms.CheckBox Admin_Adv_AkaMiazer;
+		private System.Windows.Forms.CheckBox Admin_Adv_Akamaizer;
 		private System.Windows.Forms.CheckBox Admin_Adv_ContLength;
 		private System.Windows.Forms.CheckBox Admin_Adv_StatusCode;
 		private System.Windows.Forms.CheckBox Admin_Adv_MimeHeader;

@@ -84,17 +84,17 @@ namespace httpZip
 			showGeneral.Image = (GeneralOptGrp.Visible ? httpZip.Properties.Resources.btn_settings_on : httpZip.Properties.Resources.btn_settings);
 		}
 
-		private void showSechemes_Click(object sender, System.EventArgs e)
+		private void showSchemes_Click(object sender, System.EventArgs e)
 		{
 			ShowGroup(TabGroup.Schemes);
 		}
 
-		private void showSechemes_MouseEnter(object sender, System.EventArgs e)
+		private void showSchemes_MouseEnter(object sender, System.EventArgs e)
 		{
 			
 		}
 
-		private void showSechemes_MouseLeave(object sender, System.EventArgs e)
+		private void showSchemes_MouseLeave(object sender, System.EventArgs e)
 		{
 			
 		}
@@ -110,7 +110,7 @@ namespace httpZip
 				onOff.BackColor = OnRadio.Checked ? Global.GetInstance().green : Global.GetInstance().red;
 				// Image index 6 marks an enabled node and 5 a disabled one in the sites tree
 				// images.
-				int index = OnRadio.Checked ? 6 : 5;
+				int index = OnRadio.Checked ? (int)Icons.SiteOn : (int)Icons.SiteOff;
 
 				sites.SuspendUpdate();
 
@@ -218,7 +218,7 @@ namespace httpZip
 			// Menu items before index 6 are fixed entries, so the search for the profile's name
 			// starts there; if no match is found, index ends at Count-1 and the last item is
 			// removed.
-			int index=6;
+			int index=(int)Constants.FirstCustomProfileMenuIdx;
 			for (; index<sitesmenu.Items.Count-1; ++index)
 			{
 				if (string.Compare(curProfile.Name, sitesmenu.Items[index].Text) == 0)
@@ -349,7 +349,7 @@ namespace httpZip
 			EnableApply();
 		}
 
-		private void Admin_Adv_FileDiaqry_CheckedChanged(object sender, EventArgs e)
+		private void Admin_Adv_FileDiagQry_CheckedChanged(object sender, EventArgs e)
 		{
 			EnableApply();
 		}
@@ -512,7 +512,7 @@ namespace httpZip
 			EnableApply();
 		}
 
-		private void Cache_ECacheStrem_CheckedChanged(object sender, System.EventArgs e)
+		private void Cache_ECacheStream_CheckedChanged(object sender, System.EventArgs e)
 		{
 			bcacheref = true;
 			EnableApply();
@@ -750,7 +750,7 @@ namespace httpZip
 				j = (Convert.ToInt32(brwserstring[2]) > j) ? Convert.ToInt32(brwserstring[2]): j;
 				// A name and search string pair already present stops the loop early, so no new
 				// entry is added but the existing one is still shown in the tree below.
-				if(brwserstring[0] == Excl_Brwser_name.Text.ToString() && brwserstring[1] == Excl_brwsr_srchstr.Text.ToString())
+				if(brwserstring[0] == Excl_Brwser_name.Text && brwserstring[1] == Excl_brwsr_srchstr.Text)
 				{
 					//Error dup browser string with same mime type
 					break;
@@ -762,8 +762,8 @@ namespace httpZip
 				j++;
 
 				brwserstring = new string[3];
-				brwserstring[0] = (string)Excl_Brwser_name.Text.ToString().Clone();
-				brwserstring[1] = (string)Excl_brwsr_srchstr.Text.ToString().Clone();
+				brwserstring[0] = Excl_Brwser_name.Text;
+				brwserstring[1] = Excl_brwsr_srchstr.Text;
 				brwserstring[2] = (j).ToString();
 				curProfile.l_ExclBrowserList.Add(brwserstring);
 				string title = brwserstring[0];
@@ -776,7 +776,7 @@ namespace httpZip
 				{
 					// The new node goes under the tree node whose text matches the selected MIME
 					// type; with no match nothing is shown.
-					if(Excl_BrowserList.Nodes[i].Text == Excl_MimeList.Text.ToString())
+					if(Excl_BrowserList.Nodes[i].Text == Excl_MimeList.Text)
 					{
 						//Add Node in view
 						TreeListViewNode node = new TreeListViewNode(brwserstring[0]);
@@ -811,10 +811,10 @@ namespace httpZip
 				int i;
 				for(i=0; i< curProfile.l_ExclBrowserList.Count;i++)
 				{
-					brwserstring = curProfile.l_ExclBrowserList[i] as string[];
+					brwserstring = curProfile.l_ExclBrowserList[i];
 					// Picking a known browser name fills in the search string of its first
 					// matching entry.
-					if(brwserstring[0] == Excl_Brwser_name.Text.ToString())
+					if(brwserstring[0] == Excl_Brwser_name.Text)
 					{
 						Excl_brwsr_srchstr.Text = brwserstring[1];
 						break;

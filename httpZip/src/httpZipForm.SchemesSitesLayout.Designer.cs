@@ -243,7 +243,7 @@ namespace httpZip
             // 
             this.groupBox12.Controls.Add(this.Admin_Adv_DbgReport);
             this.groupBox12.Controls.Add(this.Admin_Adv_FileDiag);
-            this.groupBox12.Controls.Add(this.Admin_Adv_FileDiaqry);
+            this.groupBox12.Controls.Add(this.Admin_Adv_FileDiagQry);
             this.groupBox12.Controls.Add(this.Admin_Adv_CacheHFlg);
             this.groupBox12.Controls.Add(this.Admin_Adv_DbgReportInMem);
             this.groupBox12.Controls.Add(this.Admin_Adv_DbgReportInMemSize);
@@ -276,16 +276,16 @@ namespace httpZip
             this.Admin_Adv_FileDiag.UseVisualStyleBackColor = true;
             this.Admin_Adv_FileDiag.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
             // 
-            // Admin_Adv_FileDiaqry
+            // Admin_Adv_FileDiagQry
             // 
-            this.Admin_Adv_FileDiaqry.AutoSize = true;
-            this.Admin_Adv_FileDiaqry.Location = new System.Drawing.Point(10, 65);
-            this.Admin_Adv_FileDiaqry.Name = "Admin_Adv_FileDiaqry";
-            this.Admin_Adv_FileDiaqry.Size = new System.Drawing.Size(170, 17);
-            this.Admin_Adv_FileDiaqry.TabIndex = 2;
-            this.Admin_Adv_FileDiaqry.Text = "Diagnose &query strings";
-            this.Admin_Adv_FileDiaqry.UseVisualStyleBackColor = true;
-            this.Admin_Adv_FileDiaqry.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiaqry_CheckedChanged);
+            this.Admin_Adv_FileDiagQry.AutoSize = true;
+            this.Admin_Adv_FileDiagQry.Location = new System.Drawing.Point(10, 65);
+            this.Admin_Adv_FileDiagQry.Name = "Admin_Adv_FileDiagQry";
+            this.Admin_Adv_FileDiagQry.Size = new System.Drawing.Size(170, 17);
+            this.Admin_Adv_FileDiagQry.TabIndex = 2;
+            this.Admin_Adv_FileDiagQry.Text = "Diagnose &query strings";
+            this.Admin_Adv_FileDiagQry.UseVisualStyleBackColor = true;
+            this.Admin_Adv_FileDiagQry.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiagQry_CheckedChanged);
             // 
             // Admin_Adv_CacheHFlg
             // 
@@ -361,7 +361,7 @@ namespace httpZip
             // 
             this.groupBox13.Controls.Add(this.Admin_Adv_MimeHeader);
             this.groupBox13.Controls.Add(this.Admin_Adv_ContLength);
-            this.groupBox13.Controls.Add(this.Admin_Adv_AkaMiazer);
+            this.groupBox13.Controls.Add(this.Admin_Adv_Akamaizer);
             this.groupBox13.Controls.Add(this.Admin_Adv_NortIntSec);
             this.groupBox13.Controls.Add(this.Admin_Adv_MemoryManagement);
             this.groupBox13.Controls.Add(this.Admin_Adv_StatusCode);
@@ -398,16 +398,16 @@ namespace httpZip
             this.Admin_Adv_ContLength.UseVisualStyleBackColor = true;
             this.Admin_Adv_ContLength.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
             // 
-            // Admin_Adv_AkaMiazer
+            // Admin_Adv_Akamaizer
             // 
-            this.Admin_Adv_AkaMiazer.AutoSize = true;
-            this.Admin_Adv_AkaMiazer.Location = new System.Drawing.Point(10, 61);
-            this.Admin_Adv_AkaMiazer.Name = "Admin_Adv_AkaMiazer";
-            this.Admin_Adv_AkaMiazer.Size = new System.Drawing.Size(200, 17);
-            this.Admin_Adv_AkaMiazer.TabIndex = 2;
-            this.Admin_Adv_AkaMiazer.Text = "&Akamai compatibility";
-            this.Admin_Adv_AkaMiazer.UseVisualStyleBackColor = true;
-            this.Admin_Adv_AkaMiazer.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
+            this.Admin_Adv_Akamaizer.AutoSize = true;
+            this.Admin_Adv_Akamaizer.Location = new System.Drawing.Point(10, 61);
+            this.Admin_Adv_Akamaizer.Name = "Admin_Adv_Akamaizer";
+            this.Admin_Adv_Akamaizer.Size = new System.Drawing.Size(200, 17);
+            this.Admin_Adv_Akamaizer.TabIndex = 2;
+            this.Admin_Adv_Akamaizer.Text = "&Akamai compatibility";
+            this.Admin_Adv_Akamaizer.UseVisualStyleBackColor = true;
+            this.Admin_Adv_Akamaizer.CheckedChanged += new System.EventHandler(this.Admin_Adv_FileDiag_CheckedChanged);
             // 
             // Admin_Adv_NortIntSec
             // 
@@ -511,9 +511,9 @@ namespace httpZip
             this.ShowSchemes.Size = new System.Drawing.Size(124, 40);
             this.ShowSchemes.TabIndex = 12;
             this.ShowSchemes.TabStop = false;
-            this.ShowSchemes.MouseLeave += new System.EventHandler(this.showSechemes_MouseLeave);
-            this.ShowSchemes.Click += new System.EventHandler(this.showSechemes_Click);
-            this.ShowSchemes.MouseEnter += new System.EventHandler(this.showSechemes_MouseEnter);
+            this.ShowSchemes.MouseLeave += new System.EventHandler(this.showSchemes_MouseLeave);
+            this.ShowSchemes.Click += new System.EventHandler(this.showSchemes_Click);
+            this.ShowSchemes.MouseEnter += new System.EventHandler(this.showSchemes_MouseEnter);
             // 
             // SchemeOptGrp
             // 

@@ -41,7 +41,7 @@ namespace httpZip
         public httpZipForm(bool bCheckActivation)
         {
             // The load screen stays up through control setup, settings loading and activation
-            // check until line 218 stops it.
+            // check until LoadScreen.Stop at the end of the constructor.
             LoadScreen.Start();
             InitializeComponent();
 
@@ -164,10 +164,10 @@ namespace httpZip
                 Gen_CL_Del,
                 new EventHandler(Gen_CompLevel_change));
 
-            // The image list is assigned before InitalizeData runs.
+            // The image list is assigned before InitializeData runs.
             GenMimeList = new GenMimeTree();
             GenMimeList.imglst = MimeStateImgLst.Images;
-            GenMimeList.InitalizeData(
+            GenMimeList.InitializeData(
                 Gen_ConType_ContList,
                 new int[] { 105, 100 },
                 "Comp Level List",
@@ -286,7 +286,7 @@ namespace httpZip
 
                 TreeListViewNode root = new TreeListViewNode(Environment.MachineName);
                 root.CanSelect = false;
-                root.ImageIndex = root.SelectedImageIndex = 4;
+                root.ImageIndex = root.SelectedImageIndex = (int)Icons.Computer;
                 sites.Nodes.Clear();
                 sites.Nodes.Add(root);
 
@@ -531,7 +531,7 @@ namespace httpZip
             label10.Enabled = bCustom;
             dia_enablemet.Enabled = bCustom;
             dia_statuscode.Enabled = bCustom;
-            dia_memmangment.Enabled = bCustom;
+            dia_memmanagement.Enabled = bCustom;
             dia_singlethorder.Enabled = bCustom;
             dia_strmbuffersize.Enabled = bCustom;
             label11.Enabled = bCustom;
@@ -764,7 +764,7 @@ namespace httpZip
             Admin_Adv_MemoryManagement.Enabled = bCustom;
             Admin_Adv_SingleThread.Enabled = bCustom;
             Admin_Adv_NortIntSec.Enabled = bCustom;
-            Admin_Adv_AkaMiazer.Enabled = bCustom;
+            Admin_Adv_Akamaizer.Enabled = bCustom;
             Admin_Adv_ContLength.Enabled = bCustom;
             Admin_Adv_StatusCode.Enabled = bCustom;
             Admin_Adv_MimeHeader.Enabled = bCustom;

@@ -87,15 +87,15 @@ namespace httpZip
 				l_IPList.Clear();
 				for(int k=0;k<form.RepAdminIPs.Items.Count;k++)
 					l_IPList.Add(form.RepAdminIPs.Items[k].Text);
-				b_Akamiazer = form.Admin_Adv_AkaMiazer.Checked;
+				b_Akamaizer = form.Admin_Adv_Akamaizer.Checked;
 				b_Contlength = form.Admin_Adv_ContLength.Checked;
 				b_MimeHeader = form.Admin_Adv_MimeHeader.Checked;
-				b_NortIncSec = form.Admin_Adv_NortIntSec.Checked;
-				b_MemeoryManage = form.Admin_Adv_MemoryManagement.Checked;
+				b_NortIntSec = form.Admin_Adv_NortIntSec.Checked;
+				b_MemoryManage = form.Admin_Adv_MemoryManagement.Checked;
 				b_Statuscode = form.Admin_Adv_StatusCode.Checked;
 				b_DisStaticCache = form.Admin_Adv_DisStaticCache.Checked;
 				b_dbgdiag = form.Admin_Adv_FileDiag.Checked;
-				b_dbgdiagqry = form.Admin_Adv_FileDiaqry.Checked;
+				b_dbgdiagqry = form.Admin_Adv_FileDiagQry.Checked;
 				b_dbgreport = form.Admin_Adv_DbgReport.Checked;
 				// An empty box is read as 1000, the size used when "StrmBuffer" is absent.
 				i_strmbuffersize = int.Parse(form.Admin_Adv_StrmBufferSize.Text.Length == 0 ? "1000" : form.Admin_Adv_StrmBufferSize.Text);
@@ -292,14 +292,14 @@ namespace httpZip
 				hkprofilekey.SetValue("IPList", iplist, RegistryValueKind.String);
 				int SafeHeaders = 0;
 				// When a flag is false this ORs SafeHeaders into itself, which leaves it
-				// unchanged. The result is a bit mask: MimeHeader 1, ContLength 2, Akamiazer 4,
-				// NortIncSec 8, MemoryManage 16, StatusCode 32. For example MimeHeader and
+				// unchanged. The result is a bit mask: MimeHeader 1, ContLength 2, Akamaizer 4,
+				// NortIntSec 8, MemoryManage 16, StatusCode 32. For example MimeHeader and
 				// StatusCode alone give 33.
 				SafeHeaders |= b_MimeHeader ? 1 : SafeHeaders;
 				SafeHeaders |= b_Contlength ? 2 : SafeHeaders;
-				SafeHeaders |= b_Akamiazer  ? 4 : SafeHeaders;
-				SafeHeaders |= b_NortIncSec ? 8 : SafeHeaders;
-				SafeHeaders |= b_MemeoryManage ? 16 : SafeHeaders;
+				SafeHeaders |= b_Akamaizer  ? 4 : SafeHeaders;
+				SafeHeaders |= b_NortIntSec ? 8 : SafeHeaders;
+				SafeHeaders |= b_MemoryManage ? 16 : SafeHeaders;
 				SafeHeaders |= b_Statuscode ? 32 : SafeHeaders;
 				hkprofilekey.SetValue("SafeHeaders", SafeHeaders.ToString());
 
@@ -396,7 +396,7 @@ namespace httpZip
 
 				// PostSRDEvent is set when either stream option has index 0. It is written to the
 				// shared Value key, so the profile saved last decides it for all profiles.
-				posteventh =  (en_streamOpt == GenStream.CompressStream || en_chunksOpt == 0) ? true : posteventh;
+				posteventh =  (en_streamOpt == GenStream.CompressStream || en_chunksOpt == GenChunks.CompressChks) ? true : posteventh;
 				hkvalue.SetValue("PostSRDEvent", posteventh ? "1" : "0");
 				hkprofilekey.SetValue("GzipDefOptn", bdefonly ? "1" : "0");
 				hkprofilekey.SetValue("MaxSize", i_maxsize.ToString());
@@ -434,7 +434,7 @@ namespace httpZip
 				TreeListViewNode newNode = new TreeListViewNode(site.Name);
 
 				// The icon index follows the Icons enum: 6 for SiteOn, 5 for SiteOff.
-				newNode.ImageIndex = newNode.SelectedImageIndex = site.Enabled ? 6 : 5;
+				newNode.ImageIndex = newNode.SelectedImageIndex = site.Enabled ? (int)Icons.SiteOn : (int)Icons.SiteOff;
 				newNode.Tag = site;
 				newNode.Selected = select;
 				profileNode = form.GetProfileNode(name);
