@@ -88,14 +88,14 @@ namespace IIS7ConfigUtil
                     // this process, 1 when pointers are 8 bytes.
                     if (iparam == 5 && args[4] == "32bit")
                     {
-                        if (p80config7.AddFilterElement(args[1], args[2], 0) == false)
+                        if (p80config7.AddFilterElement(args[1], args[2], GDefines.BIT_32) == false)
                         {
                             return -3;
                         }
                     }
                     else
                     {
-                        if (p80config7.AddFilterElement(args[1], args[2], IntPtr.Size == 8 ? 1 : 0) == false)
+                        if (p80config7.AddFilterElement(args[1], args[2], IntPtr.Size == 8 ? GDefines.BIT_64 : GDefines.BIT_32) == false)
                         {
                             return -3;
                         }
