@@ -198,7 +198,7 @@ namespace IIS7ConfigUtil
                 }
 
                 GenFileUtility genfileutil = new GenFileUtility();
-                genfileutil.DeleteFle(args[1]);
+                genfileutil.DeleteFile(args[1]);
                 
                 return 1;
             }

@@ -20,7 +20,7 @@ namespace Melvevio.IIS7GeneralUtil
 
             File.Copy(sFromFile, sToFile );
         }
-        public void DeleteFle(string sFile)
+        public void DeleteFile(string sFile)
         {
             File.Delete(sFile);
 
