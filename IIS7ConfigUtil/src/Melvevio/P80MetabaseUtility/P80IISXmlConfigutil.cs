@@ -390,7 +390,7 @@ namespace Melvevio.P80MetabaseUtility
                                 if (sNameMnode.Name == "name")
                                 {
                                     // Unlike FindNode, the name is compared case-sensitively here.
-                                    if ((string)sNameMnode.Value == sNameofFilter)
+                                    if (sNameMnode.Value == sNameofFilter)
                                     {//to be readded and readded correctly
                                         pNode.RemoveChild(pMNode);
                                         bNeedToRemove = true;
