@@ -32,18 +32,18 @@ namespace Melvevio.P80MetabaseUtility
     using (ServerManager manager = new ServerManager())
     {
       Configuration config = manager.GetApplicationHostConfiguration();
-      ConfigurationSection isapiFiltersSection = config.GetSection("configPaths");
-      ConfigurationElementCollection filtersCollection = isapiFiltersSection.GetCollection();
-      foreach (ConfigurationElement filterElement in filtersCollection)
+      ConfigurationSection configPathsSection = config.GetSection("configPaths");
+      ConfigurationElementCollection configPathsCollection = configPathsSection.GetCollection();
+      foreach (ConfigurationElement configPathElement in configPathsCollection)
       {
-        String sSectionpath = (string)filterElement["path"];
-        String sLocationpath = (string)filterElement["locationPath"];
+        String sSectionpath = (string)configPathElement["path"];
+        String sLocationpath = (string)configPathElement["locationPath"];
         sf1("Config Path:" + sSectionpath);
         if (string.IsNullOrEmpty(sLocationpath)==false)
         {
           sf1("  <locationPath path=" + sLocationpath + "'>");
         }
-        ConfigurationElementCollection locationCollection = filterElement.GetCollection();
+        ConfigurationElementCollection locationCollection = configPathElement.GetCollection();
         foreach (ConfigurationElement locationElement in locationCollection)
         {
           sf1("    " + locationElement["name"]);
@@ -287,10 +287,10 @@ namespace Melvevio.P80MetabaseUtility
       Configuration config = serverManager.GetApplicationHostConfiguration();
 
       string v1;
-      ConfigurationSection serverRuntime = config.GetSection("system.webServer/security/isapiCgiRestriction");
-      for (int i = 0; i < serverRuntime.GetCollection().Count;	i++)
+      ConfigurationSection cgiSection = config.GetSection("system.webServer/security/isapiCgiRestriction");
+      for (int i = 0; i < cgiSection.GetCollection().Count;	i++)
       {
-        v1 = (string)serverRuntime.GetCollection()[i].GetAttribute("path").Value;
+        v1 = (string)cgiSection.GetCollection()[i].GetAttribute("path").Value;
         // Same case-sensitive match as for modules, while RemoveCGIRestriction matches without
         // case.
         if (v1 == sFilterPath)
@@ -299,7 +299,7 @@ namespace Melvevio.P80MetabaseUtility
         }
       }
 
-      ConfigurationElementCollection filtersCollection = serverRuntime.GetCollection();
+      ConfigurationElementCollection filtersCollection = cgiSection.GetCollection();
       ConfigurationElement addElement = filtersCollection.CreateElement("add");
       addElement["path"] = sFilterPath;
       addElement["description"] = sDescription;
@@ -391,15 +391,15 @@ namespace Melvevio.P80MetabaseUtility
       using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
-      ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
+      ConfigurationSection urlCompression = config.GetSection("system.webServer/urlCompression");
       // Returns true as soon as either flag is found set; false when both are off or missing.
-      for (int i = 0; i < serverRuntime.Attributes.Count; i++)
+      for (int i = 0; i < urlCompression.Attributes.Count; i++)
       {
-        if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)serverRuntime.Attributes[i].Value == true)
+        if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)urlCompression.Attributes[i].Value == true)
         {
           return true;
         }
-        else if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)serverRuntime.Attributes[i].Value == true)
+        else if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true && (bool)urlCompression.Attributes[i].Value == true)
         {
           return true;
         }
@@ -426,16 +426,16 @@ namespace Melvevio.P80MetabaseUtility
       using ServerManager serverManager = new ServerManager();
 
       Configuration config = serverManager.GetApplicationHostConfiguration();
-      ConfigurationSection serverRuntime = config.GetSection("system.webServer/urlCompression");
-      for (int i = 0; i < serverRuntime.Attributes.Count; i++)
+      ConfigurationSection urlCompression = config.GetSection("system.webServer/urlCompression");
+      for (int i = 0; i < urlCompression.Attributes.Count; i++)
       {
-        if (String.Equals(serverRuntime.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true)
+        if (String.Equals(urlCompression.Attributes[i].Name, "doDynamicCompression", StringComparison.OrdinalIgnoreCase) == true)
         {
-          serverRuntime.Attributes[i].Value = (ArySstate[1] == "true") ? true : false;
+          urlCompression.Attributes[i].Value = (ArySstate[1] == "true") ? true : false;
         }
-        if (String.Equals(serverRuntime.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true)
+        if (String.Equals(urlCompression.Attributes[i].Name, "doStaticCompression", StringComparison.OrdinalIgnoreCase) == true)
         {
-          serverRuntime.Attributes[i].Value = (ArySstate[0] == "true") ? true : false;
+          urlCompression.Attributes[i].Value = (ArySstate[0] == "true") ? true : false;
         }
       }
       serverManager.CommitChanges();
