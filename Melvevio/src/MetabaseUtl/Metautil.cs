@@ -647,12 +647,12 @@ namespace Melvevio.IIS7ConifgUitlRegistry
 
                 foreach (string name in subKeyNames)
                 {
-                    RegistryKey Frmsubkey = Tokey.CreateSubKey(name);
-                    RegistryKey Tosubkey = Frmkey.OpenSubKey(name);
-                    if (RecurseCreate(Tosubkey, Frmsubkey) == false)
+                    RegistryKey Tosubkey = Tokey.CreateSubKey(name);
+                    RegistryKey Frmsubkey = Frmkey.OpenSubKey(name);
+                    if (RecurseCreate(Frmsubkey, Tosubkey) == false)
                         return false;
-                    Frmsubkey.Close();
                     Tosubkey.Close();
+                    Frmsubkey.Close();
                 }
             }
             catch (Exception ex)
