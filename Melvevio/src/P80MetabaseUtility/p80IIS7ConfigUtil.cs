@@ -123,11 +123,11 @@ namespace Melvevio.P80MetabaseUtility
 
                 using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
-                ConfigurationSection AppHostSetion = cfg.GetSection(configpath);
+                ConfigurationSection AppHostSection = cfg.GetSection(configpath);
 
 
 
-                ConfigurationElementCollection globalModulesCollection = AppHostSetion.GetCollection();
+                ConfigurationElementCollection globalModulesCollection = AppHostSection.GetCollection();
 
                 foreach (ConfigurationElement element in globalModulesCollection)
                 {
@@ -196,12 +196,12 @@ namespace Melvevio.P80MetabaseUtility
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
-                ConfigurationElementCollection globalModulesCollection = SectionApp.GetCollection();
+                ConfigurationElementCollection sitesCollection = SectionApp.GetCollection();
 
                 // each element contains
                 //      app name => Default, cname, id=> number, states => section with property and value
 
-                foreach (ConfigurationElement element in globalModulesCollection)
+                foreach (ConfigurationElement element in sitesCollection)
                 {
                     // Each site gets its own copy under sTo, keyed by the site id, e.g. sTo
                     // "Software\X" and site id 2 give "Software\X\2".
@@ -242,11 +242,11 @@ namespace Melvevio.P80MetabaseUtility
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
-                ConfigurationElementCollection globalModulesCollection = SectionApp.GetCollection();
+                ConfigurationElementCollection sitesCollection = SectionApp.GetCollection();
 
 
                 // each web site element contains
-                foreach (ConfigurationElement element in globalModulesCollection)
+                foreach (ConfigurationElement element in sitesCollection)
                 {
                     // cycle thru each getting application
                     ConfigurationElementCollection AppCollection = element.GetCollection();
@@ -326,11 +326,11 @@ namespace Melvevio.P80MetabaseUtility
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
-                ConfigurationElementCollection globalModulesCollection = SectionApp.GetCollection();
+                ConfigurationElementCollection sitesCollection = SectionApp.GetCollection();
 
 
                 // each web site element contains
-                foreach (ConfigurationElement element in globalModulesCollection)
+                foreach (ConfigurationElement element in sitesCollection)
                 {
                     // create the WebEntry Object
                     WebEntry tmpObj = new WebEntry();
@@ -452,11 +452,11 @@ namespace Melvevio.P80MetabaseUtility
                 using (ServerManager mgr = new ServerManager())
                 {
                     Configuration cfg = mgr.GetApplicationHostConfiguration();
-                    ConfigurationSection preModulesSection = cfg.GetSection("system.webServer/globalModules");
+                    ConfigurationSection globalModulesSection = cfg.GetSection("system.webServer/globalModules");
 
 
 
-                    ConfigurationElementCollection globalModulesCollection = preModulesSection.GetCollection();
+                    ConfigurationElementCollection globalModulesCollection = globalModulesSection.GetCollection();
 
 
                     // true removes the module and false adds it. Removal stops after the first
@@ -524,11 +524,11 @@ namespace Melvevio.P80MetabaseUtility
                 using (ServerManager mgr = new ServerManager())
                 {
                     Configuration cfg = mgr.GetApplicationHostConfiguration();
-                    ConfigurationSection preModulesSection = cfg.GetSection("system.webServer/httpErrors", ssite);
+                    ConfigurationSection httpErrorsSection = cfg.GetSection("system.webServer/httpErrors", ssite);
 
 
 
-                     preModulesSection["errorMode"] = smode;
+                     httpErrorsSection["errorMode"] = smode;
 
 
 
@@ -623,12 +623,12 @@ namespace Melvevio.P80MetabaseUtility
            
                 //  add Action
 
-                ConfigurationElement globalModuleElement = MDPCollection.CreateElement("add");
+                ConfigurationElement moduleProviderElement = MDPCollection.CreateElement("add");
 
-                globalModuleElement["name"] = sname;
-                globalModuleElement["type"] = sassemblyinfo;
+                moduleProviderElement["name"] = sname;
+                moduleProviderElement["type"] = sassemblyinfo;
 
-                MDPCollection.Add(globalModuleElement);
+                MDPCollection.Add(moduleProviderElement);
 
                 // commit    
                 mgr.CommitChanges();
