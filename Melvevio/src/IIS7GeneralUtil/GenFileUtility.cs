@@ -18,7 +18,7 @@ namespace Melvevio.IIS7GeneralUtil
                 return;
             File.Copy(sFromFile, sToFile);
         }
-        public void DeleteFle(string sFile)
+        public void DeleteFile(string sFile)
         {
             File.Delete(sFile);
         }

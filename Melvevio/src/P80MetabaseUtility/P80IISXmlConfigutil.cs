@@ -86,7 +86,7 @@ namespace Melvevio.P80MetabaseUtility
         /// and that application's first virtualDirectory. Returns null if any step is missing or an
         /// error occurs.
         /// </summary>
-        public string GetVertualDirVal(string sName, string sSite)
+        public string GetVirtualDirVal(string sName, string sSite)
         {
             string sVal;
             try

@@ -379,7 +379,7 @@ namespace Melvevio.P80MetabaseUtility
 
                     if (bUseXml == true)
                     {
-                        tmpObj.path = myP80IISXmlConfig.GetVertualDirVal("physicalPath", tmpObj.name);
+                        tmpObj.path = myP80IISXmlConfig.GetVirtualDirVal("physicalPath", tmpObj.name);
                         tmpObj.phys = tmpObj.path;
 
                     }
