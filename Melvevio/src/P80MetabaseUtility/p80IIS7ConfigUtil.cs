@@ -42,18 +42,18 @@ namespace Melvevio.P80MetabaseUtility
         }
 
 
-        public void sf1(string s1)
+        public void DebugWrite(string sText)
         {
             // for debugging
             System.IO.StreamWriter myFile = new System.IO.StreamWriter("c:\\mydir\\myfile.txt", true);
-            myFile.Write("\r\n" + "[" + s1 + "]" + "\r\n");
+            myFile.Write("\r\n" + "[" + sText + "]" + "\r\n");
             myFile.Close();
         }
 
 
         /// <summary>
         /// Writes every configuration path, its location path if any, and its child names through
-        /// sf1.
+        /// DebugWrite.
         /// </summary>
         public void DisplaySections()
         {
@@ -67,16 +67,16 @@ namespace Melvevio.P80MetabaseUtility
                     string path = (string)element["path"];
                     string locationPath = (string)element["locationPath"];
 
-                    sf1("Config Path:" + path);
+                    DebugWrite("Config Path:" + path);
 
                     if (!String.IsNullOrEmpty(locationPath))
                     {
-                        sf1("  <locationPath path=" +   locationPath +   "'>");
+                        DebugWrite("  <locationPath path=" +   locationPath +   "'>");
                     }
 
                     foreach (ConfigurationElement child in element.GetCollection())
                     {
-                        sf1("    " + child["name"]);
+                        DebugWrite("    " + child["name"]);
                     }
                 }
             }
