@@ -537,8 +537,7 @@ namespace Melvevio.MetabaseUtl
 		/// <returns>DirectoryEntry object</returns>
 		public DirectoryEntry GetDirectoryEntry(string dirRoot)
 		{
-			DirectoryEntry entry = new DirectoryEntry(RootPath + dirRoot);
-			return entry;
+			return new DirectoryEntry(RootPath + dirRoot);
 		}
     }
 }

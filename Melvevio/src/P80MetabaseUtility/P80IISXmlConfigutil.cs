@@ -88,7 +88,6 @@ namespace Melvevio.P80MetabaseUtility
         /// </summary>
         public string GetVirtualDirVal(string sName, string sSite)
         {
-            string sVal;
             try
             {
                 XmlNode xDocN, xTNode;
@@ -113,8 +112,7 @@ namespace Melvevio.P80MetabaseUtility
                                     xTNode = GetAttribute(xTNode,sName);
                                     // Environment variables in the value are expanded, so a value
                                     // such as "%SystemDrive%\inetpub" comes back as a full path.
-                                    sVal = Environment.ExpandEnvironmentVariables(xTNode.InnerText);
-                                        return sVal ;
+                                    return Environment.ExpandEnvironmentVariables(xTNode.InnerText);
                                 }
                             }
                         }

@@ -87,10 +87,9 @@ namespace Melvevio.P80MetabaseUtility
                 {
 
                     object eOK32 = metaUtl.GetPropertyValue(GDefines.AppPoolsKey, GDefines.Enable32BitApp);
-                    object eOKPool32 = eOK32;
                     // A value that is not a bool throws on the cast, and the exception is caught,
                     // so the method returns false.
-                    if (eOK32 != null && (bool)eOKPool32)
+                    if (eOK32 != null && (bool)eOK32)
                         return true;
                 }
             }
@@ -113,8 +112,7 @@ namespace Melvevio.P80MetabaseUtility
                         {
 
                             object eComp = metaUtl.GetPropertyValue(GDefines.compKey + "/" + GDefines.compKeys[i], GDefines.compIDs[j]);
-                            object eCompMode = eComp;
-                            if (eComp != null && (bool)eCompMode)
+                            if (eComp != null && (bool)eComp)
                                 return true;
                         }
                     }
@@ -138,8 +136,7 @@ namespace Melvevio.P80MetabaseUtility
                         // skipped without error.
                         if (metaUtl.DirectoryExists(GDefines.compKey + "/" + GDefines.compKeys[i]))
                         {
-                            object eSetState = Cstate;
-                            metaUtl.SetPropertyValue(GDefines.compKey + "/" + GDefines.compKeys[i], GDefines.compIDs[j], eSetState);
+                            metaUtl.SetPropertyValue(GDefines.compKey + "/" + GDefines.compKeys[i], GDefines.compIDs[j], Cstate);
                         }
                     }
                 }

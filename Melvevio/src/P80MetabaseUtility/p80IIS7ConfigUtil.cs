@@ -172,7 +172,7 @@ namespace Melvevio.P80MetabaseUtility
                 return -2;
 
             
-            return (int)1;
+            return 1;
 
         }
 
@@ -300,8 +300,6 @@ namespace Melvevio.P80MetabaseUtility
         /// </summary>
         public bool GetWebFolderInfo( bool bUseXml)
         {
-
-            GenFileUtility GFU = new GenFileUtility();
 
             P80IISXmlConfigutil myP80IISXmlConfig = new P80IISXmlConfigutil();
 
