@@ -537,8 +537,7 @@ namespace Melvevio.MetabaseUtl
 		/// <returns>DirectoryEntry object</returns>
 		public DirectoryEntry GetDirectoryEntry(string dirRoot)
 		{
-			DirectoryEntry entry = new DirectoryEntry(RootPath + dirRoot);
-			return entry;
+			return new DirectoryEntry(RootPath + dirRoot);
 		}
     }
 }
@@ -647,12 +646,12 @@ namespace Melvevio.IIS7ConifgUitlRegistry
 
                 foreach (string name in subKeyNames)
                 {
-                    RegistryKey Frmsubkey = Tokey.CreateSubKey(name);
-                    RegistryKey Tosubkey = Frmkey.OpenSubKey(name);
-                    if (RecurseCreate(Tosubkey, Frmsubkey) == false)
+                    RegistryKey Tosubkey = Tokey.CreateSubKey(name);
+                    RegistryKey Frmsubkey = Frmkey.OpenSubKey(name);
+                    if (RecurseCreate(Frmsubkey, Tosubkey) == false)
                         return false;
-                    Frmsubkey.Close();
                     Tosubkey.Close();
+                    Frmsubkey.Close();
                 }
             }
             catch (Exception ex)

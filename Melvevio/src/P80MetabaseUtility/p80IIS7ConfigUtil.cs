@@ -42,18 +42,18 @@ namespace Melvevio.P80MetabaseUtility
         }
 
 
-        public void sf1(string s1)
+        public void DebugWrite(string sText)
         {
             // for debugging
             System.IO.StreamWriter myFile = new System.IO.StreamWriter("c:\\mydir\\myfile.txt", true);
-            myFile.Write("\r\n" + "[" + s1 + "]" + "\r\n");
+            myFile.Write("\r\n" + "[" + sText + "]" + "\r\n");
             myFile.Close();
         }
 
 
         /// <summary>
         /// Writes every configuration path, its location path if any, and its child names through
-        /// sf1.
+        /// DebugWrite.
         /// </summary>
         public void DisplaySections()
         {
@@ -67,16 +67,16 @@ namespace Melvevio.P80MetabaseUtility
                     string path = (string)element["path"];
                     string locationPath = (string)element["locationPath"];
 
-                    sf1("Config Path:" + path);
+                    DebugWrite("Config Path:" + path);
 
                     if (!String.IsNullOrEmpty(locationPath))
                     {
-                        sf1("  <locationPath path=" +   locationPath +   "'>");
+                        DebugWrite("  <locationPath path=" +   locationPath +   "'>");
                     }
 
                     foreach (ConfigurationElement child in element.GetCollection())
                     {
-                        sf1("    " + child["name"]);
+                        DebugWrite("    " + child["name"]);
                     }
                 }
             }
@@ -123,11 +123,11 @@ namespace Melvevio.P80MetabaseUtility
 
                 using ServerManager mgr = new ServerManager();
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
-                ConfigurationSection AppHostSetion = cfg.GetSection(configpath);
+                ConfigurationSection AppHostSection = cfg.GetSection(configpath);
 
 
 
-                ConfigurationElementCollection globalModulesCollection = AppHostSetion.GetCollection();
+                ConfigurationElementCollection globalModulesCollection = AppHostSection.GetCollection();
 
                 foreach (ConfigurationElement element in globalModulesCollection)
                 {
@@ -172,7 +172,7 @@ namespace Melvevio.P80MetabaseUtility
                 return -2;
 
             
-            return (int)1;
+            return 1;
 
         }
 
@@ -196,12 +196,12 @@ namespace Melvevio.P80MetabaseUtility
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
-                ConfigurationElementCollection globalModulesCollection = SectionApp.GetCollection();
+                ConfigurationElementCollection sitesCollection = SectionApp.GetCollection();
 
                 // each element contains
                 //      app name => Default, cname, id=> number, states => section with property and value
 
-                foreach (ConfigurationElement element in globalModulesCollection)
+                foreach (ConfigurationElement element in sitesCollection)
                 {
                     // Each site gets its own copy under sTo, keyed by the site id, e.g. sTo
                     // "Software\X" and site id 2 give "Software\X\2".
@@ -242,11 +242,11 @@ namespace Melvevio.P80MetabaseUtility
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
-                ConfigurationElementCollection globalModulesCollection = SectionApp.GetCollection();
+                ConfigurationElementCollection sitesCollection = SectionApp.GetCollection();
 
 
                 // each web site element contains
-                foreach (ConfigurationElement element in globalModulesCollection)
+                foreach (ConfigurationElement element in sitesCollection)
                 {
                     // cycle thru each getting application
                     ConfigurationElementCollection AppCollection = element.GetCollection();
@@ -301,8 +301,6 @@ namespace Melvevio.P80MetabaseUtility
         public bool GetWebFolderInfo( bool bUseXml)
         {
 
-            GenFileUtility GFU = new GenFileUtility();
-
             P80IISXmlConfigutil myP80IISXmlConfig = new P80IISXmlConfigutil();
 
             // With bUseXml the physical path is read straight from applicationHost.config under
@@ -326,11 +324,11 @@ namespace Melvevio.P80MetabaseUtility
                 Configuration cfg = mgr.GetApplicationHostConfiguration();
                 ConfigurationSection SectionApp = cfg.GetSection("system.applicationHost/sites");
 
-                ConfigurationElementCollection globalModulesCollection = SectionApp.GetCollection();
+                ConfigurationElementCollection sitesCollection = SectionApp.GetCollection();
 
 
                 // each web site element contains
-                foreach (ConfigurationElement element in globalModulesCollection)
+                foreach (ConfigurationElement element in sitesCollection)
                 {
                     // create the WebEntry Object
                     WebEntry tmpObj = new WebEntry();
@@ -379,7 +377,7 @@ namespace Melvevio.P80MetabaseUtility
 
                     if (bUseXml == true)
                     {
-                        tmpObj.path = myP80IISXmlConfig.GetVertualDirVal("physicalPath", tmpObj.name);
+                        tmpObj.path = myP80IISXmlConfig.GetVirtualDirVal("physicalPath", tmpObj.name);
                         tmpObj.phys = tmpObj.path;
 
                     }
@@ -452,11 +450,11 @@ namespace Melvevio.P80MetabaseUtility
                 using (ServerManager mgr = new ServerManager())
                 {
                     Configuration cfg = mgr.GetApplicationHostConfiguration();
-                    ConfigurationSection preModulesSection = cfg.GetSection("system.webServer/globalModules");
+                    ConfigurationSection globalModulesSection = cfg.GetSection("system.webServer/globalModules");
 
 
 
-                    ConfigurationElementCollection globalModulesCollection = preModulesSection.GetCollection();
+                    ConfigurationElementCollection globalModulesCollection = globalModulesSection.GetCollection();
 
 
                     // true removes the module and false adds it. Removal stops after the first
@@ -524,11 +522,11 @@ namespace Melvevio.P80MetabaseUtility
                 using (ServerManager mgr = new ServerManager())
                 {
                     Configuration cfg = mgr.GetApplicationHostConfiguration();
-                    ConfigurationSection preModulesSection = cfg.GetSection("system.webServer/httpErrors", ssite);
+                    ConfigurationSection httpErrorsSection = cfg.GetSection("system.webServer/httpErrors", ssite);
 
 
 
-                     preModulesSection["errorMode"] = smode;
+                     httpErrorsSection["errorMode"] = smode;
 
 
 
@@ -623,12 +621,12 @@ namespace Melvevio.P80MetabaseUtility
            
                 //  add Action
 
-                ConfigurationElement globalModuleElement = MDPCollection.CreateElement("add");
+                ConfigurationElement moduleProviderElement = MDPCollection.CreateElement("add");
 
-                globalModuleElement["name"] = sname;
-                globalModuleElement["type"] = sassemblyinfo;
+                moduleProviderElement["name"] = sname;
+                moduleProviderElement["type"] = sassemblyinfo;
 
-                MDPCollection.Add(globalModuleElement);
+                MDPCollection.Add(moduleProviderElement);
 
                 // commit    
                 mgr.CommitChanges();
