@@ -17,12 +17,12 @@ namespace Melvevio.P80MetabaseUtility
   {
     public string sError;
 
-  public void sf1(string s1)
+  public void DebugWrite(string sText)
   {
     // Appends to a fixed path; this throws if the folder does not exist.
     StreamWriter sw = new StreamWriter("c:\\mydir\\myfile.txt", true );
     sw.Write(@"
-[" + s1 + "]\r\n");
+[" + sText + "]\r\n");
     sw.Close();
 
   }
@@ -38,15 +38,15 @@ namespace Melvevio.P80MetabaseUtility
       {
         String sSectionpath = (string)configPathElement["path"];
         String sLocationpath = (string)configPathElement["locationPath"];
-        sf1("Config Path:" + sSectionpath);
+        DebugWrite("Config Path:" + sSectionpath);
         if (string.IsNullOrEmpty(sLocationpath)==false)
         {
-          sf1("  <locationPath path=" + sLocationpath + "'>");
+          DebugWrite("  <locationPath path=" + sLocationpath + "'>");
         }
         ConfigurationElementCollection locationCollection = configPathElement.GetCollection();
         foreach (ConfigurationElement locationElement in locationCollection)
         {
-          sf1("    " + locationElement["name"]);
+          DebugWrite("    " + locationElement["name"]);
         }
       }
     }
