@@ -434,7 +434,7 @@ namespace httpZip
                     p.SaveSettings();
                 }
 
-                RegistryKey profilesKey =
+                RegistryKey valueKey =
                     Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Melvevio\httpZip\Value", true);
 
                 RegistryKey profilesRegKey = 
@@ -453,7 +453,7 @@ namespace httpZip
                 }
 
                 profilesRegKey.Close();
-                profilesKey.Close();
+                valueKey.Close();
 
                 // inform filter that the settings have changed
                 send_change_event(bcacheref ? 3 : 1);
